@@ -1,0 +1,18 @@
+using System.Net.Sockets;
+using System.Windows.Forms;
+using GALBEZO.Msg;
+
+namespace GALBEZO.Communication
+{
+    /// <summary>
+    /// Wait is both the pause request and the marker for finished sending. Start lets packets go
+    /// out. Retry is set while connecting.
+    /// </summary>
+    public enum TaskStatus
+    {
+        Wait = 1,
+        Start = 2,
+        Retry = 3,
+        End = 4
+    }
+}
