@@ -1,5 +1,4 @@
 using System;
-using GALBEZO.Common;
 
 namespace GALBEZO.Model
 {

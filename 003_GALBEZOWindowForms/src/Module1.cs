@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+
+namespace GALBEZO.Window.Forms
+{
+    /// <summary>
+    /// Calls into the native hooking engine (MinHook).
+    /// </summary>
+    internal static class Module1
+    {
+        [DllImport("MinHook.x86.dll", CallingConvention = CallingConvention.Winapi)]
+        public static extern int MH_Uninitialize();
+    }
+}
