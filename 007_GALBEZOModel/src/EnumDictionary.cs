@@ -25,7 +25,19 @@ namespace GALBEZO.Model
         /// <summary>
         /// 字符型（不限长度）
         /// </summary>
-        Text = 130
+        Text = 130,
+        /// <summary>
+        /// 单精度浮点型
+        /// </summary>
+        Single = 4,
+        /// <summary>
+        /// 双精度浮点型
+        /// </summary>
+        Double = 5,
+        /// <summary>
+        /// 字符型（定长，配合 TextLength）
+        /// </summary>
+        VarChar = 200
     }
 
     /// <summary>

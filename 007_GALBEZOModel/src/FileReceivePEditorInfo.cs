@@ -133,6 +133,14 @@ namespace GALBEZO.Model {
             set { _isAward = value; }
         }
 
+        /// <summary>
+        /// 是否学校资源 0：否 1：是
+        /// </summary>
+        public int IsSchool {
+            get { return _isSchool; }
+            set { _isSchool = value; }
+        }
+
 
         public int IsSupply {
             get { return _isSupply; }

@@ -1,17 +1,18 @@
 using System;
+using System.Collections.Generic;
 
 namespace GALBEZO.Model
 {
     /// <summary>
     /// 资源管理-文件接收-文件编辑页面数据模型
     /// </summary>
-    public class FileReceiveEditorInfo
+    public class FileReceiveMEditorInfo
     {
         /// <summary>
         /// The constructor does nothing; all defaults come from the field initializers, so any
         /// other constructor added here still gets the -1 defaults.
         /// </summary>
-        public FileReceiveEditorInfo()
+        public FileReceiveMEditorInfo()
         { }
 
         #region Model
@@ -233,6 +234,52 @@ namespace GALBEZO.Model
             get { return _serviceSource; }
         }
         #endregion Model
+
+        /// <summary>
+        /// 中学编辑上传的文件信息从Dictionary转换为Model；键为 Pal_MEditorListUpload 的属性名
+        /// 加上 userid、username。标志位为 0/1 的数字文本，解析不了的整数记为 0。
+        /// </summary>
+        /// <param name="infos"></param>
+        /// <returns></returns>
+        public static FileReceiveMEditorInfo CreateEditorSoftInfo(Dictionary<string, string> infos)
+        {
+            int id = 0;
+            decimal d = 0;
+            FileReceiveMEditorInfo info = new FileReceiveMEditorInfo
+            {
+                UserID = int.TryParse(infos["userid"], out id) ? id : 0,
+                UserName = infos["username"],
+                UploadUser = infos["UploadUser"],
+                ChannelID = int.TryParse(infos["ChannelID"], out id) ? id : 0,
+                ClassID = int.TryParse(infos["ClassID"], out id) ? id : 0,
+                ChapterID = int.TryParse(infos["ChapterID"], out id) ? id : 0,
+                NodeID = int.TryParse(infos["NodeID"], out id) ? id : 0,
+                SpecialID = int.TryParse(infos["SpecialID"], out id) ? id : 0,
+                GradeID = int.TryParse(infos["GradeID"], out id) ? id : 0,
+                AreaID = int.TryParse(infos["AreaID"], out id) ? id : 0,
+                Version = infos["Version"],
+                Prefixion = infos["Prefixion"],
+                SoftName = infos["Name"],
+                Keyword = infos["Keys"],
+                Intro = infos["Info"],
+                SoftType = infos["Type"],
+                SoftTypeID = int.TryParse(infos["TypeID"], out id) ? id : 0,
+                SoftLanguage = infos["Cate"],
+                SoftCateID = int.TryParse(infos["CateID"], out id) ? id : 0,
+                Author = infos["SchoolName"],
+                AuthorID = int.TryParse(infos["SchoolID"], out id) ? id : 0,
+                CopyrightType = int.TryParse(infos["Year"], out id) ? id : 0,
+                IsSchool = infos["IsSchool"] == "1" ? 1 : 0,
+                IsSupply = infos["IsSupply"] == "1" ? 1 : 0,
+                IsBoutique = infos["IsBoutique"] == "1" ? 1 : 0,
+                IsAnalyze = infos["IsAnalyze"] == "1" ? 1 : 0,
+                IsSelfCommand = infos["IsSelfCommand"] == "1" ? 1 : 0,
+                Money = decimal.TryParse(infos["Money"], out d) ? d : 0,
+                Point = decimal.TryParse(infos["Point"], out d) ? d : 0,
+                ServiceSource = int.TryParse(infos["ServiceSourceID"], out id) ? id : 0,
+            };
+            return info;
+        }
 
     }
 }

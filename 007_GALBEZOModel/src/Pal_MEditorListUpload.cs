@@ -1,0 +1,244 @@
+using System;
+
+namespace GALBEZO.Model
+{
+    /// <summary>
+    /// Middle-school editor upload queue (table Pal_MEditorListUpload), one row per resource.
+    /// Every int starts at -1 (and the decimals too), so ModelOperation leaves an unset value out of
+    /// an update, and Insert writes 0 for it.
+    /// </summary>
+    [Table(TableName = "Pal_MEditorListUpload")]
+    public class Pal_MEditorListUpload
+    {
+        [Field("[ID]", FieldType.PrimaryKey)]
+        public int ID { get; set; } = -1;
+
+        [Field("[SoftID]", DefaultValue = "")]
+        public string SoftID { get; set; }
+
+        [Field("[FileIcon]")]
+        public byte[] FileIcon { get; set; }
+
+        [Field("[State]", DefaultValue = "")]
+        public string State { get; set; }
+
+        [Field("[Name]", DefaultValue = "")]
+        public string Name { get; set; }
+
+        [Field("[Channel]", DefaultValue = "")]
+        public string Channel { get; set; }
+
+        [Field("[Class]", DefaultValue = "")]
+        public string Class { get; set; }
+
+        [Field("[Grade]", DefaultValue = "")]
+        public string Grade { get; set; }
+
+        [Field("[Year]", DefaultValue = "")]
+        public string Year { get; set; }
+
+        [Field("[Area]", DefaultValue = "")]
+        public string Area { get; set; }
+
+        [Field("[AreaIDs]", DefaultValue = "")]
+        public string AreaIDs { get; set; }
+
+        [Field("[Type]", DefaultValue = "")]
+        public string Type { get; set; }
+
+        [Field("[SoftFormat]", DefaultValue = "")]
+        public string SoftFormat { get; set; }
+
+        [Field("[SoftFormatID]", DefaultValue = 0)]
+        public int SoftFormatID { get; set; } = -1;
+
+        [Field("[MoneyRate]", DefaultValue = 0)]
+        public int MoneyRate { get; set; } = -1;
+
+        [Field("[PointRate]", DefaultValue = 0)]
+        public int PointRate { get; set; } = -1;
+
+        [Field("[HPointRate]", DefaultValue = 0)]
+        public int HPointRate { get; set; } = -1;
+
+        [Field("[IsSchool]", DefaultValue = 0)]
+        public int IsSchool { get; set; } = -1;
+
+        [Field("[IsSupply]", DefaultValue = 0)]
+        public int IsSupply { get; set; } = -1;
+
+        [Field("[IsAnalyze]", DefaultValue = 0)]
+        public int IsAnalyze { get; set; } = -1;
+
+        [Field("[IsBoutique]", DefaultValue = 0)]
+        public int IsBoutique { get; set; } = -1;
+
+        [Field("[IsOptimization]", DefaultValue = 0)]
+        public int IsOptimization { get; set; } = -1;
+
+        [Field("[IsSelfCommand]", DefaultValue = 0)]
+        public int IsSelfCommand { get; set; } = -1;
+
+        [Field("[IsDownload]", DefaultValue = 0)]
+        public int IsDownload { get; set; } = -1;
+
+        [Field("[IsAnswer]", DefaultValue = 0)]
+        public int IsAnswer { get; set; } = -1;
+
+        [Field("[IsTP]", DefaultValue = 0)]
+        public int IsTP { get; set; } = -1;
+
+        [Field("[IsNewExam]", DefaultValue = 0)]
+        public int IsNewExam { get; set; } = -1;
+
+        [Field("[IsAnonymous]", DefaultValue = 0)]
+        public int IsAnonymous { get; set; } = -1;
+
+        [Field("[IsSign]", DefaultValue = 0)]
+        public int IsSign { get; set; } = -1;
+
+        [Field("[MdmGradeID]", DefaultValue = 0)]
+        public int MdmGradeID { get; set; } = -1;
+
+        [Field("[MdmSubjectID]", DefaultValue = 0)]
+        public int MdmSubjectID { get; set; } = -1;
+
+        [Field("[MdmStageID]", DefaultValue = 0)]
+        public int MdmStageID { get; set; } = -1;
+
+        [Field("[MdmTextVersionID]", DefaultValue = 0)]
+        public int MdmTextVersionID { get; set; } = -1;
+
+        [Field("[ExamAreaID]", DefaultValue = 0)]
+        public int ExamAreaID { get; set; } = -1;
+
+        [Field("[MdmTextBookID]", DefaultValue = 0)]
+        public int? MdmTextBookID { get; set; }
+
+        [Field("[MdmCatalogID]", DefaultValue = 0)]
+        public int MdmCatalogID { get; set; } = -1;
+
+        [Field("[MdmAreaID]", DefaultValue = "")]
+        public string MdmAreaID { get; set; }
+
+        [Field("[MdmSchoolID]", DefaultValue = 0)]
+        public int MdmSchoolID { get; set; } = -1;
+
+        [Field("[MdmKnowledgePointID]", DefaultValue = 0)]
+        public int MdmKnowledgePointID { get; set; } = -1;
+
+        [Field("[MdmCourseID]", DefaultValue = 0)]
+        public int MdmCourseID { get; set; } = -1;
+
+        [Field("[MivevoClassID]", DefaultValue = 0)]
+        public int MivevoClassID { get; set; } = -1;
+
+        [Field("[DeductYears]", DefaultValue = 0)]
+        public int DeductYears { get; set; } = -1;
+
+        [Field("[SoftCash]", DefaultValue = 0)]
+        public decimal SoftCash { get; set; } = -1;
+
+        [Field("[SoftCashRate]", DefaultValue = 0)]
+        public int SoftCashRate { get; set; } = -1;
+
+        [Field("[Point]", DefaultValue = 0)]
+        public decimal Point { get; set; } = -1;
+
+        [Field("[HPoint]", DefaultValue = 0)]
+        public decimal HPoint { get; set; } = -1;
+
+        [Field("[Money]", DefaultValue = 0)]
+        public decimal Money { get; set; } = -1;
+
+        [Field("[ServiceSource]", DefaultValue = "")]
+        public string ServiceSource { get; set; }
+
+        [Field("[ServiceSourceID]", DefaultValue = 0)]
+        public int ServiceSourceID { get; set; } = -1;
+
+        [Field("[Cate]", DefaultValue = "")]
+        public string Cate { get; set; }
+
+        [Field("[Chapter]", DefaultValue = "")]
+        public string Chapter { get; set; }
+
+        [Field("[Node]", DefaultValue = "")]
+        public string Node { get; set; }
+
+        [Field("[Special]", DefaultValue = "")]
+        public string Special { get; set; }
+
+        [Field("[Version]", DefaultValue = "")]
+        public string Version { get; set; }
+
+        [Field("[Prefixion]", DefaultValue = "")]
+        public string Prefixion { get; set; }
+
+        [Field("[Info]", DefaultValue = "")]
+        public string Info { get; set; }
+
+        [Field("[Keys]", DefaultValue = "")]
+        public string Keys { get; set; }
+
+        [Field("[Path]", DefaultValue = "")]
+        public string Path { get; set; }
+
+        [Field("[UploadUser]", DefaultValue = "")]
+        public string UploadUser { get; set; }
+
+        [Field("[User]", DefaultValue = "")]
+        public string User { get; set; }
+
+        [Field("[Censor]", DefaultValue = "")]
+        public string Censor { get; set; }
+
+        [Field("[ProgressValue]", DefaultValue = 0)]
+        public int ProgressValue { get; set; } = -1;
+
+        [Field("[VersionID]", DefaultValue = 0)]
+        public int VersionID { get; set; } = -1;
+
+        [Field("[TypeID]", DefaultValue = 0)]
+        public int TypeID { get; set; } = -1;
+
+        [Field("[GradeID]", DefaultValue = 0)]
+        public int GradeID { get; set; } = -1;
+
+        [Field("[SpecialID]", DefaultValue = 0)]
+        public int SpecialID { get; set; } = -1;
+
+        [Field("[ClassID]", DefaultValue = 0)]
+        public int ClassID { get; set; } = -1;
+
+        [Field("[CateID]", DefaultValue = 0)]
+        public int CateID { get; set; } = -1;
+
+        [Field("[SchoolName]", DefaultValue = "")]
+        public string SchoolName { get; set; }
+
+        [Field("[SchoolID]", DefaultValue = 0)]
+        public int SchoolID { get; set; } = -1;
+
+        [Field("[ProvideSchool]", DefaultValue = "")]
+        public string ProvideSchool { get; set; }
+
+        [Field("[ProvideSchoolID]", DefaultValue = 0)]
+        public int ProvideSchoolID { get; set; } = -1;
+
+        [Field("[ChannelID]", DefaultValue = 0)]
+        public int ChannelID { get; set; } = -1;
+
+        [Field("[NodeID]", DefaultValue = 0)]
+        public int NodeID { get; set; } = -1;
+
+        [Field("[AreaID]", DefaultValue = 0)]
+        public int AreaID { get; set; } = -1;
+
+        [Field("[ChapterID]", DefaultValue = 0)]
+        public int ChapterID { get; set; } = -1;
+
+        [Field("[ChannelType]", DefaultValue = 0)]
+        public int ChannelType { get; set; } = -1;
+    }
+}
