@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Threading;
-using GALBEZO.DeploymentNetwork;
 using GALBEZO.Msg;
 
 namespace GALBEZO.Communication

@@ -131,7 +131,7 @@ namespace GALBEZO.Communication
         {
             try
             {
-                return Formatting.GetJson<E_Preview>(PostInfoGet.GetHtml("http://resources.example:1523/Preview/" + GALBEZO.Tool.Security.GetEncValue("YOUR_PREVIEW_SALT," + softID)));
+                return Tool.Formatting.GetJson<E_Preview>(PostInfoGet.GetHtml("http://resources.example:1523/Preview/" + GALBEZO.Tool.Security.GetEncValue("YOUR_PREVIEW_SALT," + softID)));
             }
             catch (Exception)
             {
@@ -258,6 +258,80 @@ namespace GALBEZO.Communication
         }
 
 
+
+
+        #region 旧页面（List<string> 详情：按文档顺序的前四项）
+
+        public static void GetList(long page, string classID, string gradeID, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetList(page, classID, gradeID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListHomeNew(out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListHomeNew(out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListHomeHot(out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListHomeHot(out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListHomeHot(long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListHomeHot(page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelNew(string channelID, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelNew(channelID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelNew(string channelID, long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelNew(channelID, page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelHot(string channelID, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelHot(channelID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelHot(string channelID, long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelHot(channelID, page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelRecommend(string channelID, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelRecommend(channelID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelRecommend(string channelID, long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelRecommend(channelID, page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+        #endregion
 
         #endregion
     }

@@ -305,5 +305,79 @@ namespace GALBEZO.Communication
 
         #endregion
 
+
+        #region 旧页面（List<string> 详情：按文档顺序的前四项）
+
+        public static void GetList(long page, string channelID, string versionID, string gradeID, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetList(page, channelID, versionID, gradeID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListHomeNew(out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListHomeNew(out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListHomeHot(out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListHomeHot(out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListHomeHot(long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListHomeHot(page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelNew(string channelID, long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelNew(channelID, page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelNew(string channelID, ref List<string> detail, ref DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelNew(channelID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelHot(string channelID, long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelHot(channelID, page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelHot(string channelID, ref List<string> detail, ref DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelHot(channelID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelRecommend(string channelID, long page, out List<string> detail, out DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelRecommend(channelID, page, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+
+        public static void GetListChannelRecommend(string channelID, ref List<string> detail, ref DataTable dt)
+        {
+            Dictionary<string, string> d;
+            GetListChannelRecommend(channelID, out d, out dt);
+            detail = new List<string>(d.Values);
+        }
+        #endregion
+
     }
 }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using GALBEZO.Tool;
 using GALBEZO.Model;
+using GALBEZO.Model.User;
 
 namespace GALBEZO.Communication
 {

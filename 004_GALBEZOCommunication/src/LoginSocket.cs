@@ -83,24 +83,24 @@ namespace GALBEZO.Communication
             string getinfo = Encoding.Unicode.GetString(SocketData.ReceiveDataWithSecret(server));
             string[] seplist = getinfo.Split(sets, StringSplitOptions.RemoveEmptyEntries);
             bool issucc = false;
-            // Only this exact status fills value; on any other status value stays empty and false
-            // is returned.
+            foreach (string ms in seplist)
+            {
+                try
+                {
+                    // Each entry is "key;value". Entries without a ';' or with a duplicate key
+                    // are skipped by the catch below.
+                    string[] info = ms.Split(';');
+                    value.Add(info[0], info[1]);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+            }
+            // Only this exact status is a sign-in; on any other status value holds the server's
+            // message and false is returned.
             if (status == "0x00000101")
             {
-                foreach (string ms in seplist)
-                {
-                    try
-                    {
-                        // Each entry is "key;value". Entries without a ';' or with a duplicate key
-                        // are skipped by the catch below.
-                        string[] info = ms.Split(';');
-                        value.Add(info[0], info[1]);
-                    }
-                    catch (Exception)
-                    {
-                        continue;
-                    }
-                }
                 //基本地址
                 BaseUrl = value["enetapi"];
                 UserID = value["userid"];

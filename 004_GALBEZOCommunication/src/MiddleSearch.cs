@@ -5,6 +5,7 @@ using System.Data;
 using System.Net;
 using System.Xml;
 using GALBEZO.Model;
+using GALBEZO.Model.User;
 namespace GALBEZO.Communication
 {
     /// <summary>

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Net;
 using GALBEZO.BLL;
 using GALBEZO.Model;
+using GALBEZO.Model.User;
 using GALBEZO.Tool;
 using GALBEZO.Msg;
 
@@ -105,6 +106,14 @@ namespace GALBEZO.Communication
             {
                 return null;
             }
+        }
+        /// <summary>
+        /// 作者（用户）是否存在；查询失败时为 false。
+        /// </summary>
+        public bool UserIsExist(string baseUrl, string userName, string userID, string signature)
+        {
+            CheckUser user = CheckUser(baseUrl, userName, userID, signature);
+            return user != null && user.IsExist;
         }
         #endregion
     }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.IO;
 using GALBEZO.Model;
+using GALBEZO.Model.User;
 using GALBEZO.Tool;
 using GALBEZO.Msg;
 
