@@ -23,7 +23,7 @@ namespace GALBEZO.DAL
             {
                 new OleDbDataAdapter(sql, getConnection).Fill(dataset);
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (OleDbException ex)
             {
                 try
                 {

@@ -310,7 +310,7 @@ namespace GALBEZO.DAL
                     {
                         FieldAttribute fa = (FieldAttribute)attr;
                         //对标识字段的处理
-                        if (fa.FieldType == FieldType.Identity)
+                        if (fa.FieldType == FieldType.PrimaryKey)
                         {
                             return;
                         }
@@ -332,7 +332,7 @@ namespace GALBEZO.DAL
                             }
                         }
 
-                        if (fa.IsNull == AllowNulls.NOT_NULL)
+                        if (fa.IsNull == AllowNulls.Not_Null)
                         {
                             if (obj == null)
                             {
@@ -431,13 +431,13 @@ namespace GALBEZO.DAL
                             tagName = fa.FieldName;
                         }
 
-                        if (fa.FieldType == FieldType.Identity)
+                        if (fa.FieldType == FieldType.PrimaryKey)
                         {
                             paraID = new OleDbParameter("@" + info.Name, obj);
                             condition.Append(tagName + "=@" + info.Name);
                             return;
                         }
-                        if (fa.FieldType == FieldType.Primary)
+                        if (fa.FieldType == FieldType.SubPrimaryKey)
                         {
                             paraID = new OleDbParameter("@" + info.Name, obj);
                             condition.Append(tagName + "=@" + info.Name);
@@ -469,16 +469,16 @@ namespace GALBEZO.DAL
             {
                 switch (fi.GrowthPattern)
                 {
-                    case GrowthPattern.PATTERN_SECTION_PLUS:
+                    case GrowthPattern.Add:
                         columnName = columnName + " +";
                         break;
-                    case GrowthPattern.PATTERN_SECTION_MINUS:
+                    case GrowthPattern.Minus:
                         columnName = columnName + " -";
                         break;
-                    case GrowthPattern.PATTERN_SECTION_MULTIPLY:
+                    case GrowthPattern.Multiply:
                         columnName = columnName + " *";
                         break;
-                    case GrowthPattern.PATTERN_SECTION_DIVIDE:
+                    case GrowthPattern.Division:
                         columnName = columnName + " /";
                         break;
                 }
@@ -514,7 +514,7 @@ namespace GALBEZO.DAL
                 foreach (System.Attribute attr in att)
                 {
                     FieldAttribute fa = (FieldAttribute)attr;
-                    if (fa.FieldType == FieldType.Identity || fa.FieldType == FieldType.Primary)
+                    if (fa.FieldType == FieldType.PrimaryKey || fa.FieldType == FieldType.SubPrimaryKey)
                     {
                         int eInt = -1;
                         string tagName = info.Name;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GALBEZO.Model;
+using GALBEZO.Tool;
 using System.Reflection;
 using System.Data.OleDb;
 using System.Data;
@@ -96,7 +97,7 @@ namespace GALBEZO.DAL
                        {
                            fieldName = fieldatt.FieldName;
                            fieldLength = fieldatt.TextLength;
-                           if (fieldatt.DataType != DataType.none)
+                           if (fieldatt.DataType != DataType.None)
                            {
                                nType =(int)fieldatt.DataType;
                            }
@@ -154,7 +155,7 @@ namespace GALBEZO.DAL
        /// <param name="length"></param>
        public void CheckColumnsDataType(OleDbConnection con, string table, string column,DataType dataType,int length)
        {
-           if (dataType > DataType.none)
+           if (dataType > DataType.None)
            {
                string sql=null;
                switch(dataType)
@@ -242,7 +243,7 @@ namespace GALBEZO.DAL
                {
                    FieldAttribute fatt = (FieldAttribute)atts;
 
-                   if (fatt.DataType != DataType.none)
+                   if (fatt.DataType != DataType.None)
                    {
                        attr = Enum.GetName(typeof(DataType), fatt.DataType);
                    }
