@@ -79,7 +79,7 @@ iif(Pal_ListUpload.IsAnalyze=1,'是','否') as IsAnalyze,
 iif(Pal_ListUpload.IsAnswer=1,'是','否') as IsAnswer,
 iif(Pal_ListUpload.IsAnonymous=1,'是','否') as IsAnonymous
 FROM Pal_ListUpload Where (ID<=(SELECT MIN(id) FROM (SELECT TOP {1} ID
-FROM Pal_ListUpload ORDER BY ID DESC) AS T)) and [state] = '上传完毕' and User=@User order by ID desc", pageSize, pageSize * (pageIndex - 1) + 1);
+FROM Pal_ListUpload Where [state] = '上传完毕' and User=@User ORDER BY ID DESC) AS T)) and [state] = '上传完毕' and User=@User order by ID desc", pageSize, pageSize * (pageIndex - 1) + 1);
            }
            else
            {
@@ -95,7 +95,7 @@ iif(Pal_ListUpload.IsAnalyze=1,'是','否') as IsAnalyze,
 iif(Pal_ListUpload.IsAnswer=1,'是','否') as IsAnswer,
 iif(Pal_ListUpload.IsAnonymous=1,'是','否') as IsAnonymous
 FROM Pal_ListUpload Where (ID<=(SELECT MIN(id) FROM (SELECT TOP {1} ID
-FROM Pal_ListUpload ORDER BY ID DESC) AS T)) and [state] <> '上传完毕'and User=@User order by ID desc", pageSize, pageSize * (pageIndex - 1) + 1);
+FROM Pal_ListUpload Where [state] <> '上传完毕'and User=@User ORDER BY ID DESC) AS T)) and [state] <> '上传完毕'and User=@User order by ID desc", pageSize, pageSize * (pageIndex - 1) + 1);
            }
            List<OleDbParameter> para = new List<OleDbParameter>();
            para.Add(new OleDbParameter("@User", username ?? ""));

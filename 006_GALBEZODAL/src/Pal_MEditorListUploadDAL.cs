@@ -98,7 +98,7 @@ namespace GALBEZO.DAL
                     + "MdmTextBookID,MdmCatalogID,MdmAreaID,MdmSchoolID,MdmKnowledgePointID,MdmCourseID,MivevoClassID,\r\n"
                     + "DeductYears,SoftCash,SoftCashRate,Point,HPoint, Money,ServiceSource,Cate, Chapter, Node, Special, Version, Prefixion, Info, Keys,Path,UploadUser,User,Censor, ProgressValue,VersionID, TypeID, GradeID, SpecialID, ClassID, CateID, SchoolName, SchoolID, ProvideSchool, ProvideSchoolID, ChannelID, NodeID, AreaID, ChapterID, ChannelType,ServiceSourceID\r\n"
                     + "FROM Pal_MEditorListUpload Where (ID<=(SELECT MIN(id) FROM (SELECT TOP {1} ID\r\n"
-                    + "FROM Pal_MEditorListUpload ORDER BY ID DESC) AS T)) and [state] = '上传完毕' and User=@User order by ID desc", pageSize, (pageSize * (pageIndex - 1)) + 1);
+                    + "FROM Pal_MEditorListUpload Where [state] = '上传完毕' and User=@User ORDER BY ID DESC) AS T)) and [state] = '上传完毕' and User=@User order by ID desc", pageSize, (pageSize * (pageIndex - 1)) + 1);
             }
             else
             {
@@ -118,7 +118,7 @@ namespace GALBEZO.DAL
                     + "MdmTextBookID,MdmCatalogID,MdmAreaID,MdmSchoolID,MdmKnowledgePointID,MdmCourseID,MivevoClassID,\r\n"
                     + "DeductYears,SoftCash,SoftCashRate,Point,HPoint, Money, ServiceSource,Cate, Chapter, Node, Special, Version, Prefixion, Info, Keys,Path,UploadUser,User,Censor,ProgressValue,VersionID, TypeID, GradeID, SpecialID, ClassID, CateID, SchoolName, SchoolID, ProvideSchool, ProvideSchoolID, ChannelID, NodeID, AreaID, ChapterID, ChannelType,ServiceSourceID,IsSign\r\n"
                     + "FROM Pal_MEditorListUpload Where (ID<=(SELECT MIN(id) FROM (SELECT TOP {1} ID\r\n"
-                    + "FROM Pal_MEditorListUpload ORDER BY ID DESC) AS T)) and [state] <> '上传完毕'and User=@User order by ID desc", pageSize, (pageSize * (pageIndex - 1)) + 1);
+                    + "FROM Pal_MEditorListUpload Where [state] <> '上传完毕'and User=@User ORDER BY ID DESC) AS T)) and [state] <> '上传完毕'and User=@User order by ID desc", pageSize, (pageSize * (pageIndex - 1)) + 1);
             }
 
             List<OleDbParameter> list = new List<OleDbParameter>();

@@ -42,7 +42,7 @@ namespace GALBEZO.DAL
                            + "[GradeID],[SoftName],[Prefixion],[FileAddress],[State],[FileName],(Right("
                            + "FileAddress,4)) as format "
                            + "FROM Pal_MListDown {1} and ((ID<=(SELECT MIN(id) FROM (SELECT TOP {2} ID\r\n"
-                           + "FROM Pal_MListDown ORDER BY ID DESC) AS T))) order by [ID] desc ";
+                           + "FROM Pal_MListDown {1} ORDER BY ID DESC) AS T))) order by [ID] desc ";
         
                     return dbu.GetDataSet(string.Format(sql, pageSize, where, (pageSize * (pageIndex - 1)) + 1));
                 }

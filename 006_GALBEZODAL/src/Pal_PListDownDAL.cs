@@ -33,7 +33,7 @@ namespace GALBEZO.DAL
         {
             // where must be a non-empty clause starting with Where, because " and (...)" is
             // appended directly after it. With pageIndex 2 and pageSize 10, the inner TOP is 11.
-            string sql = "SELECT Top {0} [ID],[InfoGuid],[SoftVersionID],[SoftID],[CollectID],[ChannelID],[ClassID],[NodeID],[ChapterID],[WholeID],[SpecialID],[FeatureID],[DepartmentID],[GradeID],[SoftName],[Prefixion],[FileAddress],[State],[FileName],(Right(FileAddress,4)) as format FROM Pal_PListDown {1} and ((ID<=(SELECT MIN(id) FROM (SELECT TOP {2} ID\r\nFROM Pal_PListDown ORDER BY ID DESC) AS T))) order by [ID] desc ";
+            string sql = "SELECT Top {0} [ID],[InfoGuid],[SoftVersionID],[SoftID],[CollectID],[ChannelID],[ClassID],[NodeID],[ChapterID],[WholeID],[SpecialID],[FeatureID],[DepartmentID],[GradeID],[SoftName],[Prefixion],[FileAddress],[State],[FileName],(Right(FileAddress,4)) as format FROM Pal_PListDown {1} and ((ID<=(SELECT MIN(id) FROM (SELECT TOP {2} ID\r\nFROM Pal_PListDown {1} ORDER BY ID DESC) AS T))) order by [ID] desc ";
             return dbu.GetDataSet(String.Format(sql, pageSize, where, pageSize * (pageIndex - 1) + 1));
         }
         /// <summary>
