@@ -122,7 +122,7 @@ namespace GALBEZO.StandIn
             if (p.StartsWith("/preview/"))
                 return Preview(Security(req.Path.Substring(9)));
             if (p.StartsWith("/viewfiles/"))
-                return File("image/png", Path.Combine(Store.FilesDir, "preview.png"));
+                return Store.Find(p.Split('/')[2]) == null ? Text(404, "text/plain", "no page") : File("image/png", Path.Combine(Store.FilesDir, "preview.png"));
             if (p.StartsWith("/task/"))
                 return Task(req);
             if (p == "/user/jump.aspx" || p == "/jump.aspx")
