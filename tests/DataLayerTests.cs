@@ -53,6 +53,14 @@ namespace GALBEZO.Tests
         }
 
         [Fact]
+        public void ReplacementTaskWithoutChannelTypeGetsTheDeclaredDefault()
+        {
+            var bll = new Pal_MReplaceBLL();
+            Assert.True(bll.InsertUploadList(new Pal_MReplace { Title = "有理数 课件", Path = @"D:\课件\新版.ppt", State = "等待上传", User = user }));
+            Assert.Equal(2, Convert.ToInt32(bll.GetUploadList(false, user).Rows[0]["ChannelType"]));
+        }
+
+        [Fact]
         public void SchoolSearchMatchesPartOfTheName()
         {
             DataTable schools = new MAreaBLL().LikeGetSchool("实验", 1, 0, "1");

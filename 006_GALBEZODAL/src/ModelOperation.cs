@@ -349,7 +349,7 @@ namespace GALBEZO.DAL
                             {
                                 try
                                 {
-                                    if (int.TryParse(value.ToString(), out eInt) && eInt == -1)
+                                    if (int.TryParse(obj.ToString(), out eInt) && eInt == -1)
                                     {
                                         obj = 0;
                                     }

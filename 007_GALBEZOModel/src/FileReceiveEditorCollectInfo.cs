@@ -58,10 +58,7 @@ namespace GALBEZO.Model
         private int _channelType = -1; //频道类型	
 
         private string _softFormat; //资源的格式
-        /// <summary>
-        /// Unlike the other id fields, this one has no -1 initializer and starts at 0.
-        /// </summary>
-        private int _softFormatID; //资源的格式ID
+        private int _softFormatID = -1; //资源的格式ID
         private int _isAnalyze = -1; //是否有解析
         private int _isAnswer = -1; //是否有答案
         private string _taskName; //作业名称

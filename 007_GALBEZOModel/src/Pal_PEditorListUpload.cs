@@ -58,6 +58,9 @@ namespace GALBEZO.Model
         [Field("[IsAnonymous]", DefaultValue = 0)]
         public int IsAnonymous { get; set; } = -1;
 
+        [Field("[IsSchool]", DefaultValue = 0)]
+        public int IsSchool { get; set; } = -1;
+
         [Field("[MdmGradeID]", DefaultValue = 0)]
         public int MdmGradeID { get; set; } = -1;
 
