@@ -16,11 +16,11 @@ namespace GALBEZO.Tests
     /// </summary>
     public class CommunicationTests
     {
-        private static readonly int HttpPort = FreePort(), SocketPort = FreePort();
+        private static readonly int HttpPort = FreePort(), SocketPort = FreePort(), UpdatePort = FreePort();
 
         static CommunicationTests()
         {
-            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0");
+            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", UpdatePort);
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Text.RegularExpressions;
 using GALBEZO.BLL;
 using GALBEZO.Model;
 using Xunit;
@@ -89,8 +88,8 @@ namespace GALBEZO.Tests
         }
 
         /// <summary>
-        /// Empties &lt;Documents&gt;\eNet and builds the two catalogue databases there, section by
-        /// section, as a server would.
+        /// Empties &lt;Documents&gt;\eNet and builds the two catalogue databases there, as the
+        /// stand-in's database-update service does.
         /// </summary>
         private static string BuildDatabases()
         {
@@ -102,20 +101,7 @@ namespace GALBEZO.Tests
                 Directory.Delete(eNetFolder, true);
             string resource = Path.Combine(eNetFolder, "Resource");
             Directory.CreateDirectory(resource);
-            string sql = Regex.Replace(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.sql")), @"^--(?! database:).*$", "", RegexOptions.Multiline);
-            string[] sections = Regex.Split(sql, @"^-- database: (\S+)\s*$", RegexOptions.Multiline);
-            for (int i = 1; i < sections.Length; i += 2)
-            {
-                string file = Path.Combine(resource, sections[i]);
-                File.Create(file).Close();
-                using (var db = new OleDbConnection("Data Source=" + file))
-                {
-                    db.Open();
-                    foreach (string statement in sections[i + 1].Split(';'))
-                        if (statement.Trim().Length > 0)
-                            new OleDbCommand(statement, db).ExecuteNonQuery();
-                }
-            }
+            StandIn.CatalogueServer.Build(resource);
             eNet.Access.Path = eNet.Access_XX.Path = home + @"\eNet\Resource\";
             return resource;
         }

@@ -17,9 +17,11 @@ namespace GALBEZO.StandIn
         private readonly TcpListener listener;
         private readonly int httpPort;
         private readonly string version;
+        private readonly int updatePort;
 
-        public LoginServer(int port, int httpPort, string version)
+        public LoginServer(int port, int httpPort, string version, int updatePort)
         {
+            this.updatePort = updatePort;
             listener = new TcpListener(IPAddress.Loopback, port);
             this.httpPort = httpPort;
             this.version = version;
@@ -93,9 +95,9 @@ namespace GALBEZO.StandIn
                 { "prule", http + "rule/primary.htm" },
                 { "mrule", http + "rule/middle.htm" },
                 { "UpdateAccess", "127.0.0.1" },
-                { "UpdateAccessPort", "7777" },
+                { "UpdateAccessPort", updatePort.ToString() },
                 { "UpdateAccessPrimary", "127.0.0.1" },
-                { "UpdateAccessPortPrimary", "7777" },
+                { "UpdateAccessPortPrimary", updatePort.ToString() },
             };
         }
     }

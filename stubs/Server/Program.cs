@@ -11,31 +11,33 @@ namespace GALBEZO.StandIn
     public static class Program
     {
         /// <summary>
-        /// Arguments: [--http PORT] [--socket PORT] [--version TEXT]; defaults 8730, 8733 and the
-        /// version of 001_GALBEZOView/verinfo.dll.
+        /// Arguments: [--http PORT] [--socket PORT] [--version TEXT] [--update PORT]; defaults 8730, 8733,
+        /// the version of 001_GALBEZOView/verinfo.dll, and 7777.
         /// </summary>
         public static void Main(string[] args)
         {
-            int http = 8730, socket = 8733;
+            int http = 8730, socket = 8733, update = 7777;
             string version = "1.0.0";
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--http") http = int.Parse(args[i + 1]);
                 else if (args[i] == "--socket") socket = int.Parse(args[i + 1]);
                 else if (args[i] == "--version") version = args[i + 1];
+                else if (args[i] == "--update") update = int.Parse(args[i + 1]);
             }
-            Start(http, socket, version);
-            Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login socket 127.0.0.1:{1}", http, socket);
+            Start(http, socket, version, update);
+            Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login socket 127.0.0.1:{1}, database update 127.0.0.1:{2}", http, socket, update);
             Thread.Sleep(Timeout.Infinite);
         }
 
         /// <summary>
         /// Starts every piece of the stand-in. The WCF services start here too, from their own file.
         /// </summary>
-        public static void Start(int http, int socket, string version)
+        public static void Start(int http, int socket, string version, int update)
         {
             new HttpServer(http).Start();
-            new LoginServer(socket, http, version).Start();
+            new LoginServer(socket, http, version, update).Start();
+            new CatalogueServer(update).Start();
         }
     }
 }
