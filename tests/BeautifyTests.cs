@@ -1,0 +1,148 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GALBEZO.Beautify;
+using Xunit;
+
+namespace GALBEZO.Tests
+{
+    public class BeautifyTests
+    {
+        // The finished-upload list pages the way FrmResouceAttribute does: the form handles the
+        // bar's buttons, keeps the page number and turns the buttons off at either end.
+        [Fact]
+        public void PageBarPagesThroughTheListAsTheHostFormWiresIt()
+        {
+            PageBar bar = new PageBar { Dock = DockStyle.Bottom, ControlDock = DockStyle.Right };
+            int currNum = 1, endNum = 3;
+            Action load = () =>
+            {
+                bar.labCountItem.Text = endNum.ToString();
+                bar.txtCurrNum.Text = currNum.ToString();
+                bar.btnStart.Enabled = bar.btnForward.Enabled = currNum != 1;
+                bar.btnEnd.Enabled = bar.btnBackward.Enabled = currNum != endNum;
+            };
+            bar.btnBackward.Click += (s, e) => { currNum += 1; load(); };
+            bar.btnEnd.Click += (s, e) => { currNum = endNum; load(); };
+            bar.btnStart.Click += (s, e) => { currNum = 1; load(); };
+            bar.btnJump.Click += (s, e) => { currNum = Math.Max(1, Math.Min(endNum, Convert.ToInt32(bar.txtCurrNum.Text))); load(); };
+            load();
+
+            bar.btnBackward.PerformClick();
+            Assert.Equal("2", bar.txtCurrNum.Text);
+            bar.btnEnd.PerformClick();
+            Assert.Equal("3", bar.txtCurrNum.Text);
+            Assert.False(bar.btnBackward.Enabled);
+            bar.txtCurrNum.Text = "7";
+            bar.btnJump.PerformClick();
+            Assert.Equal("3", bar.txtCurrNum.Text);
+            bar.btnStart.PerformClick();
+            Assert.Equal("1", bar.txtCurrNum.Text);
+            Assert.False(bar.btnForward.Enabled);
+        }
+
+        // The main windows and the upload form switch pages by clicking the header buttons given
+        // to each Page (FrmResource.LoadForm, FrmResouceAttribute.InitTab).
+        [Fact]
+        public void PageHeaderButtonsSwitchPages()
+        {
+            PageControl pages = new PageControl { SelectedIndex = 0 };
+            EffectButton btnDownload = new EffectButton(), btnUpload = new EffectButton();
+            Page download = new Page(btnDownload) { Name = "download" };
+            Page uploading = new Page(btnUpload) { Name = "uploading" };
+            pages.AddPage(download);
+            pages.AddPage(uploading);
+            int changes = 0;
+            pages.PageSelectIndexChange += (s, e) => changes++;
+
+            Assert.Same(download, pages.SelectedPage);
+            btnUpload.PerformClick();
+
+            Assert.Equal(1, pages.SelectedIndex);
+            Assert.Equal(1, changes);
+            Assert.True(btnUpload.IsSelected);
+            Assert.False(btnDownload.IsSelected);
+            Assert.True(uploading.Visible);
+            Assert.False(download.Visible);
+        }
+
+        private class Grid : RichDataGridView
+        {
+            public void ClickAt(Point p)
+            {
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+                OnMouseDown(e);
+                OnMouseUp(e);
+                OnMouseClick(e);
+            }
+        }
+
+        // The upload lists select every task through the check box in the "operation" header,
+        // whose handler copies the new state into each row (FrmResouceAttribute).
+        [Fact]
+        public void CheckBoxHeaderChecksAndUnchecksEveryRow()
+        {
+            using (Form form = new Form())
+            {
+                Grid grid = new Grid { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+                form.Controls.Add(grid);
+                grid.Columns.Add("Name", "标题");
+                DataGridViewCheckBoxColumn operation = new DataGridViewCheckBoxColumn { Name = "operation", HeaderText = "", TrueValue = true, FalseValue = false };
+                DataGridViewCheckBoxHeaderCell header = new DataGridViewCheckBoxHeaderCell();
+                header.OnCheckBoxClicked += state =>
+                {
+                    grid.CurrentCell = null;
+                    foreach (DataGridViewRow row in grid.Rows) row.Cells["operation"].Value = state;
+                };
+                operation.HeaderCell = header;
+                grid.Columns.Insert(0, operation);
+                grid.Rows.Add(false, "a");
+                grid.Rows.Add(false, "b");
+                form.Show();
+                Rectangle cell = grid.GetCellDisplayRectangle(0, -1, false);
+                Point centre = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+
+                grid.ClickAt(centre);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), row => Assert.Equal(true, row.Cells["operation"].Value));
+                grid.ClickAt(centre);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), row => Assert.Equal(false, row.Cells["operation"].Value));
+            }
+        }
+
+        // The chapter and textbook boxes: picking a node in the dropped-down tree makes it the
+        // current node and the box's text, which raises SelectedIndexChanged (FrmMiddle). With
+        // CheckVersion a version, which has textbooks under it, is opened rather than picked.
+        [Fact]
+        public void ComboTreePicksTheClickedNodeAndOnlyLeavesWhenCheckingVersions()
+        {
+            using (Form form = new Form())
+            {
+                ComboBoxTreeView combo = new ComboBoxTreeView { DropDownStyle = ComboBoxStyle.DropDownList, CheckVersion = true };
+                form.Controls.Add(combo);
+                TreeNode version = combo.TreeView.Nodes.Add("人教版");
+                TreeNode book = version.Nodes.Add("七年级上");
+                combo.Items.Add("请选择");
+                combo.SelectedIndex = 0;
+                string picked = null;
+                combo.SelectedIndexChanged += (s, e) => picked = combo.Text + "|" + combo.CurrNode?.Text;
+                form.Show();
+
+                Click(combo.TreeView, version);
+                Assert.Null(picked);
+                Assert.True(version.IsExpanded);
+                Click(combo.TreeView, book);
+                Assert.Equal("七年级上|七年级上", picked);
+                Assert.Same(book, combo.CurrNode);
+            }
+        }
+
+        private static void Click(TreeView tree, TreeNode node)
+        {
+            Rectangle label = node.Bounds;
+            TreeNodeMouseClickEventArgs e = new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, label.X + label.Width / 2, label.Y + label.Height / 2);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
+        }
+    }
+}
