@@ -1150,3 +1150,33 @@ namespace GALBEZO.View.PrimaryService {
         }
     }
 }
+
+namespace GALBEZO.View.PrimaryService {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="PrimaryService.IPUserOperation")]
+    public interface IPUserOperation {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IPUserOperation/IsEditor", ReplyAction="http://tempuri.org/IPUserOperation/IsEditorResponse")]
+        GALBEZO.View.PrimaryService.EditorInfo IsEditor(string username, string key);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IPUserOperation/UpdateSN", ReplyAction="http://tempuri.org/IPUserOperation/UpdateSNResponse")]
+        string UpdateSN(int userid, string username, string pwd, string sn, string key);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface IPUserOperationChannel : GALBEZO.View.PrimaryService.IPUserOperation, System.ServiceModel.IClientChannel {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="PrimaryService.IPrimarySoft")]
+    public interface IPrimarySoft {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IPrimarySoft/GetSoftInfo", ReplyAction="http://tempuri.org/IPrimarySoft/GetSoftInfoResponse")]
+        GALBEZO.View.PrimaryService.XX_Soft GetSoftInfo(string softID, string key);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface IPrimarySoftChannel : GALBEZO.View.PrimaryService.IPrimarySoft, System.ServiceModel.IClientChannel {
+    }
+}
