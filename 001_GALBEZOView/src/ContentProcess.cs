@@ -10,6 +10,38 @@ namespace GALBEZO.View
 {
     public class ContentProcess
     {
+        // The file extensions of the upload formats, each with its leading dot, for file filters.
+        public const string jpg = ".jpg";
+        public const string gif = ".gif";
+        public const string bmp = ".bmp";
+        public const string png = ".png";
+        public const string swf = ".swf";
+        public const string rm = ".rm";
+        public const string mp3 = ".mp3";
+        public const string wav = ".wav";
+        public const string mid = ".mid";
+        public const string mpg = ".mpg";
+        public const string mp4 = ".mp4";
+        public const string mpge = ".mpge";
+        public const string wmv = ".wmv";
+        public const string asf = ".asf";
+        public const string wma = ".wma";
+        public const string rmvb = ".rmvb";
+        public const string avi = ".avi";
+        public const string flv = ".flv";
+        public const string rar = ".rar";
+        public const string zip = ".zip";
+        public const string doc = ".doc";
+        public const string xls = ".xls";
+        public const string chm = ".chm";
+        public const string ppt = ".ppt";
+        public const string dps = ".dps";
+        public const string wps = ".wps";
+        public const string pdf = ".pdf";
+        public const string docx = ".docx";
+        public const string pptx = ".pptx";
+        public const string xlsx = ".xlsx";
+        public const string txt = ".txt";
         /// <summary>
         /// Adds a full-size loading overlay to dgv and returns it. lab is handed back so the caller
         /// can change the waiting text.

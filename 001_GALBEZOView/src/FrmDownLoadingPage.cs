@@ -249,7 +249,10 @@ namespace GALBEZO.View
         }
     }
 
-    public enum Editor
+    /// <summary>
+    /// A user's editor or support rights (FrmLogin.editor, FrmLogin.support).
+    /// </summary>
+    public enum Privilege
     {
         None,
         Middle,

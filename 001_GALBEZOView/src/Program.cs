@@ -73,11 +73,11 @@ namespace GALBEZO.View
                             }
                             // With no rights, the resource browser opens. Editor rights take
                             // precedence over support rights.
-                            if (FrmLogin.editor == ePublicPrivilegeLibrary.Editor.None && FrmLogin.support == Privilege.None)
+                            if (FrmLogin.editor == Privilege.None && FrmLogin.support == Privilege.None)
                             {
                                 Application.Run(new FrmResource());
                             }
-                            else if (FrmLogin.editor != ePublicPrivilegeLibrary.Editor.None)
+                            else if (FrmLogin.editor != Privilege.None)
                             {
                                 Application.Run(new FrmEditorNavigation());
                             }
@@ -103,11 +103,11 @@ namespace GALBEZO.View
                                 Environment.Exit(0);
                             }
                         }
-                        if (FrmLogin.editor == ePublicPrivilegeLibrary.Editor.None && FrmLogin.support == Privilege.None)
+                        if (FrmLogin.editor == Privilege.None && FrmLogin.support == Privilege.None)
                         {
                             Application.Run(new FrmResource());
                         }
-                        else if (FrmLogin.editor != ePublicPrivilegeLibrary.Editor.None)
+                        else if (FrmLogin.editor != Privilege.None)
                         {
                             Application.Run(new FrmEditorNavigation());
                         }
