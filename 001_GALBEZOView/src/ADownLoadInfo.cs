@@ -3,7 +3,6 @@ using GALBEZO.BLL;
 using GALBEZO.Communication;
 using System.IO;
 using GALBEZO.Tool;
-using GALBEZO.Tool.COM;
 using GALBEZO.Msg;
 
 namespace GALBEZO.View

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading.Tasks;
-using GALBEZO.Tool.COM;
 using GALBEZO.Tool;
 using GALBEZO.Msg;
 
@@ -33,7 +32,7 @@ namespace GALBEZO.View
                     Task t = new Task(() =>
                     {
                         DownLoadProcess process = new DownLoadProcess();
-                        process.DownLoad(this, ConstantData.SchoolType.BEIKE, item);
+                        process.DownLoad(this, ConstantData.SchoolType.Middle, item);
                     });
                     t.Start();
                 }

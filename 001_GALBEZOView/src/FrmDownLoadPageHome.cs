@@ -71,13 +71,13 @@ namespace GALBEZO.View
                     {
                         switch (type)
                         {
-                            case Tool.ConstantData.SchoolType.中学:
+                            case Tool.ConstantData.SchoolType.Middle:
                                 {
                                     LoadMOne();//热门推荐
                                     LoadMTwo();//最新更新
                                     break;
                                 }
-                            case Tool.ConstantData.SchoolType.小学:
+                            case Tool.ConstantData.SchoolType.Primary:
                                 {
                                     LoadPOne();//热门推荐
                                     LoadPTwo();//最新更新

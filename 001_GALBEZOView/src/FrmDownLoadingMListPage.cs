@@ -276,7 +276,7 @@ namespace GALBEZO.View
         private void Download(string fileName, string id)
         {
             DownLoadProcess process = new DownLoadProcess();
-            process.DownLoad(this, Tool.ConstantData.SchoolType.telvalix, fileName, id);
+            process.DownLoad(this, Tool.ConstantData.SchoolType.Middle, fileName, id);
         }
 
         private void Pause(string id)

@@ -6,7 +6,6 @@ using GALBEZO.BLL;
 using GALBEZO.Msg;
 using GALBEZO.Communication;
 using GALBEZO.Beautify;
-using GALBEZO.Tool.COM;
 
 namespace GALBEZO.View
 {
@@ -294,7 +293,7 @@ namespace GALBEZO.View
         {
             DownLoadProcess process = new DownLoadProcess();
             // The task is queued as a PAPER download, using the file address and SoftID.
-            process.DownLoad(this, ConstantData.SchoolType.PAPER, fileName, id);
+            process.DownLoad(this, ConstantData.SchoolType.Primary, fileName, id);
         }
         /// <summary>
         /// 暂停下载

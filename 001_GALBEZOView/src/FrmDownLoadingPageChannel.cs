@@ -8,7 +8,6 @@ using GALBEZO.Beautify;
 using GALBEZO.Communication;
 using GALBEZO.Tool;
 using GALBEZO.Model;
-using GALBEZO.Properties;
 
 namespace GALBEZO.View
 {
@@ -84,7 +83,7 @@ namespace GALBEZO.View
             // created.
             Thread thread = new Thread(() =>
             {
-                if (ctValue == ConstantData.SchoolType.M)
+                if (ctValue == ConstantData.SchoolType.Middle)
                 {
                     LoadMOne();
                     LoadMTwo();

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GALBEZO.BLL;
 using GALBEZO.Beautify;
-using GALBEZO.Download;
-using GALBEZO.eNetEntity;
 using System.Drawing.Drawing2D;
 
 namespace GALBEZO.View {

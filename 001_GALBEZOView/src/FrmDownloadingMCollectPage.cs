@@ -7,14 +7,12 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using MIVEVO.Common;
 using GALBEZO.BLL;
 using GALBEZO.Beautify;
 using GALBEZO.Communication;
 using GALBEZO.Model;
 using GALBEZO.Msg;
 using GALBEZO.Tool;
-using GALBEZO.Tool.Logic;
 namespace GALBEZO.View
 {
     /// <summary>
@@ -407,10 +405,10 @@ namespace GALBEZO.View
                 }
 
                 if (this.dgvInfo.Columns[e.ColumnIndex].HeaderText == "SoftName")
-                    if (DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.XXJY, dgvInfo,out title)
+                    if (DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.Middle, dgvInfo,out title)
                         == DialogResult.OK)
                     {
-                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.XXJY, e,
+                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Middle, e,
                             dgvInfo.Rows[e.RowIndex].Cells["SoftName"].Value.ToString(), title,
                             dgvInfo.Rows[e.RowIndex].Cells["SoftID"].Value.ToString());
                     }
@@ -421,7 +419,7 @@ namespace GALBEZO.View
                         switch (cell.Value.ToString())
                         {
                             case "下载":
-                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.XXJY, e,
+                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Middle, e,
                             dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
                                 break;
                             case "打开":

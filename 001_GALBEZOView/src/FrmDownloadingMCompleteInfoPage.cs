@@ -200,7 +200,7 @@ namespace GALBEZO.View
 					}
 					dgvInfo.Rows.Remove(row);
 					labInfoNumber.Text = dgvInfo.Rows.Count + "份";
-					FrmDownLoading.refreshTV(Tool.ConstantData.SchoolType.GeShi);
+					FrmDownLoading.refreshTV(Tool.ConstantData.SchoolType.Middle);
 				}
 				catch(Exception e)
 				{
@@ -234,7 +234,7 @@ namespace GALBEZO.View
                         dgvInfo.Rows.Remove(row);
                         labInfoNumber.Text = dgvInfo.Rows.Count + "份";
                     }
-                    FrmDownLoading.refreshTV(Tool.ConstantData.SchoolType.GeShi);
+                    FrmDownLoading.refreshTV(Tool.ConstantData.SchoolType.Middle);
                 }
                 catch (Exception e)
                 {

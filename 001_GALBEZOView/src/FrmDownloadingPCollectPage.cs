@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GALBEZO.BLL;
-using GALBEZO.ChangePagesDownLoad;
 using GALBEZO.Communication;
 using GALBEZO.Model;
 using GALBEZO.Msg;
@@ -370,9 +369,9 @@ namespace GALBEZO.View
                 //单击查询
                 if (dgvInfo.Columns[e.ColumnIndex].HeaderText == "SoftName")
                 {
-                    if (DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.初中, dgvInfo, out des) == System.Windows.Forms.DialogResult.OK)
+                    if (DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.Primary, dgvInfo, out des) == System.Windows.Forms.DialogResult.OK)
                     {
-                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.初中, e, dgvInfo.Rows[e.RowIndex].Cells["SoftName"].Value.ToString(), des, dgvInfo.Rows[e.RowIndex].Cells["SoftID"].Value.ToString());
+                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Primary, e, dgvInfo.Rows[e.RowIndex].Cells["SoftName"].Value.ToString(), des, dgvInfo.Rows[e.RowIndex].Cells["SoftID"].Value.ToString());
                     }
                 }
                 //操作执行
@@ -384,7 +383,7 @@ namespace GALBEZO.View
                         switch (cell.Value.ToString())
                         {
                             case "下载":
-                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.初中, e,
+                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Primary, e,
                                     dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
                                 break;
                             case "打开":

@@ -191,7 +191,7 @@ namespace GALBEZO.View
                     // from RowCount.
                     this.labInfoNumber.Text = this.dgvInfo.Rows.Count + "份";
 
-                    FrmDownLoading.refreshTV(ConstantData.SchoolType.Delete);
+                    FrmDownLoading.refreshTV(ConstantData.SchoolType.Primary);
                 }
                 catch (Exception e)
                 {
@@ -221,7 +221,7 @@ namespace GALBEZO.View
                         this.dgvInfo.Rows.Remove(row);
                         this.labInfoNumber.Text = this.dgvInfo.Rows.Count + "份";
                     }
-                    FrmDownLoading.refreshTV(ConstantData.SchoolType.Delete);
+                    FrmDownLoading.refreshTV(ConstantData.SchoolType.Primary);
                 }
                 catch (Exception e)
                 {

@@ -790,7 +790,7 @@ namespace GALBEZO.View
                 { 
                     // Without a queue, disposing the socket client is what stops the transfer.
                     // Rows that are already complete or pausing are left alone.
-                    if (nowClient.CTaskStatus != GALBEZO.Communication.TaskStatus.已完成)
+                    if (nowClient.CTaskStatus != GALBEZO.Communication.TaskStatus.Wait)
                     {
                         DataGridViewRow row = this.GetDataGridViewRow(id);
                         if (row != null)

@@ -964,7 +964,7 @@ namespace GALBEZO.View
                 {
                     // A direct upload that is already paused, finished or pausing is left alone.
                     // When there is neither a queue nor a socket, nothing happens.
-                    if (socketclient.CTaskStatus == TaskStatus.Pause)
+                    if (socketclient.CTaskStatus == TaskStatus.End)
                         return;
 
                     DataGridViewRow row = this.GetDataGridViewRow(id);

@@ -1187,7 +1187,7 @@ namespace GALBEZO.View
 
                         task = new Task<string>(() =>
                         {
-                            SocketUploadServer sus = new SocketUploadServer(infos, value, SocketOperation.上传);
+                            SocketUploadServer sus = new SocketUploadServer(infos, value, SocketOperation.EditorUpload);
 
                             // With ?., a null result from Start becomes a null task result.
                             return sus.Start()?.ToString();

@@ -696,7 +696,7 @@ namespace GALBEZO.View
                         if (infos["ChannelType"].ToString().Equals("1"))
                         {
                             //X86编辑器
-                            Communication.SocketUploadServer socketServer = new Communication.SocketUploadServer(infos, del, GALBEZO.Tool.SocketOperation.UploadRep);
+                            Communication.SocketUploadServer socketServer = new Communication.SocketUploadServer(infos, del, GALBEZO.Tool.SocketOperation.SchReplace);
                             return socketServer.Start().ToString();
                         }
                         else
@@ -743,7 +743,7 @@ namespace GALBEZO.View
                 Communication.SocketClientUpload socket = Communication.SocketClientUpload.GetClientSocketInfoByID(id);
                 if (socket != null)
                 {
-                    if (socket.CTaskStatus != Communication.TaskStatus.Exec)
+                    if (socket.CTaskStatus != Communication.TaskStatus.Wait)
                     {
                         DataGridViewRow row = GetDataGridViewRow(id);
                         try

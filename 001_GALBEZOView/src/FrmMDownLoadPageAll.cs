@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using GALBEZO.Class;
 using GALBEZO.Beautify;
 using GALBEZO.Communication;
 using GALBEZO.Tool;
@@ -411,7 +410,7 @@ namespace GALBEZO.View
         /// </summary>
         private void ChangeFeeIcon()
         {
-            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.P);
+            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.Middle);
         }
         #endregion
 
@@ -525,14 +524,14 @@ namespace GALBEZO.View
 
             if (dgvInfo.Columns[e.ColumnIndex].Name == "下载")
             {
-                DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.P, e, dgvInfo);
+                DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo);
             }
             if (dgvInfo.Columns[e.ColumnIndex].Name == "标题")
             {
                 // The download starts only when the detail dialog returns OK.
-                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.P, dgvInfo) == DialogResult.OK)
+                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.Middle, dgvInfo) == DialogResult.OK)
                 {
-                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.P, e, dgvInfo);
+                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo);
                 }
             }
         }

@@ -238,7 +238,7 @@ namespace GALBEZO.View
             }
 
             // Fee icons are applied to the whole grid at once, for the basic-education module.
-            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, Font, ConstantData.SchoolType.基础教育模块);
+            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, Font, ConstantData.SchoolType.Middle);
         }
         #endregion
 
@@ -287,7 +287,7 @@ namespace GALBEZO.View
 
             if (dgvInfo.Columns[e.ColumnIndex].Name == "下载")
             {
-                DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.基础教育模块, e, dgvInfo);
+                DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo);
             }
 
             if (dgvInfo.Columns[e.ColumnIndex].Name == "标题")
@@ -295,9 +295,9 @@ namespace GALBEZO.View
 
                 // Clicking the title shows the details first, and the item is downloaded only when
                 // that dialog returns OK.
-                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.基础教育模块, dgvInfo) == DialogResult.OK)
+                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.Middle, dgvInfo) == DialogResult.OK)
                 {
-                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.基础教育模块, e, dgvInfo);
+                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo);
                 }
 
             }

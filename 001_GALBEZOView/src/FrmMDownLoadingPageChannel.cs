@@ -261,7 +261,7 @@ namespace GALBEZO.View {
                 DownLoadPageProcess.ChangeFileIcon(row, "格式", "图片");
             }
             // The fee icons are applied once to the whole grid, after the per-row file icons.
-            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.middle);
+            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.Middle);
         }
 
 
@@ -275,15 +275,15 @@ namespace GALBEZO.View {
             if (dgvInfo.Columns[e.ColumnIndex].Name == "下载") //下载列
             {
                 //下载
-                DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.middle, e, dgvInfo);
+                DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo);
             }
             // A title click downloads only when the detail dialog returns OK.
             if (dgvInfo.Columns[e.ColumnIndex].Name == "标题")
             {
-                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.middle, dgvInfo) == DialogResult.OK)
+                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.Middle, dgvInfo) == DialogResult.OK)
                 {
                     //下载
-                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.middle, e, dgvInfo);
+                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo);
                 }
             }
         }

@@ -330,10 +330,10 @@ namespace GALBEZO.View
             {
                 // Download starts only if the detail dialog returns OK. The id comes from the
                 // hidden softid column.
-                if (DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.MIVEVO, dgvInfo) == System.Windows.Forms.DialogResult.OK)//添加点击查看操作事件
+                if (DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.Middle, dgvInfo) == System.Windows.Forms.DialogResult.OK)//添加点击查看操作事件
                 {
                     string id = dgvInfo.Rows[e.RowIndex].Cells["softid"].Value.ToString();
-                    DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.MIVEVO, e, id);//下载
+                    DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Middle, e, id);//下载
                 }
             }
         }

@@ -236,7 +236,7 @@ namespace GALBEZO.View
             }
             // Runs after the columns are added, because the icon fill writes into the 图片 and 消费
             // columns.
-            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.小学);
+            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.Primary);
         }
 
         #region 本页的DataGridView控件的相关事件
@@ -306,17 +306,17 @@ namespace GALBEZO.View
                 if (dgvInfo.Columns[e.ColumnIndex].Name == "下载")
                 {
                     //调用下载函数
-                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.小学, e, dgvInfo);
+                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Primary, e, dgvInfo);
                 }
                 //点击列为标题栏文字则具体
                 if (dgvInfo.Columns[e.ColumnIndex].Name == "标题")
                 {
                     //选择并且加入下载
-                    if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.小学, dgvInfo) == DialogResult.OK)
+                    if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.Primary, dgvInfo) == DialogResult.OK)
                     {
                         // Downloads only when the detail dialog is confirmed, reusing the same row
                         // event.
-                        DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.小学, e, dgvInfo);
+                        DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Primary, e, dgvInfo);
                     }
                 }
             }

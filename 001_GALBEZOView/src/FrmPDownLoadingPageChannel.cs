@@ -267,7 +267,7 @@ namespace GALBEZO.View
             {
                 DownLoadPageProcess.ChangeFileIcon(dgvr, "格式", "图片");
             }
-            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.School);
+            DownLoadPageProcess.ChangeFeeIcon(dgvInfo, this.Font, ConstantData.SchoolType.Primary);
         }
 
         #region 事件
@@ -315,7 +315,7 @@ namespace GALBEZO.View
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             if (dgvInfo.Columns[e.ColumnIndex].Name == "下载")
             {
-                DownLoadPageProcess.DownLoad(this,ConstantData.SchoolType.School,e,dgvInfo);
+                DownLoadPageProcess.DownLoad(this,ConstantData.SchoolType.Primary,e,dgvInfo);
             }
            
 
@@ -324,9 +324,9 @@ namespace GALBEZO.View
             {
                 // A title click downloads only when the details dialog returns OK; a click on 下载
                 // downloads straight away.
-                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.School, dgvInfo) == DialogResult.OK)
+                if (DownLoadPageProcess.ShowDetail(this, e, ConstantData.SchoolType.Primary, dgvInfo) == DialogResult.OK)
                 {
-                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.School, e, dgvInfo);
+                    DownLoadPageProcess.DownLoad(this, ConstantData.SchoolType.Primary, e, dgvInfo);
                 }
             }
              

@@ -999,7 +999,7 @@ namespace GALBEZO.View
                                 // 任务状态更新 已完成(1 going)，等待(2 waiting)，执行中(3 running)，已暂停(4 pause)
                                 if(infos["ChannelType"].ToString().Equals("1"))
                                 {
-                                    SocketUploadServer server = new SocketUploadServer(infos, update,SocketOperation.Seach);
+                                    SocketUploadServer server = new SocketUploadServer(infos, update,SocketOperation.SchUpload);
                                     //判断操作结果是否成功，成功后返回packet编号
                                     return server.Start() + "";
                                 }else
@@ -1062,7 +1062,7 @@ namespace GALBEZO.View
                 if (socketupload != null)
                 {
                     // A finished socket is left alone.
-                    if (socketupload.CTaskStatus != GALBEZO.Communication.TaskStatus.Finish)
+                    if (socketupload.CTaskStatus != GALBEZO.Communication.TaskStatus.Wait)
                     {
                         DataGridViewRow row = GetDataGridViewRow(id);
                         try

@@ -338,11 +338,11 @@ namespace GALBEZO.View
                 // on OK.
                 if (dgvInfo.Columns[e.ColumnIndex].HeaderText == "Title") //下载收费资料
                 {
-                    DialogResult dlr = DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.PrimarySchool, dgvInfo, out profess);
+                    DialogResult dlr = DownLoadPageProcess.ShowSearchDetail(this, e, ConstantData.SchoolType.Middle, dgvInfo, out profess);
 
                     if (dlr == DialogResult.OK)
                     {
-                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.PrimarySchool, e,
+                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Middle, e,
                                                        dgvInfo.Rows[e.RowIndex].Cells["title"].Value.ToString(),
                                                        profess, dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
                     }
@@ -355,7 +355,7 @@ namespace GALBEZO.View
                         switch (clickedCell.Value.ToString())
                         {
                             case "下载":
-                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.PrimarySchool, e,
+                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Middle, e,
                                                               dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
                                 break;
                             case "打开":

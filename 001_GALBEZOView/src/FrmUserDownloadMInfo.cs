@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Data;
 using GALBEZO.Tool;
-using GALBEZO.Exam.Methods;
-using GALBEZO.View.Top;
 using GALBEZO.BLL;
 using GALBEZO.Msg;
-using GALBEZO.View.Windom;
 using System.Diagnostics;
-using GALBEZO.View.Search;
 using GALBEZO.Model;
 using GALBEZO.Communication;
 namespace GALBEZO.View
@@ -378,8 +374,8 @@ namespace GALBEZO.View
             {
                 if (dgvInfo.Columns[e.ColumnIndex].HeaderText == "Title")
                 {
-                    if (DownLoadPageProcess.ShowSearchDetail(this, e,ConstantData.SchoolType.Ele, dgvInfo, out SaveAddress) == DialogResult.OK)
-                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Ele, e, dgvInfo.Rows[e.RowIndex].Cells["title"].Value.ToString(), SaveAddress, dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
+                    if (DownLoadPageProcess.ShowSearchDetail(this, e,ConstantData.SchoolType.Middle, dgvInfo, out SaveAddress) == DialogResult.OK)
+                        DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo.Rows[e.RowIndex].Cells["title"].Value.ToString(), SaveAddress, dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
                 }
                 if (dgvInfo.Columns[e.ColumnIndex].Name == "operation")
                 {
@@ -391,7 +387,7 @@ namespace GALBEZO.View
                         switch (curCell.Value.ToString())
                         {
                             case "下载":
-                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Ele, e, dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
+                                DownLoadPageProcess.SearchDownLoad(this, ConstantData.SchoolType.Middle, e, dgvInfo.Rows[e.RowIndex].Cells["softID"].Value.ToString());
                                 break;
                             case "打开":
                                 try

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using nmodel;
-using AccessUpdate;
-using AccessUpdate_XX;
 using System.IO;
 using System.Threading.Tasks;
 using GALBEZO.Tool;

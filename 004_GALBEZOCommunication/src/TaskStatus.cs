@@ -13,6 +13,15 @@ namespace GALBEZO.Communication
         Wait = 1,
         Start = 2,
         Retry = 3,
-        End = 4
+        End = 4,
+        /// <summary>
+        /// Sending the file information ahead of the data (the support upload leaves a socket in
+        /// this phase running when paused).
+        /// </summary>
+        SEND_FILEINFO = 5,
+        /// <summary>
+        /// The upload failed (a failed upload is not paused).
+        /// </summary>
+        失败 = 6
     }
 }
