@@ -11,18 +11,20 @@ namespace GALBEZO.StandIn
     public static class Program
     {
         /// <summary>
-        /// Arguments: [--http PORT] [--socket PORT] [--version TEXT]; defaults 8730, 8733 and the
-        /// version of 001_GALBEZOView/verinfo.dll.
+        /// Arguments: [--http PORT] [--socket PORT] [--version TEXT] [--wcf PORT]; defaults 8730, 8733, the
+        /// version of 001_GALBEZOView/verinfo.dll, and 8731 for the WCF services.
         /// </summary>
         public static void Main(string[] args)
         {
             int http = 8730, socket = 8733;
             string version = "1.0.0";
+            WcfHost.Port = 8731;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--http") http = int.Parse(args[i + 1]);
                 else if (args[i] == "--socket") socket = int.Parse(args[i + 1]);
                 else if (args[i] == "--version") version = args[i + 1];
+                else if (args[i] == "--wcf") WcfHost.Port = int.Parse(args[i + 1]);
             }
             Start(http, socket, version);
             Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login socket 127.0.0.1:{1}", http, socket);
@@ -36,6 +38,7 @@ namespace GALBEZO.StandIn
         {
             new HttpServer(http).Start();
             new LoginServer(socket, http, version).Start();
+            if (WcfHost.Port > 0) WcfHost.Start(WcfHost.Port);
         }
     }
 }
