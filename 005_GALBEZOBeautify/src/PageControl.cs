@@ -16,7 +16,7 @@ namespace GALBEZO.Beautify
 
         public PageControl()
         {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         /// <summary>选中的页改变时引发</summary>

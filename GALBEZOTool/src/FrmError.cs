@@ -45,6 +45,8 @@ namespace GALBEZO.Log
             txtDetail.Location = new Point(12, 56);
             txtDetail.Size = new Size(456, 212);
             txtDetail.Text = Describe(ex, info, userName, loginInfo);
+            if (ex != null)
+                Msg.ErrorLog.WriteError(ex, (info ?? "").Trim() + " 用户：" + userName);
 
             btnRetry = new Button();
             btnRetry.Text = "重新启动";
@@ -64,15 +66,18 @@ namespace GALBEZO.Log
             this.Controls.Add(btnExit);
             this.AcceptButton = btnRetry;
             this.CancelButton = btnExit;
+            this.Shown += (s, e) => txtDetail.Select(0, 0);
         }
 
         /// <summary>
-        /// The report text: time, user, the login values except the signature, and the exception chain.
+        /// The report text: time, the exception chain, the user and the login values except the signature.
         /// </summary>
         private static string Describe(Exception ex, string info, string userName, Dictionary<string, string> loginInfo)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine((info ?? "").Trim());
+            sb.AppendLine(ex == null ? "(未知异常)" : ex.ToString());
+            sb.AppendLine();
             sb.AppendLine("用户：" + (userName ?? ""));
             if (loginInfo != null)
             {
@@ -82,8 +87,6 @@ namespace GALBEZO.Log
                         sb.AppendLine(kv.Key + "：" + kv.Value);
                 }
             }
-            sb.AppendLine();
-            sb.AppendLine(ex == null ? "(未知异常)" : ex.ToString());
             return sb.ToString().Replace("\r\n", "\n").Replace("\n", "\r\n");
         }
     }
