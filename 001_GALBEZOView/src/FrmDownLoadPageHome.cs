@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using GALBEZO.Tool;
 
 namespace GALBEZO.View
 {
@@ -71,13 +72,13 @@ namespace GALBEZO.View
                     {
                         switch (type)
                         {
-                            case Tool.ConstantData.SchoolType.中学:
+                            case Tool.ConstantData.SchoolType.Middle:
                                 {
                                     LoadMOne();//热门推荐
                                     LoadMTwo();//最新更新
                                     break;
                                 }
-                            case Tool.ConstantData.SchoolType.小学:
+                            case Tool.ConstantData.SchoolType.Primary:
                                 {
                                     LoadPOne();//热门推荐
                                     LoadPTwo();//最新更新
