@@ -29,13 +29,16 @@ namespace GALBEZO.StandIn
         /// <summary>Opens the services on port, once per process.</summary>
         public static void Start(int port)
         {
-            if (hosts.Count > 0)
-                return;
-            Open(typeof(UserService), typeof(IUser), port, "MiddleService/User");
-            Open(typeof(SoftService), typeof(ISoft), port, "MiddleService/Soft");
-            Open(typeof(SchoolService), typeof(ISchool), port, "MiddleService/School");
-            Open(typeof(PUserOperationService), typeof(IPUserOperation), port, "PrimaryService/PUserOperation");
-            Open(typeof(PrimarySoftService), typeof(IPrimarySoft), port, "PrimaryService/PrimarySoft");
+            lock (hosts)
+            {
+                if (hosts.Count > 0)
+                    return;
+                Open(typeof(UserService), typeof(IUser), port, "MiddleService/User");
+                Open(typeof(SoftService), typeof(ISoft), port, "MiddleService/Soft");
+                Open(typeof(SchoolService), typeof(ISchool), port, "MiddleService/School");
+                Open(typeof(PUserOperationService), typeof(IPUserOperation), port, "PrimaryService/PUserOperation");
+                Open(typeof(PrimarySoftService), typeof(IPrimarySoft), port, "PrimaryService/PrimarySoft");
+            }
         }
 
         private static void Open(Type service, Type contract, int port, string path)
@@ -54,6 +57,7 @@ namespace GALBEZO.StandIn
     }
 
     /// <summary>Middle-school rights: editors (group 2) edit, collect for schools, sign and set third-party terms; support staff (group 3) support.</summary>
+    [ServiceBehavior(UseSynchronizationContext = false)]
     public class UserService : IUser
     {
         public GALBEZOServer.Interface.EditorInfo isEditor(string name, string key)
@@ -71,6 +75,7 @@ namespace GALBEZO.StandIn
     }
 
     /// <summary>Primary-school rights and the primary portal serial.</summary>
+    [ServiceBehavior(UseSynchronizationContext = false)]
     public class PUserOperationService : IPUserOperation
     {
         public MIVEVO_XServer.Interface.EditorInfo IsEditor(string username, string key)
@@ -91,6 +96,7 @@ namespace GALBEZO.StandIn
     }
 
     /// <summary>Middle-school resource records.</summary>
+    [ServiceBehavior(UseSynchronizationContext = false)]
     public class SoftService : ISoft
     {
         public GALBEZOServer.Model.Cl_Soft GetSoftInfo(string softID, string key)
@@ -113,6 +119,7 @@ namespace GALBEZO.StandIn
     }
 
     /// <summary>Primary-school resource records.</summary>
+    [ServiceBehavior(UseSynchronizationContext = false)]
     public class PrimarySoftService : IPrimarySoft
     {
         public XX_Soft GetSoftInfo(string softID, string key)
@@ -132,6 +139,7 @@ namespace GALBEZO.StandIn
     /// The collection tasks and contacts of the schools. The argument is the encrypted
     /// "userID,userName,schoolID,key"; only a signed-in editor gets an answer.
     /// </summary>
+    [ServiceBehavior(UseSynchronizationContext = false)]
     public class SchoolService : ISchool
     {
         public E_ViewBookTask[] GetSchoolTaskList(string value)

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using GALBEZO.View;
+using Xunit;
+
+namespace GALBEZO.Tests
+{
+    /// <summary>
+    /// Sign-in through the login window's own code (FrmLogin(user, password), as the command line
+    /// starts it) against the stand-in server with its WCF services: the rights decide the route.
+    /// Each sign-in runs in an application domain of its own, whose config names the stand-in's ports.
+    /// </summary>
+    public class SignInTests
+    {
+        private static readonly int HttpPort = FreePort(), SocketPort = FreePort(), WcfPort = FreePort();
+
+        static SignInTests()
+        {
+            StandIn.WcfHost.Port = WcfPort;
+            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0");
+        }
+
+        [Theory]
+        [InlineData("teacher", "teacher123", Privilege.None, Privilege.None)]
+        [InlineData("editor", "editor123", Privilege.MandP, Privilege.None)]
+        [InlineData("support", "support123", Privilege.None, Privilege.Middle)]
+        public void SignInDecidesTheUsersRights(string user, string password, Privilege editor, Privilege support)
+        {
+            object[] result = SignIn(user, password);
+            Assert.Equal(DialogResult.OK, result[0]);
+            Assert.Equal(editor, result[1]);
+            Assert.Equal(support, result[2]);
+        }
+
+        private static object[] SignIn(string user, string password)
+        {
+            int wcf = StandIn.WcfHost.Port;
+            string endpoints = "";
+            foreach (string[] e in new[] { new[] { "MiddleService/User", "MiddleService.IUser" }, new[] { "PrimaryService/PUserOperation", "PrimaryService.IPUserOperation" } })
+                endpoints += "<endpoint address=\"http://127.0.0.1:" + wcf + "/" + e[0] + "\" binding=\"basicHttpBinding\" contract=\"" + e[1] + "\" />";
+            string config = Path.GetTempFileName();
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"SocketHost\" value=\"127.0.0.1\" />"
+                + "<add key=\"SocketPort2\" value=\"" + SocketPort + "\" /></appSettings>"
+                + "<system.serviceModel><client>" + endpoints + "</client></system.serviceModel></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("signin", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            domain.SetData("args", new[] { user, password });
+            domain.DoCallBack(SignInInDomain);
+            object[] result = (object[])domain.GetData("result");
+            AppDomain.Unload(domain);
+            return result;
+        }
+
+        private static void SignInInDomain()
+        {
+            string[] args = (string[])AppDomain.CurrentDomain.GetData("args");
+            // Under Mono a second application domain finds the services' client endpoints only if
+            // they are read before its first web request, so the two clients are made once here.
+            new View.MiddleService.UserClient();
+            new View.PrimaryService.PUserOperationClient();
+            FrmLogin login = new FrmLogin(args[0], args[1]);
+            // As Program.Main: the window closes itself with OK once the rights are read. A sign-in
+            // that never ends is cut off after a minute.
+            Timer limit = new Timer { Interval = 60000 };
+            limit.Tick += (s, e) => login.Close();
+            limit.Start();
+            DialogResult result = login.ShowDialog();
+            limit.Dispose();
+            AppDomain.CurrentDomain.SetData("result", new object[] { result, FrmLogin.editor, FrmLogin.support });
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
