@@ -834,6 +834,7 @@ namespace GALBEZO.View
             // 
             // cbFill
             // 
+            this.cbFill.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cbFill.AutoSize = true;
             this.cbFill.Checked = true;
             this.cbFill.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -846,6 +847,7 @@ namespace GALBEZO.View
             // 
             // cbReadContentNonOle
             // 
+            this.cbReadContentNonOle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cbReadContentNonOle.AutoSize = true;
             this.cbReadContentNonOle.Location = new System.Drawing.Point(725, 270);
             this.cbReadContentNonOle.Name = "cbReadContentNonOle";

@@ -686,6 +686,7 @@ namespace GALBEZO.View
             // 
             // cbFill
             // 
+            this.cbFill.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cbFill.AutoSize = true;
             this.cbFill.Checked = true;
             this.cbFill.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -698,6 +699,7 @@ namespace GALBEZO.View
             // 
             // cbReadContentNonOle
             // 
+            this.cbReadContentNonOle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cbReadContentNonOle.AutoSize = true;
             this.cbReadContentNonOle.Location = new System.Drawing.Point(725, 270);
             this.cbReadContentNonOle.Name = "cbReadContentNonOle";
