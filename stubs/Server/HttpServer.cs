@@ -1,7 +1,8 @@
 // Stand-in for the remote resource service: its HTTP side, on 127.0.0.1 only. It answers the
 // client's requests to the hosts written in the code (sent to it as an HTTP proxy, with absolute
 // URIs) and to the enetapi base of the login reply: the resource lists, details and preview, the
-// search, bookmarks, download history, schools, the session jump pages and the file download.
+// search, bookmarks, download history, schools, the duplicate check, the review status, the
+// session jump pages and the file download.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -147,6 +148,9 @@ namespace GALBEZO.StandIn
                     return Ok(new CheckUser { IsExist = other != null, UserGroup = other == null ? 0 : other.Group });
                 case "/info/school": return Schools(req);
                 case "/info/mdmschool": return MdmSchools(req);
+                case "/filerepeat":
+                    Resource held = Store.Resources.FirstOrDefault(r => new FileInfo(r.File).Length.ToString() == req["size"] && r.Sha1 == req["code"]);
+                    return Ok(new FileRepeatValidate { Repeat = held != null, InfoID = held == null ? -1 : held.ID, Msg = held == null ? "" : "资源已存在" });
             }
             return Text(404, "text/plain", "not found");
         }
@@ -218,7 +222,7 @@ namespace GALBEZO.StandIn
             });
         }
 
-        /// <summary>The review status of a resource (the task page; everything is in the path).</summary>
+        /// <summary>The review status of a resource (the task page; everything is in the path): an upload waits for review.</summary>
         private static Response Task(Request req)
         {
             Match m = Regex.Match(req.Path, "softid=([0-9a-f]+)");
@@ -226,7 +230,9 @@ namespace GALBEZO.StandIn
             if (id == null)
                 return Text(404, "text/plain", "not found");
             Resource r = Store.Find(id);
-            return Json(r != null
+            if (r == null)
+                return Text(404, "text/plain", "not found");
+            return Json(r.Reviewed
                 ? new FileSoftApprovalInfo { Status = "已通过", Description = "审核通过", UserName = "李编辑", UserID = 10002, Red = 0, Green = 128, Blue = 0 }
                 : new FileSoftApprovalInfo { Status = "待审核", Description = "等待编辑审核", UserName = "", UserID = 0, Red = 255, Green = 128, Blue = 0 });
         }

@@ -1,6 +1,7 @@
 // Stand-in for the remote resource service: the login socket (channel 2). It reads the client's
 // four frames (request key, "0x001", user name, password MD5) with the project's own SocketData
 // and answers with two secret frames in UTF-16: the status and the "key;value(@@$@@$@@)..." list.
+// A connection whose second frame is an upload's send code goes to MiddleUploadServer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,6 +50,11 @@ namespace GALBEZO.StandIn
                     if (data == null)
                         return;
                     frames[i] = Encoding.UTF8.GetString(data);
+                    if (i == 1 && MiddleUploadServer.Codes.Contains(frames[1]))
+                    {
+                        MiddleUploadServer.Receive(client, frames[1]);
+                        return;
+                    }
                 }
                 User user = Store.FindUser(frames[2]);
                 bool ok = frames[1] == "0x001" && user != null
@@ -81,7 +87,7 @@ namespace GALBEZO.StandIn
                 { "version", version },
                 { "url", http + "update/" },
                 { "sn", user.Sn },
-                { "checkrepeat", "false" },
+                { "checkrepeat", "true" },
                 { "mdownload", http + "Download/M?softid%3d{0}&key%3d{1}&id%3d{2}" },
                 { "pdownload", http + "Download/P?softid%3d{0}" },
                 { "newexam", "1,2:2014&3:2017" },

@@ -1,5 +1,5 @@
 // Stand-in for the remote resource service of the GALBEZO client, which cannot be had here: the
-// login socket and the HTTP service (resource lists, details, preview, search, bookmarks, download
+// login and middle-school upload socket, the primary-school upload socket and the HTTP service (resource lists, details, preview, search, bookmarks, download
 // history, schools, review status, session jump pages and file downloads). It listens on
 // 127.0.0.1 only and answers from its own small data (Store.cs). The client reaches it through
 // http_proxy=http://127.0.0.1:<http port> and the SocketHost/SocketPort1/SocketPort2 settings.
@@ -11,31 +11,35 @@ namespace GALBEZO.StandIn
     public static class Program
     {
         /// <summary>
-        /// Arguments: [--http PORT] [--socket PORT] [--version TEXT]; defaults 8730, 8733 and the
-        /// version of 001_GALBEZOView/verinfo.dll.
+        /// Arguments: [--http PORT] [--socket PORT] [--primary PORT] [--version TEXT]; defaults 8730,
+        /// 8733, 8734 and the version of 001_GALBEZOView/verinfo.dll.
         /// </summary>
         public static void Main(string[] args)
         {
-            int http = 8730, socket = 8733;
+            int http = 8730, socket = 8733, primary = 8734;
             string version = "1.0.0";
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--http") http = int.Parse(args[i + 1]);
                 else if (args[i] == "--socket") socket = int.Parse(args[i + 1]);
+                else if (args[i] == "--primary") primary = int.Parse(args[i + 1]);
                 else if (args[i] == "--version") version = args[i + 1];
             }
-            Start(http, socket, version);
-            Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login socket 127.0.0.1:{1}", http, socket);
+            Start(http, socket, version, primary);
+            Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login and middle-school upload socket 127.0.0.1:{1}, primary-school upload socket 127.0.0.1:{2}", http, socket, primary);
             Thread.Sleep(Timeout.Infinite);
         }
 
         /// <summary>
-        /// Starts every piece of the stand-in. The WCF services start here too, from their own file.
+        /// Starts every piece of the stand-in; the primary-school upload socket only with a port.
+        /// The WCF services start here too, from their own file.
         /// </summary>
-        public static void Start(int http, int socket, string version)
+        public static void Start(int http, int socket, string version, int primary = 0)
         {
             new HttpServer(http).Start();
             new LoginServer(socket, http, version).Start();
+            if (primary > 0)
+                new PrimaryUploadServer(primary).Start();
         }
     }
 }

@@ -1,12 +1,14 @@
 // Stand-in for the remote resource service: its data. A handful of resources per channel and
 // grade (channel, class, grade and version IDs from Data/catalogue.sql), the schools, three
-// users, and each user's bookmarks and download history, kept in memory while the server runs.
+// users, each user's bookmarks and download history, and the uploaded resources (their files in
+// a folder of their own), kept in memory while the server runs.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using GALBEZO.Model;
 using GALBEZO.Tool;
+using Newtonsoft.Json.Linq;
 
 namespace GALBEZO.StandIn
 {
@@ -30,7 +32,12 @@ namespace GALBEZO.StandIn
         public string Title, Ext, Fee, Intro;
         public DateTime Date;
         public bool Recommended;
-        public string File { get { return Path.Combine(Store.FilesDir, "sample." + Ext); } }
+        /// <summary>The uploaded file; null for the resources of the store's own list, which share the sample files.</summary>
+        public string Upload;
+        /// <summary>False while an uploaded resource waits for review.</summary>
+        public bool Reviewed = true;
+        public string File { get { return Upload ?? Path.Combine(Store.FilesDir, "sample." + Ext); } }
+        public string Sha1 { get { using (FileStream file = System.IO.File.OpenRead(File)) return Security.GetSHA1(file); } }
         public int Point { get { return Fee.StartsWith("p") ? int.Parse(Fee.Substring(1)) : 0; } }
     }
 
@@ -65,7 +72,12 @@ namespace GALBEZO.StandIn
         public static readonly string[] PrimaryGrades = { "", "一年级", "二年级", "三年级", "四年级", "五年级", "六年级" };
         private static readonly string[] Exts = { "", "zip", "rtf", "rtf", "txt", "zip" };
 
-        public static readonly List<Resource> Resources = Build();
+        /// <summary>The resources; replaced as a whole when one is added, so readers need no lock.</summary>
+        public static List<Resource> Resources = Build();
+
+        /// <summary>Where the uploads and the parts of unfinished uploads are kept.</summary>
+        public static readonly string UploadDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "galbezo-standin-" + Guid.NewGuid().ToString("N"))).FullName;
+        private static readonly object Lock = new object();
 
         public static readonly List<School> Schools = new List<School>
         {
@@ -115,6 +127,44 @@ namespace GALBEZO.StandIn
             };
         }
 
+        /// <summary>
+        /// Keeps a finished upload (the file part): a new resource of the level from the attributes
+        /// the client sent (the JSON of its FileReceive* record), waiting for review, or, when they
+        /// name a SoftID, the replacement of that resource's file, title and intro. Null when the
+        /// resource to replace is unknown.
+        /// </summary>
+        public static Resource Keep(int level, JObject info, string fileName, string part)
+        {
+            Resource r;
+            string ext = Path.GetExtension(fileName).TrimStart('.').ToLower();
+            lock (Lock)
+            {
+                if (info["SoftID"] != null)
+                {
+                    r = Find((string)info["SoftID"]);
+                    if (r == null)
+                        return null;
+                    r.Title = (string)info["Title"];
+                    r.Intro = (string)info["Info"];
+                }
+                else
+                {
+                    r = new Resource
+                    {
+                        ID = Resources.Max(x => x.ID) + 1, Level = level, Channel = (int)info["ChannelID"], Class = (int)info["ClassID"],
+                        Grade = (int)info["GradeID"], Version = (int?)info["VersionID"] ?? 0, Type = (int)info["SoftTypeID"],
+                        Title = (string)info["SoftName"], Intro = (string)info["Intro"], Fee = "f", Date = DateTime.Now, Reviewed = false,
+                    };
+                    Resources = new List<Resource>(Resources) { r };
+                }
+                r.Ext = ext;
+                r.Upload = Path.Combine(UploadDir, "res" + r.ID + "." + ext);
+                System.IO.File.Copy(part, r.Upload, true);
+                System.IO.File.Delete(part);
+            }
+            return r;
+        }
+
         public static Resource Find(string id)
         {
             return Resources.FirstOrDefault(r => r.ID.ToString() == id);
@@ -127,17 +177,24 @@ namespace GALBEZO.StandIn
 
         public static string TypeName(Resource r)
         {
-            return r.Level == 1 ? MiddleTypes[r.Type] : PrimaryTypes[r.Type];
+            return Name(r.Level == 1 ? MiddleTypes : PrimaryTypes, r.Type);
         }
 
         public static string VersionName(Resource r)
         {
-            return r.Level == 1 ? MiddleVersions[r.Version] : PrimaryVersions[r.Version];
+            return Name(r.Level == 1 ? MiddleVersions : PrimaryVersions, r.Version);
         }
 
         public static string GradeName(Resource r)
         {
-            return r.Level == 1 ? MiddleGrades[r.Grade] : PrimaryGrades[r.Grade];
+            return r.Level == 1 ? Name(MiddleGrades, r.Grade) : r.Grade > 0 && r.Grade < PrimaryGrades.Length ? PrimaryGrades[r.Grade] : "";
+        }
+
+        /// <summary>The name of an ID; "" for an ID of the catalogue that the store's own list does not use.</summary>
+        private static string Name(Dictionary<int, string> names, int id)
+        {
+            string name;
+            return names.TryGetValue(id, out name) ? name : "";
         }
     }
 }
