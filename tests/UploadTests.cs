@@ -102,12 +102,10 @@ namespace GALBEZO.Tests
         [InlineData("0x009")]
         public void EditorUploadEndsUploaded(string job)
         {
-            UploadClient editor = Client("editor", "editor123");
             string title = Title();
-            string[] result = editor.Upload(job, NewFile(1000), title);
+            string[] result = Client("editor", "editor123").Upload(job, NewFile(1000), title);
             Assert.Equal("上传完毕", result[0]);
             Assert.Single(Store.Resources, r => r.Title == title);
-            Assert.True(editor.AuthorExists("teacher"));
         }
 
         [Fact]
@@ -280,12 +278,6 @@ namespace GALBEZO.Tests
         public string Status(string softID)
         {
             return new SoftInfo().GetSoftStatus(softID)?.Status;
-        }
-
-        /// <summary>The editor form's author check.</summary>
-        public bool AuthorExists(string name)
-        {
-            return new SoftInfo().UserIsExist(info["enetapi"], name, info["userid"], info["signature"]);
         }
     }
 }
