@@ -1,6 +1,7 @@
 // Stand-in for the remote resource service of the GALBEZO client, which cannot be had here: the
-// login and middle-school upload socket, the primary-school upload socket and the HTTP service (resource lists, details, preview, search, bookmarks, download
-// history, schools, review status, session jump pages and file downloads). It listens on
+// login and middle-school upload socket, the primary-school upload socket and the HTTP service
+// (resource lists, details, preview, search, bookmarks, download history, schools, the duplicate
+// check, review status, session jump pages and file downloads). It listens on
 // 127.0.0.1 only and answers from its own small data (Store.cs). The client reaches it through
 // http_proxy=http://127.0.0.1:<http port> and the SocketHost/SocketPort1/SocketPort2 settings.
 using System;
@@ -11,19 +12,22 @@ namespace GALBEZO.StandIn
     public static class Program
     {
         /// <summary>
-        /// Arguments: [--http PORT] [--socket PORT] [--primary PORT] [--version TEXT]; defaults 8730,
-        /// 8733, 8734 and the version of 001_GALBEZOView/verinfo.dll.
+        /// Arguments: [--http PORT] [--socket PORT] [--primary PORT] [--version TEXT] [--wcf PORT];
+        /// defaults 8730, 8733, 8734, the version of 001_GALBEZOView/verinfo.dll, and 8731 for the
+        /// WCF services.
         /// </summary>
         public static void Main(string[] args)
         {
             int http = 8730, socket = 8733, primary = 8734;
             string version = "1.0.0";
+            WcfHost.Port = 8731;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--http") http = int.Parse(args[i + 1]);
                 else if (args[i] == "--socket") socket = int.Parse(args[i + 1]);
                 else if (args[i] == "--primary") primary = int.Parse(args[i + 1]);
                 else if (args[i] == "--version") version = args[i + 1];
+                else if (args[i] == "--wcf") WcfHost.Port = int.Parse(args[i + 1]);
             }
             Start(http, socket, version, primary);
             Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login and middle-school upload socket 127.0.0.1:{1}, primary-school upload socket 127.0.0.1:{2}", http, socket, primary);
@@ -40,6 +44,7 @@ namespace GALBEZO.StandIn
             new LoginServer(socket, http, version).Start();
             if (primary > 0)
                 new PrimaryUploadServer(primary).Start();
+            if (WcfHost.Port > 0) WcfHost.Start(WcfHost.Port);
         }
     }
 }
