@@ -1,6 +1,7 @@
 // Stand-in for the remote resource service of the GALBEZO client, which cannot be had here: the
-// login socket and the HTTP service (resource lists, details, preview, search, bookmarks, download
-// history, schools, review status, session jump pages and file downloads). It listens on
+// login and middle-school upload socket, the primary-school upload socket and the HTTP service
+// (resource lists, details, preview, search, bookmarks, download history, schools, the duplicate
+// check, review status, session jump pages and file downloads). It listens on
 // 127.0.0.1 only and answers from its own small data (Store.cs). The client reaches it through
 // http_proxy=http://127.0.0.1:<http port> and the SocketHost/SocketPort1/SocketPort2 settings.
 using System;
@@ -11,35 +12,40 @@ namespace GALBEZO.StandIn
     public static class Program
     {
         /// <summary>
-        /// Arguments: [--http PORT] [--socket PORT] [--version TEXT] [--update PORT] [--wcf PORT]; defaults
-        /// 8730, 8733, the version of 001_GALBEZOView/verinfo.dll, 7777, and 8731 for the WCF services.
+        /// Arguments: [--http PORT] [--socket PORT] [--primary PORT] [--version TEXT] [--update PORT]
+        /// [--wcf PORT]; defaults 8730, 8733, 8734, the version of 001_GALBEZOView/verinfo.dll, 7777, and
+        /// 8731 for the WCF services.
         /// </summary>
         public static void Main(string[] args)
         {
-            int http = 8730, socket = 8733, update = 7777;
+            int http = 8730, socket = 8733, primary = 8734, update = 7777;
             string version = "1.0.0";
             WcfHost.Port = 8731;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--http") http = int.Parse(args[i + 1]);
                 else if (args[i] == "--socket") socket = int.Parse(args[i + 1]);
+                else if (args[i] == "--primary") primary = int.Parse(args[i + 1]);
                 else if (args[i] == "--version") version = args[i + 1];
                 else if (args[i] == "--update") update = int.Parse(args[i + 1]);
                 else if (args[i] == "--wcf") WcfHost.Port = int.Parse(args[i + 1]);
             }
-            Start(http, socket, version, update);
-            Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login socket 127.0.0.1:{1}, database update 127.0.0.1:{2}", http, socket, update);
+            Start(http, socket, version, update, primary);
+            Console.WriteLine("stand-in server: http 127.0.0.1:{0}, login and middle-school upload socket 127.0.0.1:{1}, primary-school upload socket 127.0.0.1:{2}, database update 127.0.0.1:{3}", http, socket, primary, update);
             Thread.Sleep(Timeout.Infinite);
         }
 
         /// <summary>
-        /// Starts every piece of the stand-in. The WCF services start here too, from their own file.
+        /// Starts every piece of the stand-in; the primary-school upload socket only with a port.
+        /// The WCF services start here too, from their own file.
         /// </summary>
-        public static void Start(int http, int socket, string version, int update)
+        public static void Start(int http, int socket, string version, int update, int primary = 0)
         {
             new HttpServer(http).Start();
             new LoginServer(socket, http, version, update).Start();
             new CatalogueServer(update).Start();
+            if (primary > 0)
+                new PrimaryUploadServer(primary).Start();
             if (WcfHost.Port > 0) WcfHost.Start(WcfHost.Port);
         }
     }
