@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading.Tasks;
@@ -27,10 +28,11 @@ namespace GALBEZO.View
             con.Maximum = 12;
             //变为取值不定的
             con.Style = ProgressBarStyle.Marquee;
-            // Fallback endpoints, used when the login info lacks a key or a port fails to convert.
-            string serviceAddressMiddle = "update-middle.example";
+            // Fallback endpoints, used when the login info lacks a key or a port fails to convert
+            // (as in the "-updatedb" run, before any login): the hosts come from the settings.
+            string serviceAddressMiddle = ConfigurationManager.AppSettings["UpdateAccess"] ?? "update-middle.example";
             int ServicePortMiddle = 7777;
-            string serviceAddressPrimary = "update-primary.example";
+            string serviceAddressPrimary = ConfigurationManager.AppSettings["UpdateAccessPrimary"] ?? "update-primary.example";
             int ServicePortPrimary = 7777;
             // Lookups run in order, so a failure keeps only the later defaults. Values read before
             // it stay.
