@@ -2,15 +2,19 @@
 // client's requests to the hosts written in the code (sent to it as an HTTP proxy, with absolute
 // URIs) and to the enetapi base of the login reply: the resource lists, details and preview, the
 // search, bookmarks, download history, schools, the duplicate check, the review status, the
-// session jump pages and the file download.
+// session jump pages and the file download. Given a certificate, it is the HTTPS side of the
+// middle-school session jump instead: the form relay that a first visit posts to.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Security;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -26,10 +30,17 @@ namespace GALBEZO.StandIn
     public class HttpServer
     {
         private readonly TcpListener listener;
+        private readonly X509Certificate2 certificate;
+        /// <summary>The port of the plain HTTP server, where the jump page sends the client on.</summary>
+        private static int httpPort;
 
-        public HttpServer(int port)
+        /// <summary>The plain HTTP server; with a certificate, the HTTPS form relay (TLS on the port).</summary>
+        public HttpServer(int port, X509Certificate2 certificate = null)
         {
             listener = new TcpListener(IPAddress.Loopback, port);
+            this.certificate = certificate;
+            if (certificate == null)
+                httpPort = port;
         }
 
         public void Start()
@@ -49,9 +60,11 @@ namespace GALBEZO.StandIn
         private void Serve(TcpClient client)
         {
             using (client)
-            using (NetworkStream stream = client.GetStream())
+            using (Stream stream = Open(client))
             {
-                Request req = new Request();
+                if (stream == null)
+                    return;
+                Request req = new Request { Secure = certificate != null };
                 string line = ReadLine(stream);
                 if (string.IsNullOrEmpty(line))
                     return;
@@ -92,7 +105,7 @@ namespace GALBEZO.StandIn
                 Console.WriteLine("{0} {1}{2} → {3}", req.Method, req.Host, req.Path, res.Status);
                 StringBuilder head = new StringBuilder();
                 head.AppendFormat("HTTP/1.1 {0} {1}\r\nContent-Type: {2}\r\nContent-Length: {3}\r\nConnection: close\r\n",
-                    res.Status, res.Status == 200 ? "OK" : res.Status == 404 ? "Not Found" : "Error", res.Type, res.Body.Length);
+                    res.Status, res.Status == 200 ? "OK" : res.Status == 404 ? "Not Found" : res.Status == 302 ? "Found" : "Error", res.Type, res.Body.Length);
                 foreach (string extra in res.Headers)
                     head.Append(extra).Append("\r\n");
                 Write(stream, Encoding.UTF8.GetBytes(head.Append("\r\n").ToString()));
@@ -101,9 +114,30 @@ namespace GALBEZO.StandIn
             }
         }
 
+        /// <summary>The connection's stream: TLS with the certificate, if any; null when the handshake fails.</summary>
+        private Stream Open(TcpClient client)
+        {
+            if (certificate == null)
+                return client.GetStream();
+            SslStream ssl = new SslStream(client.GetStream());
+            try
+            {
+                ssl.AuthenticateAsServer(certificate, false, SslProtocols.Tls12, false);
+                return ssl;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("TLS: " + ex.Message);
+                ssl.Dispose();
+                return null;
+            }
+        }
+
         private Response Route(Request req)
         {
             string p = req.Path;
+            if (req.Secure)
+                return p == "/user/relay.aspx" && req.Method == "POST" ? Relay(req) : Text(404, "text/plain", "not found");
             bool primary = req.Host == "content.example";
             if (p == "/showsoft.aspx")
                 return Detail(req, primary ? 2 : 1);
@@ -126,6 +160,8 @@ namespace GALBEZO.StandIn
                 return Store.Find(p.Split('/')[2]) == null ? Text(404, "text/plain", "no page") : File("image/png", Path.Combine(Store.FilesDir, "preview.png"));
             if (p.StartsWith("/task/"))
                 return Task(req);
+            if (p == "/user/jump.aspx" && req.Host != "127.0.0.1")
+                return Redirect("http://127.0.0.1:" + httpPort + "/User/Jump.aspx?" + string.Join("&", req.Query.AllKeys.Select(k => k + "=" + req[k])));
             if (p == "/user/jump.aspx" || p == "/jump.aspx")
                 return Jump(req, p == "/jump.aspx" ? "xx.passport" : "xk.passport");
             if (p.StartsWith("/download/"))
@@ -194,12 +230,17 @@ namespace GALBEZO.StandIn
                 (new FileInfo(r.File).Length + 1023) / 1024, Esc(r.Intro), "资源库", r.Fee, "res" + r.ID + "." + r.Ext));
         }
 
-        /// <summary>The search XML of the middle-school resources: keyword, channel, version and type filters, paged.</summary>
+        /// <summary>
+        /// The search XML of the middle-school resources: keyword, channel, version, type, category
+        /// and fee (consume: 1 free, 2 points, 3 premium points, 4 stored value) filters, paged.
+        /// </summary>
         private static string SearchXml(Request req)
         {
             string keyword = req["keyword"].Trim();
+            int consume = Int(req["consume"], 0);
             List<Resource> items = Where(1, "", req["channel"], "", req["version"])
-                .Where(r => r.Title.Contains(keyword) && (Any(req["type"]) || req["type"] == r.Type.ToString()))
+                .Where(r => r.Title.Contains(keyword) && (Any(req["type"]) || req["type"] == r.Type.ToString())
+                    && (Any(req["cate"]) || req["cate"] == r.Cate.ToString()) && (consume < 1 || consume > 4 || r.Fee[0] == "fps$"[consume - 1]))
                 .OrderByDescending(r => r.Date).ToList();
             int size = Int(req["pagesize"], 30), page = Math.Max(1, Int(req["page"], 1));
             StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<result>");
@@ -237,15 +278,42 @@ namespace GALBEZO.StandIn
                 : new FileSoftApprovalInfo { Status = "待审核", Description = "等待编辑审核", UserName = "", UserID = 0, Red = 255, Green = 128, Blue = 0 });
         }
 
-        /// <summary>The session jump page: a known user with a matching Sn gets the passport cookie.</summary>
+        /// <summary>
+        /// The session jump page: a known user with a matching Sn gets the passport cookie. The
+        /// middle-school page (reached on 127.0.0.1 after the redirect) also holds the hidden form
+        /// that a first visit posts over HTTPS to the relay on this host.
+        /// </summary>
         private static Response Jump(Request req, string cookie)
         {
             User user = Store.Users.FirstOrDefault(u => u.ID.ToString() == req["userid"]);
             if (user == null || cookie == "xk.passport" && req["sn"] != user.Sn)
                 return Text(200, "text/html; charset=utf-8", "<html><body>登录已失效</body></html>");
-            Response res = Text(200, "text/html; charset=utf-8", "<html><body>ok</body></html>");
+            Response res = Text(200, "text/html; charset=utf-8", cookie == "xx.passport" ? "<html><body>ok</body></html>"
+                : "<html><body><form method=\"post\" action=\"/User/Relay.aspx\">\n<input type=\"hidden\" name=\"userID\" value=\"" + user.ID
+                + "\" />\n<input type=\"hidden\" name=\"Sn\" value=\"" + user.Sn + "\" />\n</form></body></html>");
+            return Passport(res, cookie, user);
+        }
+
+        /// <summary>The HTTPS form relay of a first visit: the jump page's fields of a known user give the passport cookie.</summary>
+        private static Response Relay(Request req)
+        {
+            NameValueCollection form = Parse(req.Body);
+            User user = Store.Users.FirstOrDefault(u => u.ID.ToString() == form["userID"] && u.Sn == form["Sn"]);
+            Response res = Text(200, "text/html; charset=utf-8", "<html><body>" + (user == null ? "登录已失效" : "ok") + "</body></html>");
+            return user == null ? res : Passport(res, "xk.passport", user);
+        }
+
+        private static Response Passport(Response res, string cookie, User user)
+        {
             res.Headers.Add("Set-Cookie: " + cookie + "=" + user.Signature + "; path=/");
             res.Headers.Add("Set-Cookie: UT1=" + user.ID + "; path=/");
+            return res;
+        }
+
+        private static Response Redirect(string location)
+        {
+            Response res = Text(302, "text/html; charset=utf-8", "");
+            res.Headers.Add("Location: " + location);
             return res;
         }
 
@@ -415,6 +483,8 @@ namespace GALBEZO.StandIn
         private class Request
         {
             public string Method, Host, Path, Body = "";
+            /// <summary>Whether the request came over TLS (the form relay).</summary>
+            public bool Secure;
             public NameValueCollection Query;
             public NameValueCollection Headers = new NameValueCollection();
 

@@ -58,7 +58,7 @@ namespace GALBEZO.StandIn
                         return;
                     }
                 }
-                User user = Store.FindUser(frames[2]);
+                User user = WcfHost.FindUser(frames[2]);
                 bool ok = frames[1] == "0x001" && user != null
                     && Security.StringToMD5Hash(user.Password).ToLower() == frames[3].ToLower();
                 Dictionary<string, string> info = ok ? Info(user) : new Dictionary<string, string>

@@ -29,6 +29,8 @@ namespace GALBEZO.StandIn
     public class Resource
     {
         public int ID, Level, Channel, Class, Grade, Version, Type, Hits;
+        /// <summary>The category of the type (ClD_SoftCate.SoftLanguageID); 0 for none.</summary>
+        public int Cate;
         public string Title, Ext, Fee, Intro;
         public DateTime Date;
         public bool Recommended;
@@ -104,6 +106,7 @@ namespace GALBEZO.StandIn
                         int type = (ch + g + n) % 5 + 1;
                         list.Add(Make(++id, 1, ch, cls, g, ver, type, Exts[type],
                             MiddleGrades[g] + MiddleChannels[ch] + MiddleTypes[type] + "（" + MiddleVersions[ver] + "）第" + (n + 1) + "份"));
+                        list[list.Count - 1].Cate = type == 1 ? 11 + n : type == 2 ? 21 : type == 3 ? 101 + 2 * n : 0;
                     }
             id = 5000;
             int[][] versions = { new[] { 1, 1, 1, 6 }, new[] { 2, 1, 1, 6 }, new[] { 2, 2, 1, 3 }, new[] { 3, 3, 3, 6 }, new[] { 4, 0, 3, 6 } };
