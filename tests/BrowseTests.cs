@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Web;
+using System.Windows.Forms;
+using GALBEZO.BLL;
+using GALBEZO.Communication;
+using GALBEZO.StandIn;
+using GALBEZO.Tool;
+using GALBEZO.View;
+using Xunit;
+
+namespace GALBEZO.Tests
+{
+    /// <summary>
+    /// Browsing, searching, the detail window and the download, through the calls the list pages,
+    /// FrmMSearch, FrmDownLoadPageSoftDetail and DownLoadPageProcess make, against the stand-in
+    /// started here (the hosts written in the code are reached through it as the proxy).
+    /// </summary>
+    public class BrowseTests
+    {
+        private static readonly int HttpPort = FreePort(), SocketPort = FreePort(), WcfPort = FreePort();
+        private static readonly User Teacher = Store.FindUser("teacher");
+
+        static BrowseTests()
+        {
+            WcfHost.Port = WcfPort;
+            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", FreePort());
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", HttpPort);
+            // The first web request of the process takes Mono longer than the lists' 5 s timeout.
+            new WebClient().DownloadString("http://127.0.0.1:" + HttpPort + "/1.htm");
+        }
+
+        [Fact]
+        public void MiddleClassListPageByGrade()
+        {
+            // As FrmMDownLoadPageAll.GetForm(classID, gradeID): class 101 (with its sub-classes), 初一.
+            Dictionary<string, string> detail;
+            DataTable dt;
+            DownloadMiddleList.GetList(1, "101", "7", out detail, out dt);
+            Assert.Equal(new[] { "1", "30", "1" }, new[] { detail["c"], detail["p"], detail["a"] });
+            Assert.Equal(new object[] { "1013", Store.Find("1013").Title, "f", "素材", "zip" }, dt.Rows.Cast<DataRow>().Single().ItemArray.Take(5));
+        }
+
+        [Fact]
+        public void SearchPagesAndFiltersByCategoryAndFee()
+        {
+            int rows, pages;
+            DataTable page3 = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 3, 0, 0, 0, 0, "", 0, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);
+            Assert.Equal(72, rows);
+            Assert.Equal(3, pages);
+            Assert.Equal(12, page3.Rows.Count);
+            // 数学, 课件, 同步课件: one of the two 数学 课件.
+            DataTable cate = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 1, 2, 0, 1, 11, "数学", 0, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);
+            Assert.Equal("1015", cate.Rows.Cast<DataRow>().Single()["softid"]);
+            // 数学 for points: three.
+            DataTable paid = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 1, 2, 0, 0, 0, "", 2, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);
+            Assert.Equal(new[] { "1016", "1020", "1024" }, paid.Rows.Cast<DataRow>().Select(r => (string)r["softid"]).OrderBy(id => id));
+        }
+
+        [Fact]
+        public void PrimaryListByVersionAndGrade()
+        {
+            // As FrmPDownLoadPageAll.GetForm(channelID, gradeID, versionID): 数学, 人教版, 二年级.
+            Dictionary<string, string> detail;
+            DataTable dt;
+            DownloadPrimaryList.GetList(1, "2", "1", "2", out detail, out dt);
+            Assert.Equal("1", detail["a"]);
+            Assert.Equal("二年级数学课件（人教版）", dt.Rows.Cast<DataRow>().Single()["标题"]);
+        }
+
+        [Fact]
+        public void DetailShowsTheResourceAndBookmarksIt()
+        {
+            SignIn();
+            using (FrmDownLoadPageSoftDetail detail = new FrmDownLoadPageSoftDetail("1004", "p5", "txt", ConstantData.SchoolType.Middle))
+            {
+                Assert.Equal(Store.Find("1004").Title, Field<Control>(detail, "labName").Text);
+                Assert.Equal(Store.Find("1004").Intro, Field<Control>(detail, "txtContent").Text);
+                MethodInfo collect = typeof(FrmDownLoadPageSoftDetail).GetMethod("btnCollect_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                collect.Invoke(detail, new object[] { null, EventArgs.Empty });
+                Assert.Contains(Teacher.Collects, c => c.SoftID == 1004 && c.Level == 1);
+                collect.Invoke(detail, new object[] { null, EventArgs.Empty });
+                Assert.DoesNotContain(Teacher.Collects, c => c.SoftID == 1004);
+            }
+        }
+
+        /// <summary>
+        /// The list parsing: the first four children of the root are the counts by name, every later
+        /// child a row filled by position, and an item of more than six children ends the rows. The
+        /// middle detail keeps a repeated name under its index; the primary detail stops at it.
+        /// </summary>
+        [Fact]
+        public void ListAndDetailXmlParsingRules()
+        {
+            Dictionary<string, string> detail;
+            DataTable dt;
+            DownloadMiddleList.GetSoft("<?xml version=\"1.0\"?><list><c>1</c><p>30</p><a>3</a><n>1</n>"
+                + "<item><x>7</x><y>A</y><z>f</z><t>课件</t><e>ppt</e><o>-</o></item>"
+                + "<item><x>8</x><y>B</y><z>p5</z><t>教案</t><e>doc</e><o>-</o><extra>!</extra></item>"
+                + "<item><x>9</x><y>C</y></item></list>", out detail, out dt);
+            Assert.Equal(new[] { "c", "p", "a", "n" }, detail.Keys);
+            Assert.Equal(new object[] { "7", "A", "f", "课件", "ppt", "-" }, dt.Rows.Cast<DataRow>().Single().ItemArray);
+
+            DownloadMiddleList.GetSoft("<?xml version=\"1.0\"?><soft><t>T</t><c>C</c><t>U</t><n>a.doc</n></soft>", out detail);
+            Assert.Equal("U", detail["2t"]);
+            Assert.Equal("a.doc", detail["n"]);
+            DownloadPrimaryList.GetSoft("<?xml version=\"1.0\"?><soft><t>T</t><c>C</c><t>U</t><n>a.doc</n></soft>", out detail);
+            Assert.Equal(new[] { "t", "c" }, detail.Keys);
+        }
+
+        [Fact]
+        public void MiddleDownloadFinishesIntoTheLibrary()
+        {
+            string config = Path.GetTempFileName();
+            string endpoints = "";
+            foreach (string[] e in new[] { new[] { "MiddleService/Soft", "MiddleService.ISoft" }, new[] { "MiddleService/User", "MiddleService.IUser" } })
+                endpoints += "<endpoint address=\"http://127.0.0.1:" + WcfPort + "/" + e[0] + "\" binding=\"basicHttpBinding\" contract=\"" + e[1] + "\" />";
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"SocketHost\" value=\"127.0.0.1\" /><add key=\"SocketPort2\" value=\"" + SocketPort + "\" /></appSettings><system.serviceModel><client>" + endpoints + "</client></system.serviceModel></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("download", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                DownloadClient client = (DownloadClient)domain.CreateInstanceAndUnwrap(typeof(DownloadClient).Assembly.FullName, typeof(DownloadClient).FullName);
+                Resource r = Store.Find("1008");
+                string[] result = client.DownLoad(HttpPort, SocketPort, r.ID.ToString(), r.Title, r.Ext);
+                Assert.Equal(File.ReadAllBytes(r.File), File.ReadAllBytes(result[0]));
+                Assert.Equal("True", result[1]);
+                Assert.Equal((100 - Teacher.Downloads.Sum(d => d.Point)).ToString(), result[2]);
+                Assert.NotEqual("100", result[2]);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>The login keys FrmLogin keeps after the teacher signs in, as the stand-in hands them out.</summary>
+        private static void SignIn()
+        {
+            FrmLogin.info = new Dictionary<string, string>
+            {
+                { "enetapi", "http://127.0.0.1:" + HttpPort + "/" }, { "userid", Teacher.ID.ToString() }, { "signature", Teacher.Signature },
+            };
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+
+    /// <summary>
+    /// The client side of the download test, in a domain whose config names the stand-in's
+    /// services: the teacher signs in, then DownLoadProcess downloads as DownLoadPageProcess.DownLoad
+    /// calls it from a list's download icon. Message boxes are closed as they open.
+    /// </summary>
+    public class DownloadClient : MarshalByRefObject
+    {
+        /// <summary>The local file, whether the task is recorded as finished, and the refreshed balance.</summary>
+        public string[] DownLoad(int httpPort, int socketPort, string softID, string title, string ext)
+        {
+            // Under Mono the first use of HttpUtility (RecordLog) puts System.Web's configuration in
+            // place of the domain's, which holds the services' endpoints; the domain's own is put back.
+            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object own = system.GetValue(null);
+            HttpUtility.UrlEncode("下载");
+            system.SetValue(null, own);
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", httpPort);
+            string message;
+            Dictionary<string, string> info;
+            Assert.True(UserOperation.Login("teacher", Security.StringToMD5Hash("teacher123").ToLower(), out message, out info));
+            FrmLogin.info = info;
+            FrmLogin.username = info["username"];
+            FrmLogin.password = "teacher123";
+            // A return visit: the portal session comes from the jump page's GET (a first visit posts
+            // its form to the HTTPS relay on port 443).
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "eNet", "Resource");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "cokcfg.ini"), "[Config]\r\nXKUT1=" + info["userid"] + "\r\n");
+            string file = ConstantData.FILENAME_DOWNLOAD + title + "." + ext;
+            if (File.Exists(file))
+                File.Delete(file);
+
+            ManualResetEvent finished = new ManualResetEvent(false), refreshed = new ManualResetEvent(false);
+            string balance = null;
+            FrmResource.addnumber = (name, n) => { };
+            FrmDownLoading.refreshTV = st => finished.Set();
+            FrmResource.changeUserInfo = (point, adv, money) => { balance = point; refreshed.Set(); };
+            Form form = new Form();
+            IntPtr handle = form.Handle;
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
+            close.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray()) f.Close(); };
+            close.Start();
+            new DownLoadProcess().DownLoad(form, ConstantData.SchoolType.Middle, title, ext, softID);
+            DateTime limit = DateTime.Now.AddSeconds(60);
+            while (!(finished.WaitOne(0) && refreshed.WaitOne(0)) && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            close.Dispose();
+            return new[] { file.Replace('\\', '/'), new Pal_MListDownBLL().CheckIsFinished(softID, FrmLogin.username).ToString(), balance };
+        }
+    }
+}
