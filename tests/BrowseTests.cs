@@ -195,6 +195,9 @@ namespace GALBEZO.Tests
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "eNet", "Resource");
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "cokcfg.ini"), "[Config]\r\nXKUT1=" + info["userid"] + "\r\n");
+            // A fresh user database gets its tables at its first failing query (ValidateFull), which
+            // itself answers nothing; the program has been used once.
+            new Pal_MListDownBLL().CheckIsDownload(softID, FrmLogin.username);
             string file = ConstantData.FILENAME_DOWNLOAD + title + "." + ext;
             if (File.Exists(file))
                 File.Delete(file);
