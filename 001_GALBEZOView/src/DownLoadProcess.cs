@@ -200,8 +200,8 @@ namespace GALBEZO.View
                               {
                                   #region 插入更新下载信息
                                   // isDownload from CheckInfo chooses between inserting a new
-                                  // record and updating the state of the existing record with the
-                                  // given id.
+                                  // record and updating the state of the existing record of the
+                                  // resource (softID).
                                   if (!isDownload)
                                   {
                                       if (sf != null)
@@ -211,7 +211,7 @@ namespace GALBEZO.View
                                   }
                                   else
                                   {
-                                      info.UpdateState(id);
+                                      info.UpdateState(softID);
                                   }
                                   #endregion
                                   FrmResource.addnumber.Invoke("downloading", 1);
@@ -357,7 +357,7 @@ namespace GALBEZO.View
                                     }
                                     else
                                     {
-                                        info.UpdateState(id);
+                                        info.UpdateState(softID);
                                     }
                                     #endregion
                                     try

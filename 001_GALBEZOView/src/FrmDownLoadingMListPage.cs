@@ -204,9 +204,8 @@ namespace GALBEZO.View
                 {
                     try
                     {
-                        // The state is saved under the DataRow's "ID" column, not under the SoftID
-                        // held in the id cell.
-                        bll.UpdateListDownState(((DataRow)modifiedRow.Tag)["ID"].ToString(), state);
+                        // The state is saved under the SoftID held in the id cell.
+                        bll.UpdateListDownState(id, state);
                         modifiedRow.Cells["img"].Value = this.imageList1.Images[3];
                         modifiedRow.Cells["img"].Tag = 3;
                     }

@@ -215,12 +215,11 @@ namespace GALBEZO.View
                     }
                     if (isPause)
                     {
-                        // A pause shows the pause icon under the pointer and stores state against
-                        // the DataRow's "ID", not SoftID. These lines run on the calling thread,
-                        // not through Invoke.
+                        // A pause shows the pause icon under the pointer and stores the state of
+                        // the SoftID. These lines run on the calling thread, not through Invoke.
                         modifiedRow.Cells["img"].Value = imageList1.Images[3];
                         modifiedRow.Cells["img"].Tag = 3;
-                        bll.UpdateListDownState(((System.Data.DataRow)modifiedRow.Tag)["ID"].ToString(), state);
+                        bll.UpdateListDownState(id, state);
                     }
                 }
             }

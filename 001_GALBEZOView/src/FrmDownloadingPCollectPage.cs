@@ -115,7 +115,7 @@ namespace GALBEZO.View
             button.Width = 40;
             dgvInfo.Columns.Add(button);
 
-            Pal_MListDownBLL downbll = new Pal_MListDownBLL();
+            Pal_PListDownBLL downbll = new Pal_PListDownBLL();
             List<String> s = new List<string>();
             foreach (UserCollect row in info)
             {

@@ -47,6 +47,21 @@ namespace GALBEZO.BLL
         }
 
         /// <summary>
+        /// 检查指定资源中已完成的下载任务（小学收藏页用）；没有时返回 null
+        /// </summary>
+        /// <param name="userName">用户</param>
+        /// <param name="softID">以逗号分隔的资源ID</param>
+        /// <returns></returns>
+        public DataTable CheckDownload(string userName, string softID)
+        {
+            List<OleDbParameter> oleList = new List<OleDbParameter>();
+            oleList.Add(new OleDbParameter("@User", userName));
+            string ids = string.Join(",", softID.Split(',').Select(x => long.Parse(x).ToString()));
+            DataSet ds = dal.GetListDownload(" where [User]=@User and [SoftID] in (" + ids + ") and [State]=2", oleList);
+            return ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0] : null;
+        }
+
+        /// <summary>
         /// 查询并返回paperId是否已经下载完成
         /// </summary>
         /// <param name="id"></param>
