@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using GALBEZO.BLL;
+using GALBEZO.Communication;
+using GALBEZO.Model;
+using GALBEZO.View;
+using Xunit;
+
+namespace GALBEZO.Tests
+{
+    /// <summary>
+    /// The 已下载资源 jobs as their pages call them: the local library (本地资源) through
+    /// Pal_MListDownBLL and Pal_PListDownBLL, bookmarks (我的收藏) and the download history (下载记录)
+    /// through UserSoftRecord against the stand-in server, and the check a resumed download makes.
+    /// </summary>
+    public class LibraryTests
+    {
+        private static readonly int HttpPort = FreePort();
+        private static readonly string Api = "http://127.0.0.1:" + HttpPort + "/";
+
+        private readonly string user = "library" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        static LibraryTests()
+        {
+            StandIn.Program.Start(HttpPort, FreePort(), "1.0.0", FreePort());
+        }
+
+        [Fact]
+        public void LocalLibraryPagesAChannelsFinishedFilesAndDeletingRemovesTheRecord()
+        {
+            var bll = new Pal_MListDownBLL();
+            for (int i = 0; i < 20; i++)
+                bll.InsertListDown(new Pal_MListDown { SoftID = 7100 + i, SoftName = "课件" + i, User = user, State = 2, ChannelID = 7, ClassID = 202 });
+            bll.InsertListDown(new Pal_MListDown { SoftID = 7200, SoftName = "未完成", User = user, State = 1, ChannelID = 7 });
+            bll.InsertListDown(new Pal_MListDown { SoftID = 7201, SoftName = "别的学科", User = user, State = 2, ChannelID = 5 });
+
+            // FrmDownloadingMCompleteInfoPage lists 18 a page.
+            PageResult page = bll.WithChannel("7", user, 2, 18);
+            Assert.Equal(2, page.PageCount);
+            Assert.Equal(new[] { "课件1", "课件0" }, page.PageData.Rows.Cast<System.Data.DataRow>().Select(r => r["SoftName"]));
+            Assert.Equal(2, bll.WithClass("202,203", user, 1, 18).PageCount);
+
+            Assert.True(bll.DeleteInfo("7100"));
+            Assert.Equal(1, bll.WithChannel("7", user, 2, 18).PageData.Rows.Count);
+            Assert.False(bll.CheckIsFinished("7100", user));
+        }
+
+        [Fact]
+        public void PrimaryBookmarkPageFindsDownloadsInThePrimaryTable()
+        {
+            new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 5013, SoftName = "小学素材", FileAddress = "a.zip", User = user, State = 2 });
+            Assert.Equal("a.zip", new Pal_PListDownBLL().CheckDownload(user, "5013,5016").Rows[0]["FileAddress"]);
+            Assert.Null(new Pal_MListDownBLL().CheckDownload(user, "5013"));
+        }
+
+        [Fact]
+        public void ResumedDownloadKnowsARecordThatIsFinished()
+        {
+            FrmLogin.username = user;
+            string file = Path.GetTempFileName();
+            var bll = new Pal_MListDownBLL();
+            bll.InsertListDown(new Pal_MListDown { SoftID = 7300, SoftName = "已完成", User = user, State = 2 });
+            bll.InsertListDown(new Pal_MListDown { SoftID = 7301, SoftName = "已暂停", User = user, State = 1 });
+            bool isDownload = false, isExit = false, isFinish = false;
+            new MiddleDownLoadInfo().CheckInfo("7300", file, ref isDownload, ref isExit, ref isFinish, out string id);
+            Assert.True(isDownload && isExit && isFinish);
+
+            bool paused = false, pausedExit = false, pausedFinish = false;
+            new MiddleDownLoadInfo().CheckInfo("7301", file + ".none", ref paused, ref pausedExit, ref pausedFinish, out id);
+            Assert.True(paused);
+            Assert.False(pausedExit || pausedFinish);
+            // The resume marks the record of that resource, as DownLoadProcess does.
+            new MiddleDownLoadInfo().UpdateState("7301");
+            Assert.True(bll.CheckIsFinished("7301", user));
+        }
+
+        [Fact]
+        public void BookmarksArePagedAndDeleted()
+        {
+            StandIn.User editor = StandIn.Store.Users.First(u => u.ID != 10001 && u.Collects.Count == 0);
+            var record = new UserSoftRecord(Api);
+            List<string> ids = Enumerable.Range(1001, 20).Select(i => i.ToString()).ToList();
+            foreach (string id in ids)
+                Assert.True(record.AddCollect(id, 1, "收藏" + id, editor.ID.ToString(), editor.Signature));
+
+            PageResult<UserCollect> second = record.GetCollect(2, 1, editor.ID.ToString(), editor.Signature);
+            Assert.Equal(2, second.PageCount);
+            Assert.Equal(2, second.PageData.Count);
+            Assert.Empty(record.GetCollect(1, 2, editor.ID.ToString(), editor.Signature).PageData);
+
+            Assert.True(record.DeleteCollect(ids, 1, editor.ID.ToString(), editor.Signature));
+            Assert.Empty(record.GetCollect(1, 1, editor.ID.ToString(), editor.Signature).PageData);
+        }
+
+        [Fact]
+        public void HistoryListsTheDownloadsOfTheChosenMonth()
+        {
+            StandIn.User support = StandIn.Store.Users.Last();
+            DateTime lastMonth = DateTime.Now.AddMonths(-1);
+            lock (support)
+                support.Downloads.Add(new UserDownloadInfo { SoftID = "1001", Title = "上月", Time = lastMonth });
+            var record = new UserSoftRecord(Api);
+            // FrmUserDownloadMInfo turns the chosen "yyyy-MM" into yyyyMM.
+            PageResult<UserDownloadInfo> page = record.GetRecordByYearMonth(int.Parse(lastMonth.ToString("yyyyMM")), 1, support.ID.ToString(), support.Signature);
+            Assert.Equal("上月", Assert.Single(page.PageData).Title);
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
