@@ -170,9 +170,10 @@ namespace GALBEZO.StandIn
             return Resources.FirstOrDefault(r => r.ID.ToString() == id);
         }
 
+        /// <summary>The user of a sign-in name; the login reply's username (the display name) signs in too, as the client signs in again with it.</summary>
         public static User FindUser(string name)
         {
-            return Users.FirstOrDefault(u => u.Name == name);
+            return Users.FirstOrDefault(u => u.Name == name || u.DisplayName == name);
         }
 
         public static string TypeName(Resource r)
