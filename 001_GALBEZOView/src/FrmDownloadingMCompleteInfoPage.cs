@@ -317,6 +317,8 @@ namespace GALBEZO.View
 		#endregion
 		private void FrmDownloadingCompleteInfoPage_Load(object sender, EventArgs e)
 		{
+			// Mono makes the grid's columns again once the page is placed, so the list loads once more.
+			ShowDetail(_Info, _ID);
 			UpdateFileIcon();
 		}
 		private void dgvInfo_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -111,10 +111,11 @@ namespace GALBEZO.View
                 DataGridViewLinkColumn link = new DataGridViewLinkColumn();
                 link.Name = "operation";
                 link.HeaderText = "打开";
-                link.Text = "打开";
-                link.UseColumnTextForLinkValue = true;
                 link.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 this.dgvInfo.Columns.Add(link);
+                // Mono sets a link column's text only once the column is in a grid.
+                link.Text = "打开";
+                link.UseColumnTextForLinkValue = true;
 
                 this.dgvInfo.Columns["SoftName"].Visible = true;
                 this.dgvInfo.Columns["SoftName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -305,6 +306,8 @@ namespace GALBEZO.View
 
         private void FrmDownloadingCompleteInfoPage_Load(object sender, EventArgs e)
         {
+            // Mono makes the grid's columns again once the page is placed, so the list loads once more.
+            ShowDetail(_Info, _ID);
             UpdateFileIcon();
         }
 
