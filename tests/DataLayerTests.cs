@@ -88,8 +88,8 @@ namespace GALBEZO.Tests
         }
 
         /// <summary>
-        /// Empties &lt;Documents&gt;\eNet and builds the two catalogue databases there, as the
-        /// stand-in's database-update service does.
+        /// Builds the two catalogue databases in &lt;Documents&gt;\eNet\Resource, as the stand-in's
+        /// database-update service does. The user database there is shared with the other tests.
         /// </summary>
         private static string BuildDatabases()
         {
@@ -97,8 +97,6 @@ namespace GALBEZO.Tests
             if (!home.Contains("galbezo-tests"))
                 throw new InvalidOperationException("Run the tests with tests/test.runsettings, which sets the home folder.");
             string eNetFolder = Path.Combine(home, "eNet");
-            if (Directory.Exists(eNetFolder))
-                Directory.Delete(eNetFolder, true);
             string resource = Path.Combine(eNetFolder, "Resource");
             Directory.CreateDirectory(resource);
             StandIn.CatalogueServer.Build(resource);
