@@ -496,9 +496,9 @@ namespace GALBEZO.View
             dgvFinishedContent.Columns["ID"].Visible = false;
             dgvFinishedContent.Columns["ProgressValue"].Visible = false;
 
-            dgvFinishedContent.Columns["state"].HeaderText = "状态";
+            dgvFinishedContent.Columns["State"].HeaderText = "状态";
             // Places the state column right after the check box and refresh columns.
-            dgvFinishedContent.Columns["state"].DisplayIndex = 2;
+            dgvFinishedContent.Columns["State"].DisplayIndex = 2;
 
             dgvFinishedContent.Columns["EduType"].HeaderText = "教育类型";
             dgvFinishedContent.Columns["SoftID"].HeaderText = "资源编号";
@@ -653,9 +653,9 @@ namespace GALBEZO.View
 
             dgvUnfinishedContent.Columns["FileIcon"].HeaderText = "";
             dgvUnfinishedContent.Columns["FileIcon"].Width = 60;
-            dgvUnfinishedContent.Columns["state"].HeaderText = "状态";
+            dgvUnfinishedContent.Columns["State"].HeaderText = "状态";
             dgvUnfinishedContent.Columns["FileIcon"].DisplayIndex = 1;
-            dgvUnfinishedContent.Columns["state"].DisplayIndex = 2;
+            dgvUnfinishedContent.Columns["State"].DisplayIndex = 2;
 
             dgvUnfinishedContent.Columns["EduType"].HeaderText = "教育类型";
             dgvUnfinishedContent.Columns["Channel"].HeaderText = "学科";

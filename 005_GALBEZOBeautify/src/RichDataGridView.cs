@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -37,6 +38,34 @@ namespace GALBEZO.Beautify
             if (e.RowIndex >= 0 && e.CellStyle != null)
             {
                 e.CellStyle.BackColor = e.RowIndex % 2 == 0 ? ColorLineOne : ColorLineTwo;
+            }
+        }
+
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            AddImageColumns();
+        }
+
+        protected override void OnBindingContextChanged(System.EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            AddImageColumns();
+        }
+
+        /// <summary>
+        /// 为字节数组（图片）字段生成图片列，与其他字段一样按列名取用（Mono 生成列时跳过数组字段）。
+        /// </summary>
+        private void AddImageColumns()
+        {
+            if (!AutoGenerateColumns || DataSource == null || BindingContext == null) return;
+            PropertyDescriptorCollection properties = ((CurrencyManager)BindingContext[DataSource, DataMember]).GetItemProperties();
+            for (int i = 0; i < properties.Count; i++)
+            {
+                if (properties[i].PropertyType != typeof(byte[]) || Columns.Contains(properties[i].Name)) continue;
+                DataGridViewImageColumn column = new DataGridViewImageColumn();
+                column.Name = column.DataPropertyName = column.HeaderText = properties[i].Name;
+                Columns.Insert(System.Math.Min(i, Columns.Count), column);
             }
         }
 
