@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -135,6 +136,32 @@ namespace GALBEZO.Tests
                 Click(combo.TreeView, book);
                 Assert.Equal("七年级上|七年级上", picked);
                 Assert.Same(book, combo.CurrNode);
+            }
+        }
+
+        // The upload task list binds the user database's rows: the file icon (bytes) gets its
+        // column, and a finished task removed from the grid leaves the bound table too.
+        [Fact]
+        public void TaskGridShowsTheIconColumnAndRemovingARowDeletesTheTask()
+        {
+            DataTable tasks = new DataTable();
+            tasks.Columns.Add("ID", typeof(long));
+            tasks.Columns.Add("FileIcon", typeof(byte[]));
+            tasks.Columns.Add("State");
+            tasks.Rows.Add(1L, new byte[0], "正在上传");
+            tasks.Rows.Add(2L, new byte[0], "等待上传");
+            using (Form form = new Form())
+            {
+                RichDataGridView grid = new RichDataGridView { AllowUserToAddRows = false };
+                form.Controls.Add(grid);
+                form.Show();
+                grid.DataSource = tasks;
+
+                Assert.NotNull(grid.Columns["FileIcon"]);
+                grid.Rows.Remove(grid.Rows[0]);
+                tasks.AcceptChanges();
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(2L, tasks.Rows.Cast<DataRow>().Single()["ID"]);
             }
         }
 
