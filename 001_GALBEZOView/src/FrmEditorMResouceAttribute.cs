@@ -370,10 +370,10 @@ namespace GALBEZO.View
             // exist in the page data, or a NullReferenceException is thrown.
             this.dgvFinishedContent.Columns["ID"].Visible = false;
             this.dgvFinishedContent.Columns["ProgressValue"].Visible = false;
-            this.dgvFinishedContent.Columns["state"].HeaderText = "状态";
+            this.dgvFinishedContent.Columns["State"].HeaderText = "状态";
 
             this.dgvFinishedContent.Columns["SoftID"].HeaderText = "资料编号";
-            this.dgvFinishedContent.Columns["state"].DisplayIndex = 2;
+            this.dgvFinishedContent.Columns["State"].DisplayIndex = 2;
             this.dgvFinishedContent.Columns["Name"].HeaderText = "标题";
             this.dgvFinishedContent.Columns["Channel"].HeaderText = "学科";
             this.dgvFinishedContent.Columns["Type"].HeaderText = "类型";
@@ -547,9 +547,9 @@ namespace GALBEZO.View
             this.dgvUnfinishedContent.Columns["FileIcon"].HeaderText = "";
             this.dgvUnfinishedContent.Columns["FileIcon"].Width = 60;
 
-            this.dgvUnfinishedContent.Columns["state"].HeaderText = "状态";
+            this.dgvUnfinishedContent.Columns["State"].HeaderText = "状态";
             this.dgvUnfinishedContent.Columns["FileIcon"].DisplayIndex = 1;
-            this.dgvUnfinishedContent.Columns["state"].DisplayIndex = 2;
+            this.dgvUnfinishedContent.Columns["State"].DisplayIndex = 2;
             this.dgvUnfinishedContent.Columns["Channel"].HeaderText = "学科";
             this.dgvUnfinishedContent.Columns["Type"].HeaderText = "类型";
             this.dgvUnfinishedContent.Columns["Cate"].HeaderText = "子类型";

@@ -429,9 +429,9 @@ namespace GALBEZO.View
             dgvFinishedContent.Columns["ProgressValue"].Visible = false;
 
 
-            dgvFinishedContent.Columns["state"].HeaderText = "状态";
+            dgvFinishedContent.Columns["State"].HeaderText = "状态";
 
-            dgvFinishedContent.Columns["state"].DisplayIndex = 2;
+            dgvFinishedContent.Columns["State"].DisplayIndex = 2;
 
             dgvFinishedContent.Columns["Name"].HeaderText = "标题";
 
@@ -662,11 +662,11 @@ namespace GALBEZO.View
 
             dgvUnfinishedContent.Columns["FileIcon"].Width = 60;
 
-            dgvUnfinishedContent.Columns["state"].HeaderText = "状态";
+            dgvUnfinishedContent.Columns["State"].HeaderText = "状态";
 
             dgvUnfinishedContent.Columns["FileIcon"].DisplayIndex = 1;
 
-            dgvUnfinishedContent.Columns["state"].DisplayIndex = 2;
+            dgvUnfinishedContent.Columns["State"].DisplayIndex = 2;
 
 
 

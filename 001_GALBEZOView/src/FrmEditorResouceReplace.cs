@@ -417,12 +417,12 @@ namespace GALBEZO.View
             this.dgvUnfinishedContent.Columns["FileIcon"].HeaderText = "";
             this.dgvUnfinishedContent.Columns["FileIcon"].Width = 60;
 
-            this.dgvUnfinishedContent.Columns["state"].HeaderText = "状态";
+            this.dgvUnfinishedContent.Columns["State"].HeaderText = "状态";
             this.dgvUnfinishedContent.Columns["EduType"].HeaderText = "教育类型";
             // These display indexes put the icon and the state right after the checkbox, ahead of
             // the progress bar inserted at index 1.
             this.dgvUnfinishedContent.Columns["FileIcon"].DisplayIndex = 1;
-            this.dgvUnfinishedContent.Columns["state"].DisplayIndex = 2;
+            this.dgvUnfinishedContent.Columns["State"].DisplayIndex = 2;
 
             this.dgvUnfinishedContent.Columns["SoftID"].HeaderText = "资源编号";
             this.dgvUnfinishedContent.Columns["Title"].HeaderText = "标题";

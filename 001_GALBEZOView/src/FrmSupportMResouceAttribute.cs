@@ -389,8 +389,8 @@ namespace GALBEZO.View
             dgvFinishedContent.Columns["ID"].Visible = false;
             dgvFinishedContent.Columns["ProgressValue"].Visible = false;
 
-            dgvFinishedContent.Columns["state"].HeaderText = "状态";
-            dgvFinishedContent.Columns["state"].DisplayIndex = 2;
+            dgvFinishedContent.Columns["State"].HeaderText = "状态";
+            dgvFinishedContent.Columns["State"].DisplayIndex = 2;
             dgvFinishedContent.Columns["Name"].HeaderText = "标题";
             dgvFinishedContent.Columns["Channel"].HeaderText = "学科";
             dgvFinishedContent.Columns["Type"].HeaderText = "类型";
@@ -527,10 +527,10 @@ namespace GALBEZO.View
             dgvUnfinishedContent.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
             dgvUnfinishedContent.Columns["FileIcon"].HeaderText = "";
             dgvUnfinishedContent.Columns["FileIcon"].Width = 60;
-            dgvUnfinishedContent.Columns["state"].HeaderText = "状态";
+            dgvUnfinishedContent.Columns["State"].HeaderText = "状态";
             // Display order: checkbox, icon, then state.
             dgvUnfinishedContent.Columns["FileIcon"].DisplayIndex = 1;
-            dgvUnfinishedContent.Columns["state"].DisplayIndex = 2;
+            dgvUnfinishedContent.Columns["State"].DisplayIndex = 2;
             dgvUnfinishedContent.Columns["Channel"].HeaderText = "学科";
             dgvUnfinishedContent.Columns["Type"].HeaderText = "类型";
             dgvUnfinishedContent.Columns["Cate"].HeaderText = "子类型";

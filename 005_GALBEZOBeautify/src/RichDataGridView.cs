@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -30,6 +32,24 @@ namespace GALBEZO.Beautify
 
         /// <summary>双数行的背景色</summary>
         public Color ColorLineTwo { get; set; }
+
+        /// <summary>
+        /// 绑定表格时，byte[] 字段（如 FileIcon）也成一列图片列，与 Windows 上相同；Mono 的表格不为这类字段生成列。
+        /// </summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (AutoGenerateColumns && DataSource is DataTable table)
+            {
+                foreach (DataColumn column in table.Columns)
+                {
+                    if (column.DataType == typeof(byte[]) && !Columns.Contains(column.ColumnName))
+                    {
+                        Columns.Insert(Math.Min(column.Ordinal, Columns.Count), new DataGridViewImageColumn { Name = column.ColumnName, DataPropertyName = column.ColumnName });
+                    }
+                }
+            }
+            base.OnDataBindingComplete(e);
+        }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
