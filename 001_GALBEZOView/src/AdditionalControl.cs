@@ -42,6 +42,8 @@ namespace GALBEZO.View
                 {
                     dt.Rows.RemoveAt(0);
                 }
+                // Mono's combo box keeps a removed row among its items until the list is refreshed.
+                ((CurrencyManager)com.BindingContext[com.DataSource]).Refresh();
                 com.SelectedItem = temp;
             }
         }
@@ -54,6 +56,7 @@ namespace GALBEZO.View
                 DataTable dt = (DataTable)com.DataSource;
                 // Removes the first row whatever it holds.
                 dt.Rows.RemoveAt(0);
+                ((CurrencyManager)com.BindingContext[com.DataSource]).Refresh();
                 com.SelectedItem = temp;
             }
         }
