@@ -1,5 +1,4 @@
-using System;
-using System.Data;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -33,30 +32,40 @@ namespace GALBEZO.Beautify
         /// <summary>双数行的背景色</summary>
         public Color ColorLineTwo { get; set; }
 
-        /// <summary>
-        /// 绑定表格时，byte[] 字段（如 FileIcon）也成一列图片列，与 Windows 上相同；Mono 的表格不为这类字段生成列。
-        /// </summary>
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
-        {
-            if (AutoGenerateColumns && DataSource is DataTable table)
-            {
-                foreach (DataColumn column in table.Columns)
-                {
-                    if (column.DataType == typeof(byte[]) && !Columns.Contains(column.ColumnName))
-                    {
-                        Columns.Insert(Math.Min(column.Ordinal, Columns.Count), new DataGridViewImageColumn { Name = column.ColumnName, DataPropertyName = column.ColumnName });
-                    }
-                }
-            }
-            base.OnDataBindingComplete(e);
-        }
-
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
             if (e.RowIndex >= 0 && e.CellStyle != null)
             {
                 e.CellStyle.BackColor = e.RowIndex % 2 == 0 ? ColorLineOne : ColorLineTwo;
+            }
+        }
+
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            AddImageColumns();
+        }
+
+        protected override void OnBindingContextChanged(System.EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            AddImageColumns();
+        }
+
+        /// <summary>
+        /// 为字节数组（图片）字段生成图片列，与其他字段一样按列名取用（Mono 生成列时跳过数组字段）。
+        /// </summary>
+        private void AddImageColumns()
+        {
+            if (!AutoGenerateColumns || DataSource == null || BindingContext == null) return;
+            PropertyDescriptorCollection properties = ((CurrencyManager)BindingContext[DataSource, DataMember]).GetItemProperties();
+            for (int i = 0; i < properties.Count; i++)
+            {
+                if (properties[i].PropertyType != typeof(byte[]) || Columns.Contains(properties[i].Name)) continue;
+                DataGridViewImageColumn column = new DataGridViewImageColumn();
+                column.Name = column.DataPropertyName = column.HeaderText = properties[i].Name;
+                Columns.Insert(System.Math.Min(i, Columns.Count), column);
             }
         }
 
