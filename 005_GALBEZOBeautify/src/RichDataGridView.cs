@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -31,6 +32,29 @@ namespace GALBEZO.Beautify
 
         /// <summary>双数行的背景色</summary>
         public Color ColorLineTwo { get; set; }
+
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new BoundRowCollection(this);
+        }
+
+        /// <summary>
+        /// 移除绑定的一行即删除它的数据行，与 Windows 上相同（Mono 只从表格移除该行，数据行仍留在表里）。
+        /// </summary>
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            public BoundRowCollection(DataGridView owner) : base(owner)
+            {
+            }
+
+            public override void Remove(DataGridViewRow dataGridViewRow)
+            {
+                if (dataGridViewRow?.DataBoundItem is DataRowView item)
+                    item.Delete();
+                else
+                    base.Remove(dataGridViewRow);
+            }
+        }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
