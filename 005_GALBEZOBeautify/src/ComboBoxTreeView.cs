@@ -61,8 +61,9 @@ namespace GALBEZO.Beautify
             }
             CurrNode = e.Node;
             string text = ShowText ?? e.Node.Text;
-            int index = Items.IndexOf(text);
-            SelectedIndex = index < 0 ? Items.Add(text) : index;
+            // 框里只留选中节点这一项：窗体的选择事件把序号大于 0 当作绑定了表的列表（AdditionalControl.RemoveFirstItem）。
+            Items.Clear();
+            SelectedIndex = Items.Add(text);
             if (clickClose) dropDown.Close();
         }
 

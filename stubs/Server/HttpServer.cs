@@ -144,7 +144,8 @@ namespace GALBEZO.StandIn
                 case "/collect": return Collect(req, user);
                 case "/downloaddetail": return History(req, user);
                 case "/user/checkuser":
-                    User other = Store.FindUser(req["username"]);
+                    // The author is named as the login reply names users (info["username"]) or by account.
+                    User other = Store.Users.FirstOrDefault(u => u.Name == req["username"] || u.DisplayName == req["username"]);
                     return Ok(new CheckUser { IsExist = other != null, UserGroup = other == null ? 0 : other.Group });
                 case "/info/school": return Schools(req);
                 case "/info/mdmschool": return MdmSchools(req);
