@@ -56,6 +56,8 @@ namespace GALBEZO.Tests
             }
             finally
             {
+                // As the workspace's Load does, the splash its constructor shows is hidden.
+                ((FrmLoadForm)workspace.GetType().GetField("load", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(workspace)).Hide();
                 workspace.Dispose();
                 FrmLogin.editor = FrmLogin.support = Privilege.None;
                 FrmLogin.middle = null;
