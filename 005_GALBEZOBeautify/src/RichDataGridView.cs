@@ -65,28 +65,6 @@ namespace GALBEZO.Beautify
             }
         }
 
-        protected override DataGridViewRowCollection CreateRowsInstance()
-        {
-            return new BoundRowCollection(this);
-        }
-
-        /// <summary>
-        /// 移除绑定行即删除其数据行（标为已删除），表格随之去掉该行；Mono 的表格不会自行删除。
-        /// </summary>
-        private class BoundRowCollection : DataGridViewRowCollection
-        {
-            public BoundRowCollection(DataGridView owner) : base(owner) { }
-
-            public override void Remove(DataGridViewRow dataGridViewRow)
-            {
-                System.Data.DataRowView view = dataGridViewRow.DataBoundItem as System.Data.DataRowView;
-                if (view != null)
-                    view.Delete();
-                else
-                    base.Remove(dataGridViewRow);
-            }
-        }
-
         protected override void OnDataSourceChanged(System.EventArgs e)
         {
             base.OnDataSourceChanged(e);
