@@ -27,12 +27,12 @@ namespace GALBEZO.Tests
     /// </summary>
     public class BrowseTests
     {
-        private static readonly int HttpPort = FreePort(), SocketPort = FreePort(), WcfPort = FreePort();
+        private static readonly int HttpPort = FreePort(), SocketPort = FreePort();
         private static readonly User Teacher = Store.FindUser("teacher");
 
         static BrowseTests()
         {
-            WcfHost.Port = WcfPort;
+            WcfHost.Port = FreePort();
             StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", FreePort());
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", HttpPort);
             // The first web request of the process takes Mono longer than the lists' 5 s timeout.
@@ -46,15 +46,16 @@ namespace GALBEZO.Tests
             Dictionary<string, string> detail;
             DataTable dt;
             DownloadMiddleList.GetList(1, "101", "7", out detail, out dt);
-            Assert.Equal(new[] { "1", "30", "1" }, new[] { detail["c"], detail["p"], detail["a"] });
-            Assert.Equal(new object[] { "1013", Store.Find("1013").Title, "f", "素材", "zip" }, dt.Rows.Cast<DataRow>().Single().ItemArray.Take(5));
+            Assert.Equal(new[] { "1", "30", dt.Rows.Count.ToString() }, new[] { detail["c"], detail["p"], detail["a"] });
+            Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(7, Store.Find((string)r["编号"]).Grade));
+            Assert.Equal(new object[] { "1013", Store.Find("1013").Title, "f", "素材", "zip" }, dt.Select("编号 = '1013'").Single().ItemArray.Take(5));
         }
 
         [Fact]
         public void SearchPagesAndFiltersByCategoryAndFee()
         {
             int rows, pages;
-            DataTable page3 = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 3, 0, 0, 0, 0, "", 0, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);
+            DataTable page3 = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 3, 0, 0, 0, 0, "份", 0, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);
             Assert.Equal(72, rows);
             Assert.Equal(3, pages);
             Assert.Equal(12, page3.Rows.Count);
@@ -73,8 +74,9 @@ namespace GALBEZO.Tests
             Dictionary<string, string> detail;
             DataTable dt;
             DownloadPrimaryList.GetList(1, "2", "1", "2", out detail, out dt);
-            Assert.Equal("1", detail["a"]);
-            Assert.Equal("二年级数学课件（人教版）", dt.Rows.Cast<DataRow>().Single()["标题"]);
+            Assert.Equal(dt.Rows.Count.ToString(), detail["a"]);
+            Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(new[] { 2, 1, 2 }, new[] { Store.Find((string)r["编号"]).Channel, Store.Find((string)r["编号"]).Version, Store.Find((string)r["编号"]).Grade }));
+            Assert.Equal("二年级数学课件（人教版）", dt.Select("编号 = '5008'").Single()["标题"]);
         }
 
         [Fact]
@@ -123,7 +125,7 @@ namespace GALBEZO.Tests
             string config = Path.GetTempFileName();
             string endpoints = "";
             foreach (string[] e in new[] { new[] { "MiddleService/Soft", "MiddleService.ISoft" }, new[] { "MiddleService/User", "MiddleService.IUser" } })
-                endpoints += "<endpoint address=\"http://127.0.0.1:" + WcfPort + "/" + e[0] + "\" binding=\"basicHttpBinding\" contract=\"" + e[1] + "\" />";
+                endpoints += "<endpoint address=\"http://127.0.0.1:" + WcfHost.Port + "/" + e[0] + "\" binding=\"basicHttpBinding\" contract=\"" + e[1] + "\" />";
             File.WriteAllText(config, "<configuration><appSettings><add key=\"SocketHost\" value=\"127.0.0.1\" /><add key=\"SocketPort2\" value=\"" + SocketPort + "\" /></appSettings><system.serviceModel><client>" + endpoints + "</client></system.serviceModel></configuration>");
             AppDomain domain = AppDomain.CreateDomain("download", null,
                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });

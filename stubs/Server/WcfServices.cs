@@ -26,11 +26,14 @@ namespace GALBEZO.StandIn
 
         private static readonly List<ServiceHost> hosts = new List<ServiceHost>();
 
-        /// <summary>Opens the services on port, once per process.</summary>
+        private static int opened;
+
+        /// <summary>Opens the services on port, once per process; Port is then the port they are on.</summary>
         public static void Start(int port)
         {
             lock (hosts)
             {
+                Port = opened > 0 ? opened : opened = port;
                 if (hosts.Count > 0)
                     return;
                 Open(typeof(UserService), typeof(IUser), port, "MiddleService/User");
