@@ -25,7 +25,7 @@ namespace GALBEZO.Tests
     /// FrmMSearch, FrmDownLoadPageSoftDetail and DownLoadPageProcess make, against the stand-in
     /// started here (the hosts written in the code are reached through it as the proxy).
     /// </summary>
-    public class BrowseTests
+    public class BrowseTests : IDisposable
     {
         private static readonly int HttpPort = FreePort(), SocketPort = FreePort();
         private static readonly User Teacher = Store.FindUser("teacher");
@@ -34,9 +34,24 @@ namespace GALBEZO.Tests
         {
             WcfHost.Port = FreePort();
             StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", FreePort());
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", HttpPort);
             // The first web request of the process takes Mono longer than the lists' 5 s timeout.
-            new WebClient().DownloadString("http://127.0.0.1:" + HttpPort + "/1.htm");
+            IWebProxy own = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", HttpPort);
+            new WebClient().DownloadString("http://portal.example/1.htm");
+            WebRequest.DefaultWebProxy = own;
+        }
+
+        private readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
+
+        /// <summary>The hosts written in the code are reached through the stand-in for this class's tests only.</summary>
+        public BrowseTests()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", HttpPort);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = proxy;
         }
 
         [Fact]
