@@ -99,7 +99,8 @@ namespace GALBEZO.Tests
             string eNetFolder = Path.Combine(home, "eNet");
             string resource = Path.Combine(eNetFolder, "Resource");
             Directory.CreateDirectory(resource);
-            StandIn.CatalogueServer.Build(resource);
+            if (!File.Exists(Path.Combine(resource, "Access.mdb")))
+                StandIn.CatalogueServer.Build(resource);
             eNet.Access.Path = eNet.Access_XX.Path = home + @"\eNet\Resource\";
             return resource;
         }
