@@ -54,7 +54,7 @@ namespace GALBEZO.Tests
             WebRequest.DefaultWebProxy = proxy;
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void MiddleClassListPageByGrade()
         {
             // As FrmMDownLoadPageAll.GetForm(classID, gradeID): class 101 (with its sub-classes), 初一.
@@ -66,7 +66,7 @@ namespace GALBEZO.Tests
             Assert.Equal(new object[] { "1013", Store.Find("1013").Title, "f", "素材", "zip" }, dt.Select("编号 = '1013'").Single().ItemArray.Take(5));
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void SearchPagesAndFiltersByCategoryAndFee()
         {
             int rows, pages;
@@ -82,7 +82,7 @@ namespace GALBEZO.Tests
             Assert.Equal(new[] { "1016", "1020", "1024" }, paid.Rows.Cast<DataRow>().Select(r => (string)r["softid"]).OrderBy(id => id));
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void PrimaryListByVersionAndGrade()
         {
             // As FrmPDownLoadPageAll.GetForm(channelID, gradeID, versionID): 数学, 人教版, 二年级.
@@ -94,7 +94,7 @@ namespace GALBEZO.Tests
             Assert.Equal("二年级数学课件（人教版）", dt.Select("编号 = '5008'").Single()["标题"]);
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void DetailShowsTheResourceAndBookmarksIt()
         {
             SignIn();
@@ -115,7 +115,7 @@ namespace GALBEZO.Tests
         /// child a row filled by position, and an item of more than six children ends the rows. The
         /// middle detail keeps a repeated name under its index; the primary detail stops at it.
         /// </summary>
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void ListAndDetailXmlParsingRules()
         {
             Dictionary<string, string> detail;
@@ -134,7 +134,7 @@ namespace GALBEZO.Tests
             Assert.Equal(new[] { "t", "c" }, detail.Keys);
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void MiddleDownloadFinishesIntoTheLibrary()
         {
             string config = Path.GetTempFileName();

@@ -16,7 +16,7 @@ namespace GALBEZO.Tests
     /// </summary>
     public class DatabaseUpdateTests
     {
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void UpdateThroughHandOverDBLeavesBothCataloguesReadable()
         {
             string port = FreePort().ToString();

@@ -29,7 +29,7 @@ namespace GALBEZO.Tests
             StandIn.Program.Start(HttpPort, FreePort(), "1.0.0", FreePort());
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void LocalLibraryPagesAChannelsFinishedFilesAndDeletingRemovesTheRecord()
         {
             var bll = new Pal_MListDownBLL();
@@ -49,7 +49,7 @@ namespace GALBEZO.Tests
             Assert.False(bll.CheckIsFinished("7100", user));
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void PrimaryBookmarkPageFindsDownloadsInThePrimaryTable()
         {
             new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 5013, SoftName = "小学素材", FileAddress = "a.zip", User = user, State = 2 });
@@ -57,7 +57,7 @@ namespace GALBEZO.Tests
             Assert.Null(new Pal_MListDownBLL().CheckDownload(user, "5013"));
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void ResumedDownloadKnowsARecordThatIsFinished()
         {
             FrmLogin.username = user;
@@ -78,7 +78,7 @@ namespace GALBEZO.Tests
             Assert.True(bll.CheckIsFinished("7301", user));
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void BookmarksArePagedAndDeleted()
         {
             StandIn.User editor = StandIn.Store.Users.First(u => u.ID != 10001 && u.Collects.Count == 0);
@@ -96,7 +96,7 @@ namespace GALBEZO.Tests
             Assert.Empty(record.GetCollect(1, 1, editor.ID.ToString(), editor.Signature).PageData);
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void HistoryListsTheDownloadsOfTheChosenMonth()
         {
             StandIn.User support = StandIn.Store.Users.Last();

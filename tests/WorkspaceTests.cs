@@ -27,7 +27,7 @@ namespace GALBEZO.Tests
             eNet.Access.Path = eNet.Access_XX.Path = home + @"\eNet\Resource\";
         }
 
-        [Theory(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Theory]
         [InlineData(Privilege.Middle, true, "home userUpload tabpMiddleUpload tabpMiddleReplace tabpMiddleCollectUpload")]
         [InlineData(Privilege.Primary, false, "home userUpload tabpPrimaryUpload tabpMiddleReplace")]
         [InlineData(Privilege.MandP, false, "home userUpload tabpMiddleUpload tabpPrimaryUpload tabpMiddleReplace")]
@@ -39,7 +39,7 @@ namespace GALBEZO.Tests
             Assert.Equal(pages, Pages(new FrmEditorMain()));
         }
 
-        [Fact(Skip = "Shares the test user database with the other classes and locks it in a full run; passes alone. To be mended.")]
+        [Fact]
         public void SupportWorkspaceShowsTheSupportUploadForTheMiddleSupportRight()
         {
             FrmLogin.support = Privilege.Middle;

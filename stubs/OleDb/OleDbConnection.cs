@@ -56,7 +56,9 @@ namespace GALBEZO
             if (path.Length == 0 || !File.Exists(path))
                 throw new OleDbException("Could not find file '" + DataSource + "'.");
             Close();
-            Inner = new SqliteConnection("Data Source=" + path + ";Version=3");
+            // Enlist=N: an ambient transaction left open on a reused pool thread would otherwise
+            // take in every connection opened there and hold its locks.
+            Inner = new SqliteConnection("Data Source=" + path + ";Version=3;Enlist=N");
             Inner.Open();
             // Several threads write the user database through their own connections.
             using (SqliteCommand c = new SqliteCommand("PRAGMA busy_timeout=10000", Inner))
@@ -99,8 +101,13 @@ namespace GALBEZO
     /// <summary>
     /// An error the database engine reports.
     /// </summary>
+    [Serializable]
     public class OleDbException : System.Data.Common.DbException
     {
+        protected OleDbException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
         public OleDbException(string message) : base(message)
         {
         }
