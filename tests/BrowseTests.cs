@@ -203,7 +203,9 @@ namespace GALBEZO.Tests
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", httpPort);
             string message;
             Dictionary<string, string> info;
-            Assert.True(UserOperation.Login("teacher", Security.StringToMD5Hash("teacher123").ToLower(), out message, out info));
+            // Xunit's assertions do not cross the domain boundary; the server's message does.
+            if (!UserOperation.Login("teacher", Security.StringToMD5Hash("teacher123").ToLower(), out message, out info))
+                throw new InvalidOperationException(message);
             FrmLogin.info = info;
             FrmLogin.username = info["username"];
             FrmLogin.password = "teacher123";
@@ -212,9 +214,6 @@ namespace GALBEZO.Tests
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "eNet", "Resource");
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "cokcfg.ini"), "[Config]\r\nXKUT1=" + info["userid"] + "\r\n");
-            // A fresh user database gets its tables at its first failing query (ValidateFull), which
-            // itself answers nothing; the program has been used once.
-            new Pal_MListDownBLL().CheckIsDownload(softID, FrmLogin.username);
             string file = ConstantData.FILENAME_DOWNLOAD + title + "." + ext;
             if (File.Exists(file))
                 File.Delete(file);

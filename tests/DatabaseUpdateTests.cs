@@ -39,9 +39,9 @@ namespace GALBEZO.Tests
             update.ShowDialog();
             limit.Dispose();
 
-            Assert.True(update.isFinish);
-            Assert.True(new MCLBLL().GetChannel().Rows.Count > 0);
-            Assert.True(new PCLBLL().GetChannel().Rows.Count > 0);
+            Assert.True(update.isFinish, "the update ended");
+            Assert.True(new MCLBLL().GetChannel().Rows.Count > 0, "middle channels");
+            Assert.True(new PCLBLL().GetChannel().Rows.Count > 0, "primary channels");
         }
 
         private static int FreePort()

@@ -202,7 +202,8 @@ namespace GALBEZO.Tests
             settings["SocketHost"] = "127.0.0.1";
             settings["SocketPort1"] = primaryPort.ToString();
             settings["SocketPort2"] = middlePort.ToString();
-            Assert.True(UserOperation.Login(name, Security.StringToMD5Hash(password).ToLower(), out string message, out info), message);
+            if (!UserOperation.Login(name, Security.StringToMD5Hash(password).ToLower(), out string message, out info))
+                throw new InvalidOperationException(message);
         }
 
         /// <summary>

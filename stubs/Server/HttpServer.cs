@@ -325,25 +325,24 @@ namespace GALBEZO.StandIn
             string key = middle ? Security(req["key"]) : null;
             if (r == null || r.Level != (middle ? 1 : 2) || middle && (key == null || !key.EndsWith("," + r.ID)))
                 return Text(404, "text/html; charset=utf-8", "<html><body>资料未找到</body></html>");
-            Response res = File("application/octet-stream", r.File);
-            res.Headers.Add("Content-Disposition: attachment; filename=res" + r.ID + "." + r.Ext);
-            return res;
-        }
-
-        /// <summary>The operation log; a download adds the resource to the user's history.</summary>
-        private static Response RecordOperation(Request req)
-        {
-            User user = Store.Users.FirstOrDefault(u => u.ID.ToString() == req["userid"]);
-            Match m = Regex.Match(req["remark"], @"下载的资料ID:(\d+)");
-            Resource r = m.Success ? Store.Find(m.Groups[1].Value) : null;
-            if (user != null && req["operation"] == "下载" && r != null)
+            // A middle-school download is charged, and enters the user's history, as its file is served.
+            User user = middle ? Store.Users.FirstOrDefault(u => key.StartsWith(u.ID + ",")) : null;
+            if (user != null)
                 lock (user)
                     user.Downloads.Add(new UserDownloadInfo
                     {
                         ID = user.Downloads.Count + 1, SoftID = r.ID.ToString(), Title = r.Title, Time = DateTime.Now,
                         UserID = user.ID, UserName = user.DisplayName, Point = r.Point, AdvPoint = 0, Money = 0,
                     });
-            return Ok(user != null);
+            Response res = File("application/octet-stream", r.File);
+            res.Headers.Add("Content-Disposition: attachment; filename=res" + r.ID + "." + r.Ext);
+            return res;
+        }
+
+        /// <summary>The operation log.</summary>
+        private static Response RecordOperation(Request req)
+        {
+            return Ok(Store.Users.Any(u => u.ID.ToString() == req["userid"]));
         }
 
         /// <summary>Bookmarks: the page (index), whether one exists (SoftID), add (POST), delete (DELETE).</summary>
@@ -393,7 +392,8 @@ namespace GALBEZO.StandIn
         {
             List<School> list = Store.Schools.Where(s => s.ProvinceCode != ""
                 && (Any(req["provinceid"]) || req["provinceid"] == s.ProvinceCode || req["provinceid"] == s.Province.ToString())
-                && (Any(req["cityid"]) || req["cityid"] == s.CityCode) && (Any(req["stage"]) || req["stage"] == s.Stage.ToString())
+                && (Any(req["cityid"]) || req["cityid"] == s.CityCode) && (Any(req["districtid"]) || req["districtid"] == s.DistrictCode)
+                && (Any(req["stage"]) || req["stage"] == s.Stage.ToString())
                 && s.Name.Contains(req["keywords"].Trim())).ToList();
             int index = Math.Max(1, Int(req["pageindex"], 1));
             return Json(new GALBEZO.Model.MDM.PageResult<Organization>

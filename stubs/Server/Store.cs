@@ -47,7 +47,7 @@ namespace GALBEZO.StandIn
     public class School
     {
         public int ID, Province, City, District, Stage;
-        public string Name, Levels, ProvinceCode, CityCode;
+        public string Name, Levels, ProvinceCode, CityCode, DistrictCode = "";
     }
 
     public static class Store
@@ -83,13 +83,13 @@ namespace GALBEZO.StandIn
 
         public static readonly List<School> Schools = new List<School>
         {
-            new School { ID = 1001, Name = "北京市海淀区实验中学", Province = 1, City = 101, District = 10101, Levels = "5", ProvinceCode = "110000", CityCode = "110100", Stage = 4 },
-            new School { ID = 1002, Name = "海淀区中关村第三小学", Province = 1, City = 101, District = 10101, Levels = "3", ProvinceCode = "110000", CityCode = "110100", Stage = 0 },
-            new School { ID = 1003, Name = "朝阳区外国语学校", Province = 1, City = 101, District = 10102, Levels = "5", ProvinceCode = "110000", CityCode = "110100", Stage = 3 },
+            new School { ID = 1001, Name = "北京市海淀区实验中学", Province = 1, City = 101, District = 10101, Levels = "5", ProvinceCode = "110000", CityCode = "110100", Stage = 4, DistrictCode = "110108" },
+            new School { ID = 1002, Name = "海淀区中关村第三小学", Province = 1, City = 101, District = 10101, Levels = "3", ProvinceCode = "110000", CityCode = "110100", Stage = 0, DistrictCode = "110108" },
+            new School { ID = 1003, Name = "朝阳区外国语学校", Province = 1, City = 101, District = 10102, Levels = "5", ProvinceCode = "110000", CityCode = "110100", Stage = 3, DistrictCode = "110105" },
             new School { ID = 2001, Name = "浦东新区建平中学", Province = 2, City = 201, District = 20101, Levels = "5", ProvinceCode = "", CityCode = "", Stage = 4 },
-            new School { ID = 3001, Name = "广州市天河中学", Province = 3, City = 301, District = 30101, Levels = "5", ProvinceCode = "440000", CityCode = "440100", Stage = 4 },
-            new School { ID = 3002, Name = "深圳市南山实验学校", Province = 3, City = 302, District = 30201, Levels = "3", ProvinceCode = "440000", CityCode = "440300", Stage = 3 },
-            new School { ID = 4001, Name = "南京市鼓楼实验中学", Province = 4, City = 401, District = 40101, Levels = "5", ProvinceCode = "320000", CityCode = "320100", Stage = 3 },
+            new School { ID = 3001, Name = "广州市天河中学", Province = 3, City = 301, District = 30101, Levels = "5", ProvinceCode = "440000", CityCode = "440100", Stage = 4, DistrictCode = "440106" },
+            new School { ID = 3002, Name = "深圳市南山实验学校", Province = 3, City = 302, District = 30201, Levels = "3", ProvinceCode = "440000", CityCode = "440300", Stage = 3, DistrictCode = "440305" },
+            new School { ID = 4001, Name = "南京市鼓楼实验中学", Province = 4, City = 401, District = 40101, Levels = "5", ProvinceCode = "320000", CityCode = "320100", Stage = 3, DistrictCode = "320106" },
         };
 
         /// <summary>Two resources per middle-school channel and grade, one per primary-school subject, version and grade.</summary>

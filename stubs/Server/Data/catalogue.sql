@@ -126,6 +126,11 @@ INSERT INTO Area VALUES (5, '110100', '北京市市辖区', '北京', 'CITY', '1
 INSERT INTO Area VALUES (6, '440100', '广州市', '广州', 'CITY', '440000');
 INSERT INTO Area VALUES (7, '440300', '深圳市', '深圳', 'CITY', '440000');
 INSERT INTO Area VALUES (8, '320100', '南京市', '南京', 'CITY', '320000');
+INSERT INTO Area VALUES (9, '110108', '海淀区', '海淀', 'DISTRICT', '110100');
+INSERT INTO Area VALUES (10, '110105', '朝阳区', '朝阳', 'DISTRICT', '110100');
+INSERT INTO Area VALUES (11, '440106', '天河区', '天河', 'DISTRICT', '440100');
+INSERT INTO Area VALUES (12, '440305', '南山区', '南山', 'DISTRICT', '440300');
+INSERT INTO Area VALUES (13, '320106', '鼓楼区', '鼓楼', 'DISTRICT', '320100');
 
 CREATE TABLE Catalog (id INT, name TEXT, parentId INT, textbookId INT, depth INT, ordinal INT);
 INSERT INTO Catalog VALUES (1, '第一章 有理数', 0, 1, 1, 1);
