@@ -63,8 +63,8 @@ namespace GALBEZO.Tests
             new View.PrimaryService.PUserOperationClient();
             FrmLogin login = new FrmLogin(args[0], args[1]);
             // As Program.Main: the window closes itself with OK once the rights are read. A sign-in
-            // that never ends is cut off after a minute.
-            Timer limit = new Timer { Interval = 60000 };
+            // that never ends is cut off after three minutes (the first one in a process is slow under Mono).
+            Timer limit = new Timer { Interval = 180000 };
             limit.Tick += (s, e) => login.Close();
             limit.Start();
             DialogResult result = login.ShowDialog();
