@@ -1,7 +1,10 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Web;
 using System.Windows.Forms;
 using GALBEZO.View;
 using Xunit;
@@ -57,17 +60,26 @@ namespace GALBEZO.Tests
         private static void SignInInDomain()
         {
             string[] args = (string[])AppDomain.CurrentDomain.GetData("args");
-            // Under Mono a second application domain finds the services' client endpoints only if
-            // they are read before its first web request, so the two clients are made once here.
-            new View.MiddleService.UserClient();
-            new View.PrimaryService.PUserOperationClient();
+            // Under Mono the first use of HttpUtility (the sign-in's operation log, on a task of its
+            // own) puts System.Web's configuration in place of a second domain's, which holds the
+            // services' endpoints; it is used first here and the domain's own is put back.
+            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object own = system.GetValue(null);
+            HttpUtility.UrlEncode("登录");
+            system.SetValue(null, own);
             FrmLogin login = new FrmLogin(args[0], args[1]);
             // As Program.Main: the window closes itself with OK once the rights are read. A sign-in
             // that never ends is cut off after three minutes (the first one in a process is slow under Mono).
             Timer limit = new Timer { Interval = 180000 };
             limit.Tick += (s, e) => login.Close();
             limit.Start();
+            // The sign-in task sets DialogResult from its own thread, which Mono's modal loop can
+            // miss; the window is then closed from its own thread with that result.
+            Timer wake = new Timer { Interval = 250 };
+            wake.Tick += (s, e) => { if (login.DialogResult != DialogResult.None) login.Close(); };
+            wake.Start();
             DialogResult result = login.ShowDialog();
+            wake.Dispose();
             limit.Dispose();
             AppDomain.CurrentDomain.SetData("result", new object[] { result, FrmLogin.editor, FrmLogin.support });
         }

@@ -175,25 +175,29 @@ namespace GALBEZO.Tests
         private Dictionary<string, string> info;
         private readonly string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        static UploadClient()
-        {
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    Thread.Sleep(200);
-                    try
-                    {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                            form.BeginInvoke(new Action(form.Close));
-                    }
-                    catch (Exception) { }
-                }
-            }) { IsBackground = true }.Start();
-        }
+        private static Thread closer;
 
         public void SignIn(string name, string password, int httpPort, int middlePort, int primaryPort)
         {
+            // Started here, in the client's domain: Mono runs a static constructor of this type in
+            // the test's domain too, whose windows the other tests need.
+            if (closer == null)
+            {
+                closer = new Thread(() =>
+                {
+                    while (true)
+                    {
+                        Thread.Sleep(200);
+                        try
+                        {
+                            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                                form.BeginInvoke(new Action(form.Close));
+                        }
+                        catch (Exception) { }
+                    }
+                }) { IsBackground = true };
+                closer.Start();
+            }
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", httpPort);
             // Under Mono, a second domain's appSettings give way to System.Web's once HttpUtility is
             // first used (RecordLog uses it); the settings are written into that collection.
