@@ -41,9 +41,11 @@ namespace GALBEZO.View
                 if (dt.Rows[0][columns].ToString() == text)
                 {
                     dt.Rows.RemoveAt(0);
+                    // Mono's combo box keeps a removed row among its items until the list is
+                    // refreshed. The refresh raises SelectedIndexChanged again, so it is done only
+                    // when a row went.
+                    ((CurrencyManager)com.BindingContext[com.DataSource]).Refresh();
                 }
-                // Mono's combo box keeps a removed row among its items until the list is refreshed.
-                ((CurrencyManager)com.BindingContext[com.DataSource]).Refresh();
                 com.SelectedItem = temp;
             }
         }
