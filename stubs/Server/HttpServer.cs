@@ -51,7 +51,13 @@ namespace GALBEZO.StandIn
                 while (true)
                 {
                     TcpClient client = listener.AcceptTcpClient();
-                    ThreadPool.QueueUserWorkItem(_ => Serve(client));
+                    // A client that leaves during the answer (a download paused or deleted) ends
+                    // only its own connection.
+                    ThreadPool.QueueUserWorkItem(_ =>
+                    {
+                        try { Serve(client); }
+                        catch (IOException ex) { Console.WriteLine(ex.Message); }
+                    });
                 }
             }) { IsBackground = true }.Start();
         }
