@@ -47,6 +47,10 @@ namespace GALBEZO.StandIn
         /// </summary>
         public static void Start(int http, int socket, string version, int update, int primary = 0)
         {
+            // Every connection, and each WCF listener, holds a pool thread while it waits; the pool
+            // grows at once to this many rather than a thread at a time.
+            ThreadPool.GetMinThreads(out int workers, out int io);
+            ThreadPool.SetMinThreads(Math.Max(workers, 64), Math.Max(io, 64));
             new HttpServer(http).Start();
             new LoginServer(socket, http, version, update).Start();
             new CatalogueServer(update).Start();
