@@ -6,7 +6,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Web;
@@ -27,13 +26,13 @@ namespace GALBEZO.Tests
     /// </summary>
     public class BrowseTests : IDisposable
     {
-        private static readonly int HttpPort = FreePort(), SocketPort = FreePort();
+        private static readonly int HttpPort = Ports.Free(), SocketPort = Ports.Free();
         private static readonly User Teacher = Store.FindUser("teacher");
 
         static BrowseTests()
         {
-            WcfHost.Port = FreePort();
-            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", FreePort());
+            WcfHost.Port = Ports.Free();
+            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", Ports.Free());
             // The first web request of the process takes Mono longer than the lists' 5 s timeout.
             IWebProxy own = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", HttpPort);
@@ -172,15 +171,6 @@ namespace GALBEZO.Tests
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 

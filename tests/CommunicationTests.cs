@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using GALBEZO.Communication;
 using GALBEZO.Tool;
 using Xunit;
@@ -16,7 +15,7 @@ namespace GALBEZO.Tests
     /// </summary>
     public class CommunicationTests
     {
-        private static readonly int HttpPort = FreePort(), SocketPort = FreePort(), UpdatePort = FreePort();
+        private static readonly int HttpPort = Ports.Free(), SocketPort = Ports.Free(), UpdatePort = Ports.Free();
 
         static CommunicationTests()
         {
@@ -61,15 +60,6 @@ namespace GALBEZO.Tests
             string[] args = (string[])AppDomain.CurrentDomain.GetData("args");
             bool ok = UserOperation.Login(args[0], Security.StringToMD5Hash(args[1]).ToLower(), out string message, out Dictionary<string, string> info);
             AppDomain.CurrentDomain.SetData("result", new object[] { ok, message, info });
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using GALBEZO.BLL;
 using GALBEZO.View;
@@ -19,7 +18,7 @@ namespace GALBEZO.Tests
         [Fact]
         public void UpdateThroughHandOverDBLeavesBothCataloguesReadable()
         {
-            string port = FreePort().ToString();
+            string port = Ports.Free().ToString();
             new StandIn.CatalogueServer(int.Parse(port)).Start();
             FrmLogin.info = new Dictionary<string, string>
             {
@@ -42,15 +41,6 @@ namespace GALBEZO.Tests
             Assert.True(update.isFinish, "the update ended");
             Assert.True(new MCLBLL().GetChannel().Rows.Count > 0, "middle channels");
             Assert.True(new PCLBLL().GetChannel().Rows.Count > 0, "primary channels");
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

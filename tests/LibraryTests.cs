@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using GALBEZO.BLL;
 using GALBEZO.Communication;
 using GALBEZO.Model;
@@ -19,14 +18,14 @@ namespace GALBEZO.Tests
     /// </summary>
     public class LibraryTests
     {
-        private static readonly int HttpPort = FreePort();
+        private static readonly int HttpPort = Ports.Free();
         private static readonly string Api = "http://127.0.0.1:" + HttpPort + "/";
 
         private readonly string user = "library" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         static LibraryTests()
         {
-            StandIn.Program.Start(HttpPort, FreePort(), "1.0.0", FreePort());
+            StandIn.Program.Start(HttpPort, Ports.Free(), "1.0.0", Ports.Free());
         }
 
         [Fact]
@@ -107,15 +106,6 @@ namespace GALBEZO.Tests
             // FrmUserDownloadMInfo turns the chosen "yyyy-MM" into yyyyMM.
             PageResult<UserDownloadInfo> page = record.GetRecordByYearMonth(int.Parse(lastMonth.ToString("yyyyMM")), 1, support.ID.ToString(), support.Signature);
             Assert.Equal("上月", Assert.Single(page.PageData).Title);
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

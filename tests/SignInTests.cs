@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Web;
 using System.Windows.Forms;
@@ -18,12 +17,12 @@ namespace GALBEZO.Tests
     /// </summary>
     public class SignInTests
     {
-        private static readonly int HttpPort = FreePort(), SocketPort = FreePort(), WcfPort = FreePort();
+        private static readonly int HttpPort = Ports.Free(), SocketPort = Ports.Free(), WcfPort = Ports.Free();
 
         static SignInTests()
         {
             StandIn.WcfHost.Port = WcfPort;
-            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", FreePort());
+            StandIn.Program.Start(HttpPort, SocketPort, "1.0.0", Ports.Free());
         }
 
         [Theory]
@@ -82,15 +81,6 @@ namespace GALBEZO.Tests
             wake.Dispose();
             limit.Dispose();
             AppDomain.CurrentDomain.SetData("result", new object[] { result, FrmLogin.editor, FrmLogin.support });
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

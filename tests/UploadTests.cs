@@ -6,7 +6,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
@@ -30,7 +29,7 @@ namespace GALBEZO.Tests
     /// </summary>
     public class UploadTests
     {
-        private static readonly int HttpPort = FreePort(), MiddlePort = FreePort(), PrimaryPort = FreePort();
+        private static readonly int HttpPort = Ports.Free(), MiddlePort = Ports.Free(), PrimaryPort = Ports.Free();
         private static readonly AppDomain Domain = StartClientDomain();
 
         [Fact]
@@ -138,7 +137,7 @@ namespace GALBEZO.Tests
 
         private static AppDomain StartClientDomain()
         {
-            GALBEZO.StandIn.Program.Start(HttpPort, MiddlePort, "1.0.0", FreePort(), PrimaryPort);
+            GALBEZO.StandIn.Program.Start(HttpPort, MiddlePort, "1.0.0", Ports.Free(), PrimaryPort);
             return AppDomain.CreateDomain("upload", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
         }
 
@@ -154,15 +153,6 @@ namespace GALBEZO.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".doc");
             File.WriteAllBytes(path, data);
             return path;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 
