@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -94,8 +96,15 @@ namespace GALBEZO.Beautify
         }
 
         /// <summary>
+        /// 最大化前的位置和大小，还原时用。
+        /// </summary>
+        private static readonly Dictionary<Form, Rectangle> normalBounds = new Dictionary<Form, Rectangle>();
+
+        /// <summary>
         /// 把消息放进窗口的消息队列后立即返回。离开 Windows 时只处理 WM_SYSCOMMAND 的
-        /// 最大化、最小化、还原，改为在窗体线程上设置 WindowState。
+        /// 最大化、最小化、还原，在窗体线程上完成。Linux 上的 Mono 把 _NET_WM_STATE 的 64 位原子
+        /// 当 32 位读，WindowState 从不是 Maximized，窗体的切换因此总是再要最大化，还原也不起作用；
+        /// 所以最大化、还原改设窗体的位置和大小，已占满工作区的窗体再要最大化时就还原。
         /// </summary>
         public static bool PostMessage(IntPtr hWnd, int Msg, long wParam, long lParam)
         {
@@ -105,16 +114,35 @@ namespace GALBEZO.Beautify
             switch ((SysCommands)wParam)
             {
                 case SysCommands.SC_MAXIMIZE:
-                    form.BeginInvoke((Action)(() => form.WindowState = FormWindowState.Maximized));
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        Rectangle area = Screen.FromControl(form).WorkingArea;
+                        if (form.Bounds == area && normalBounds.ContainsKey(form)) Restore(form);
+                        else
+                        {
+                            normalBounds[form] = form.Bounds;
+                            form.Bounds = area;
+                        }
+                    }));
                     return true;
                 case SysCommands.SC_MINIMIZE:
                     form.BeginInvoke((Action)(() => form.WindowState = FormWindowState.Minimized));
                     return true;
                 case SysCommands.SC_RESTORE:
-                    form.BeginInvoke((Action)(() => form.WindowState = FormWindowState.Normal));
+                    form.BeginInvoke((Action)(() => Restore(form)));
                     return true;
             }
             return false;
+        }
+
+        private static void Restore(Form form)
+        {
+            if (form.WindowState == FormWindowState.Minimized) form.WindowState = FormWindowState.Normal;
+            else if (normalBounds.TryGetValue(form, out Rectangle bounds))
+            {
+                normalBounds.Remove(form);
+                form.Bounds = bounds;
+            }
         }
 
         /// <summary>
@@ -159,7 +187,7 @@ namespace GALBEZO.Beautify
             if (OnWindows) return Native.UpdateLayeredWindow(hwnd, hdcDst, ref pptDst, ref psize, hdcSrc, ref pptSrc, crKey, ref pblend, dwFlags);
             Form form = Control.FromHandle(hwnd) as Form;
             if (form == null) return false;
-            form.Bounds = new System.Drawing.Rectangle(pptDst.x, pptDst.y, psize.cx, psize.cy);
+            form.Bounds = new Rectangle(pptDst.x, pptDst.y, psize.cx, psize.cy);
             form.Opacity = pblend.SourceConstantAlpha / 255.0;
             return true;
         }
