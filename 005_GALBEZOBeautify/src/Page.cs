@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace GALBEZO.Beautify
@@ -12,9 +13,16 @@ namespace GALBEZO.Beautify
         {
             Header = header;
             Dock = DockStyle.Fill;
-            // 内容在 PageControl.AddPage 给了页的大小之后才排版：Mono 的锚定在父控件小到把子控件压成
-            // 宽 0 时会丢掉子控件到右边的距离，页的默认大小又比窗体小，隐藏的页 Mono 也不按 Dock 排。
-            SuspendLayout();
+        }
+
+        /// <summary>
+        /// 页在加进 PageControl、被选中之前就装上内容，隐藏时 Mono 也不按 Dock 改它的大小。默认大小取
+        /// 屏幕工作区，内容就不会被压得比设计时小：Mono 的锚定在父控件小到把子控件压成宽 0 时会丢掉
+        /// 子控件到右边的距离。
+        /// </summary>
+        protected override Size DefaultSize
+        {
+            get { return Screen.PrimaryScreen.WorkingArea.Size; }
         }
 
         /// <summary>选中这一页的页头按钮</summary>

@@ -64,8 +64,6 @@ namespace GALBEZO.Beautify
             int index = pages.Count - 1;
             page.Visible = index == selectedIndex;
             Controls.Add(page);
-            page.Bounds = ClientRectangle;
-            page.ResumeLayout();
             if (page.Header != null)
             {
                 page.Header.IsSelected = index == selectedIndex;
