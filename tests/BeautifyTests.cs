@@ -69,6 +69,55 @@ namespace GALBEZO.Tests
             Assert.False(download.Visible);
         }
 
+        // The editor workspace docks a form into a new page, adds the page unselected and shows
+        // it later; a control anchored to both sides keeps its distance to the right edge.
+        [Fact]
+        public void FormDockedIntoAPageBeforeItIsShownKeepsItsRightAnchors()
+        {
+            using (Form host = new Form { ClientSize = new Size(1000, 600) })
+            {
+                PageControl pages = new PageControl { Dock = DockStyle.Fill, SelectedIndex = 0 };
+                host.Controls.Add(pages);
+                pages.AddPage(new Page(new EffectButton()));
+                EffectButton header = new EffectButton();
+                Page page = new Page(header);
+                Form child = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None, ClientSize = new Size(844, 363) };
+                ComboBox combo = new ComboBox { Bounds = new Rectangle(54, 133, 367, 25), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+                child.Controls.Add(combo);
+                child.Parent = page;
+                child.Dock = DockStyle.Fill;
+                child.Show();
+                pages.AddPage(page);
+                host.Show();
+                header.PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(1000, child.Width);
+                Assert.Equal(child.ClientSize.Width - (844 - 421), combo.Right);
+            }
+        }
+
+        // The title bar's maximize button as FrmResource wires it: maximize unless the form
+        // reports Maximized, else restore.
+        [Fact]
+        public void MaximizeButtonFillsTheWorkingAreaAndAgainRestores()
+        {
+            using (Form form = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(50, 60, 400, 300) })
+            {
+                form.Show();
+                Rectangle normal = form.Bounds;
+                Action maxClick = () => Win32API.PostMessage(form.Handle, Win32API.WM_SYSCOMMAND, (long)(form.WindowState == FormWindowState.Maximized
+                    ? Win32API.SysCommands.SC_RESTORE : Win32API.SysCommands.SC_MAXIMIZE), 0);
+
+                maxClick();
+                Application.DoEvents();
+                Assert.Equal(Screen.FromControl(form).WorkingArea, form.Bounds);
+                maxClick();
+                Application.DoEvents();
+                Assert.Equal(normal, form.Bounds);
+            }
+        }
+
         private class Grid : RichDataGridView
         {
             public void ClickAt(Point p)
