@@ -7,10 +7,12 @@ namespace GALBEZO.Tool
 {
     /// <summary>
     /// Reads and writes one INI file ([section] then key=value lines), such as verinfo.dll
-    /// ([Config] version) and the cookie cache cokcfg.ini ([Config] XKUT1 / XXUT1).
+    /// ([Config] version) and the cookie cache cokcfg.ini ([Config] XKUT1 / XXUT1). As with the
+    /// Windows profile calls, threads that read and write at once take turns.
     /// </summary>
     public class iniReader
     {
+        private static readonly object FileLock = new object();
         private readonly string path;
 
         /// <summary>
@@ -27,13 +29,16 @@ namespace GALBEZO.Tool
         /// </summary>
         public bool FileExists()
         {
-            if (File.Exists(path))
-                return true;
-            string dir = Path.GetDirectoryName(path);
-            if (!string.IsNullOrEmpty(dir))
-                Directory.CreateDirectory(dir);
-            File.WriteAllText(path, "", Encoding.Default);
-            return false;
+            lock (FileLock)
+            {
+                if (File.Exists(path))
+                    return true;
+                string dir = Path.GetDirectoryName(path);
+                if (!string.IsNullOrEmpty(dir))
+                    Directory.CreateDirectory(dir);
+                File.WriteAllText(path, "", Encoding.Default);
+                return false;
+            }
         }
 
         /// <summary>
@@ -41,12 +46,15 @@ namespace GALBEZO.Tool
         /// </summary>
         public string GetIniKeyValueForStr(string section, string key)
         {
-            List<string> lines = ReadLines();
-            int i = FindKey(lines, section, key);
-            if (i < 0)
-                return "";
-            string line = lines[i];
-            return line.Substring(line.IndexOf('=') + 1).Trim();
+            lock (FileLock)
+            {
+                List<string> lines = ReadLines();
+                int i = FindKey(lines, section, key);
+                if (i < 0)
+                    return "";
+                string line = lines[i];
+                return line.Substring(line.IndexOf('=') + 1).Trim();
+            }
         }
 
         /// <summary>
@@ -54,29 +62,32 @@ namespace GALBEZO.Tool
         /// </summary>
         public void WriteIniKey(string section, string key, string value)
         {
-            List<string> lines = ReadLines();
-            int i = FindKey(lines, section, key);
-            if (i >= 0)
+            lock (FileLock)
             {
-                lines[i] = key + "=" + value;
-            }
-            else
-            {
-                int s = FindSection(lines, section);
-                if (s < 0)
+                List<string> lines = ReadLines();
+                int i = FindKey(lines, section, key);
+                if (i >= 0)
                 {
-                    lines.Add("[" + section + "]");
-                    lines.Add(key + "=" + value);
+                    lines[i] = key + "=" + value;
                 }
                 else
                 {
-                    int end = s + 1;
-                    while (end < lines.Count && !IsSection(lines[end]))
-                        end++;
-                    lines.Insert(end, key + "=" + value);
+                    int s = FindSection(lines, section);
+                    if (s < 0)
+                    {
+                        lines.Add("[" + section + "]");
+                        lines.Add(key + "=" + value);
+                    }
+                    else
+                    {
+                        int end = s + 1;
+                        while (end < lines.Count && !IsSection(lines[end]))
+                            end++;
+                        lines.Insert(end, key + "=" + value);
+                    }
                 }
+                WriteLines(lines);
             }
-            WriteLines(lines);
         }
 
         /// <summary>
@@ -84,12 +95,15 @@ namespace GALBEZO.Tool
         /// </summary>
         public void DeleteIniKey(string section, string key)
         {
-            List<string> lines = ReadLines();
-            int i = FindKey(lines, section, key);
-            if (i < 0)
-                return;
-            lines.RemoveAt(i);
-            WriteLines(lines);
+            lock (FileLock)
+            {
+                List<string> lines = ReadLines();
+                int i = FindKey(lines, section, key);
+                if (i < 0)
+                    return;
+                lines.RemoveAt(i);
+                WriteLines(lines);
+            }
         }
 
         private List<string> ReadLines()
