@@ -136,16 +136,10 @@ namespace GALBEZO.Tests
         [Fact]
         public void MiddleDownloadFinishesIntoTheLibrary()
         {
-            string config = Path.GetTempFileName();
-            string endpoints = "";
-            foreach (string[] e in new[] { new[] { "MiddleService/Soft", "MiddleService.ISoft" }, new[] { "MiddleService/User", "MiddleService.IUser" } })
-                endpoints += "<endpoint address=\"http://127.0.0.1:" + WcfHost.Port + "/" + e[0] + "\" binding=\"basicHttpBinding\" contract=\"" + e[1] + "\" />";
-            File.WriteAllText(config, "<configuration><appSettings><add key=\"SocketHost\" value=\"127.0.0.1\" /><add key=\"SocketPort2\" value=\"" + SocketPort + "\" /></appSettings><system.serviceModel><client>" + endpoints + "</client></system.serviceModel></configuration>");
-            AppDomain domain = AppDomain.CreateDomain("download", null,
-                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            AppDomain domain;
+            DownloadClient client = Client(out domain);
             try
             {
-                DownloadClient client = (DownloadClient)domain.CreateInstanceAndUnwrap(typeof(DownloadClient).Assembly.FullName, typeof(DownloadClient).FullName);
                 Resource r = Store.Find("1008");
                 string[] result = client.DownLoad(HttpPort, SocketPort, r.ID.ToString(), r.Title, r.Ext);
                 Assert.Equal(File.ReadAllBytes(r.File), File.ReadAllBytes(result[0]));
@@ -157,6 +151,36 @@ namespace GALBEZO.Tests
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        // A link of the lesson-preparation page that names packages, "(id|id)", is not opened:
+        // each package is downloaded through DownLoadProcess instead, each on its own task.
+        [Fact]
+        public void LessonPreparationLinkDownloadsEachPackageItNames()
+        {
+            AppDomain domain;
+            DownloadClient client = Client(out domain);
+            try
+            {
+                Assert.Equal(new[] { "True", "True" }, client.FollowLessonLink(HttpPort, "http://bk.example/package/(1011).html", new[] { "1011" }));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>A client in a domain whose config names the stand-in's services.</summary>
+        private static DownloadClient Client(out AppDomain domain)
+        {
+            string config = Path.GetTempFileName();
+            string endpoints = "";
+            foreach (string[] e in new[] { new[] { "MiddleService/Soft", "MiddleService.ISoft" }, new[] { "MiddleService/User", "MiddleService.IUser" } })
+                endpoints += "<endpoint address=\"http://127.0.0.1:" + WcfHost.Port + "/" + e[0] + "\" binding=\"basicHttpBinding\" contract=\"" + e[1] + "\" />";
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"SocketHost\" value=\"127.0.0.1\" /><add key=\"SocketPort2\" value=\"" + SocketPort + "\" /></appSettings><system.serviceModel><client>" + endpoints + "</client></system.serviceModel></configuration>");
+            domain = AppDomain.CreateDomain("download", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            return (DownloadClient)domain.CreateInstanceAndUnwrap(typeof(DownloadClient).Assembly.FullName, typeof(DownloadClient).FullName);
         }
 
         /// <summary>The login keys FrmLogin keeps after the teacher signs in, as the stand-in hands them out.</summary>
@@ -184,6 +208,43 @@ namespace GALBEZO.Tests
         /// <summary>The local file, whether the task is recorded as finished, and the refreshed balance.</summary>
         public string[] DownLoad(int httpPort, int socketPort, string softID, string title, string ext)
         {
+            SignIn(httpPort);
+            string file = ConstantData.FILENAME_DOWNLOAD + title + "." + ext;
+            if (File.Exists(file))
+                File.Delete(file);
+
+            ManualResetEvent finished = new ManualResetEvent(false), refreshed = new ManualResetEvent(false);
+            string balance = null;
+            FrmResource.addnumber = (name, n) => { };
+            FrmDownLoading.refreshTV = st => finished.Set();
+            FrmResource.changeUserInfo = (point, adv, money) => { balance = point; refreshed.Set(); };
+            Form form = new Form();
+            IntPtr handle = form.Handle;
+            new DownLoadProcess().DownLoad(form, ConstantData.SchoolType.Middle, title, ext, softID);
+            Wait(form, () => finished.WaitOne(0) && refreshed.WaitOne(0));
+            return new[] { file.Replace('\\', '/'), new Pal_MListDownBLL().CheckIsFinished(softID, FrmLogin.username).ToString(), balance };
+        }
+
+        /// <summary>Whether FrmBKCentre kept the browser from opening the link, and for each package whether its download is recorded as finished.</summary>
+        public string[] FollowLessonLink(int httpPort, string url, string[] softIDs)
+        {
+            SignIn(httpPort);
+            int finished = 0;
+            FrmResource.addnumber = (name, n) => { };
+            FrmResource.changeUserInfo = (point, adv, money) => { };
+            FrmDownLoading.refreshTV = st => Interlocked.Increment(ref finished);
+            using (FrmBKCentre centre = new FrmBKCentre())
+            {
+                IntPtr handle = centre.Handle;
+                WebBrowserNavigatingEventArgs e = new WebBrowserNavigatingEventArgs(new Uri(url), "");
+                typeof(FrmBKCentre).GetMethod("webBKCentre_Navigating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(centre, new object[] { null, e });
+                Wait(centre, () => finished == softIDs.Length);
+                return new[] { e.Cancel.ToString() }.Concat(softIDs.Select(id => new Pal_MListDownBLL().CheckIsFinished(id, FrmLogin.username).ToString())).ToArray();
+            }
+        }
+
+        private static void SignIn(int httpPort)
+        {
             // Under Mono the first use of HttpUtility (RecordLog) puts System.Web's configuration in
             // place of the domain's, which holds the services' endpoints; the domain's own is put back.
             FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
@@ -204,29 +265,21 @@ namespace GALBEZO.Tests
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "eNet", "Resource");
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "cokcfg.ini"), "[Config]\r\nXKUT1=" + info["userid"] + "\r\n");
-            string file = ConstantData.FILENAME_DOWNLOAD + title + "." + ext;
-            if (File.Exists(file))
-                File.Delete(file);
+        }
 
-            ManualResetEvent finished = new ManualResetEvent(false), refreshed = new ManualResetEvent(false);
-            string balance = null;
-            FrmResource.addnumber = (name, n) => { };
-            FrmDownLoading.refreshTV = st => finished.Set();
-            FrmResource.changeUserInfo = (point, adv, money) => { balance = point; refreshed.Set(); };
-            Form form = new Form();
-            IntPtr handle = form.Handle;
+        /// <summary>Runs the message loop until done holds or a minute passes, closing every other form as it opens.</summary>
+        private static void Wait(Form owner, Func<bool> done)
+        {
             System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
-            close.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray()) f.Close(); };
+            close.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToArray()) f.Close(); };
             close.Start();
-            new DownLoadProcess().DownLoad(form, ConstantData.SchoolType.Middle, title, ext, softID);
             DateTime limit = DateTime.Now.AddSeconds(60);
-            while (!(finished.WaitOne(0) && refreshed.WaitOne(0)) && DateTime.Now < limit)
+            while (!done() && DateTime.Now < limit)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
             close.Dispose();
-            return new[] { file.Replace('\\', '/'), new Pal_MListDownBLL().CheckIsFinished(softID, FrmLogin.username).ToString(), balance };
         }
     }
 }
