@@ -300,13 +300,15 @@ namespace GALBEZO.View
         /// <param name="id"></param>
         private void Pause(string id)
         {
-            // The service for this id is removed from the shared list and disposed.
+            // The service for this id is removed from the shared list and disposed; the loop ends
+            // there, as the list it walks has changed.
             foreach (DownLoadService service in DownLoadProcess.downloads)
             {
                 if (service.Id.Equals(id))
                 {
                     DownLoadProcess.downloads.Remove(service);
                     service.Dispose();
+                    break;
                 }
             }
         }
