@@ -162,7 +162,7 @@ namespace GALBEZO.Tests
             DownloadClient client = Client(out domain);
             try
             {
-                Assert.Equal(new[] { "True", "True" }, client.FollowLessonLink(HttpPort, "http://bk.example/package/(1011).html", new[] { "1011" }));
+                Assert.Equal(new[] { "True", "True", "True" }, client.FollowLessonLink(HttpPort, "http://bk.example/package/(1011|1013).html", new[] { "1011", "1013" }));
             }
             finally
             {
@@ -260,6 +260,9 @@ namespace GALBEZO.Tests
             FrmLogin.info = info;
             FrmLogin.username = info["username"];
             FrmLogin.password = "teacher123";
+            // FrmLogin then asks MiddleService for the user's rights. Mono fills its WCF
+            // configuration cache with the first client, and not safely from two threads at once.
+            new View.MiddleService.UserClient().Close();
             // A return visit: the portal session comes from the jump page's GET (a first visit posts
             // its form to the HTTPS relay on port 443).
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "eNet", "Resource");
