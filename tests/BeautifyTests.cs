@@ -97,6 +97,52 @@ namespace GALBEZO.Tests
             }
         }
 
+        // The upload forms' task buttons are transparent state-image buttons in a transparent
+        // split container; they show the form's colour and their text, not black.
+        [Fact]
+        public void TransparentStateImageButtonShowsTheFormBehindIt()
+        {
+            using (Form form = new Form { BackColor = Color.White, ClientSize = new Size(200, 100) })
+            {
+                Panel panel = new Panel { BackColor = Color.Transparent, Dock = DockStyle.Fill };
+                LightButton button = new LightButton { BackColor = Color.Transparent, NormalImage = new Bitmap(16, 16), Bounds = new Rectangle(10, 10, 80, 30) };
+                panel.Controls.Add(button);
+                form.Controls.Add(panel);
+                form.Show();
+                using (Bitmap shot = new Bitmap(80, 30))
+                {
+                    button.DrawToBitmap(shot, new Rectangle(0, 0, 80, 30));
+                    Assert.Equal(Color.White.ToArgb(), shot.GetPixel(2, 2).ToArgb());
+                }
+            }
+        }
+
+        // Mono lays the tabs out from the left whatever RightToLeftLayout says; in a page the task
+        // list's second tab still reaches past the buttons laid over the tab row.
+        [Fact]
+        public void MirroredTabsInAPageReachPastTheButtonsOverTheirRow()
+        {
+            using (Form host = new Form { ClientSize = new Size(800, 400) })
+            {
+                TabControl tabs = new TabControl { RightToLeft = RightToLeft.Yes, RightToLeftLayout = true, Multiline = true, Dock = DockStyle.Fill };
+                tabs.TabPages.Add("已完成任务");
+                tabs.TabPages.Add("未完成任务");
+                Button upload = new Button { Bounds = new Rectangle(54, 0, 300, 28) };
+                Form child = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None };
+                child.Controls.Add(upload);
+                child.Controls.Add(tabs);
+                Page page = new Page(new EffectButton());
+                page.Controls.Add(child);
+                host.Controls.Add(page);
+                child.Dock = DockStyle.Fill;
+                child.Show();
+                host.Show();
+                Application.DoEvents();
+
+                Assert.True(tabs.GetTabRect(1).Right > upload.Right);
+            }
+        }
+
         // The title bar's maximize button as FrmResource wires it: maximize unless the form
         // reports Maximized, else restore.
         [Fact]

@@ -65,7 +65,6 @@ namespace GALBEZO.Beautify
                 base.OnPaint(e);
                 return;
             }
-            e.Graphics.Clear(BackColor);
             e.Graphics.DrawImage(image, ClientRectangle);
             if (Image != null)
             {

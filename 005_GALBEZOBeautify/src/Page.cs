@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -23,6 +24,32 @@ namespace GALBEZO.Beautify
         protected override Size DefaultSize
         {
             get { return Screen.PrimaryScreen.WorkingArea.Size; }
+        }
+
+        /// <summary>
+        /// Mono 的 TabControl 不管 RightToLeftLayout，页签总从左排起，压在设计时放在镜像页签左边的按钮
+        /// 底下。装进页的内容里这样的 TabControl 改成页签铺满一行，每个页签都露出一截可点。
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                SpreadMirroredTabs(e.Control);
+            }
+        }
+
+        private static void SpreadMirroredTabs(Control control)
+        {
+            TabControl tabs = control as TabControl;
+            if (tabs != null && tabs.RightToLeftLayout && tabs.RightToLeft == RightToLeft.Yes)
+            {
+                tabs.SizeMode = TabSizeMode.FillToRight;
+            }
+            foreach (Control child in control.Controls)
+            {
+                SpreadMirroredTabs(child);
+            }
         }
 
         /// <summary>选中这一页的页头按钮</summary>
