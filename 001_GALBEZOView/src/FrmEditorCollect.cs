@@ -873,7 +873,7 @@ namespace GALBEZO.View
             if (frmSTaskSel.ShowDialog() == DialogResult.OK)
             {
                 txtTask.Text = frmSTaskSel.taskName;
-                txtTask.Tag = new Tuple<E_ViewBookTask, string>(frmSTaskSel.task,frmSTaskSel.schoolName);
+                txtTask.Tag = frmSTaskSel.task == null ? null : new Tuple<E_ViewBookTask, string>(frmSTaskSel.task,frmSTaskSel.schoolName);
                 this.LoadInfo();
             }
             // The supplier list is rebuilt even when the dialog is cancelled, from whatever task
