@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
-using System.Web;
 using System.Windows.Forms;
 using GALBEZO.BLL;
 using GALBEZO.Communication;
@@ -141,7 +139,7 @@ namespace GALBEZO.Tests
             try
             {
                 Resource r = Store.Find("1008");
-                string[] result = client.DownLoad(HttpPort, SocketPort, r.ID.ToString(), r.Title, r.Ext);
+                string[] result = client.DownLoad(HttpPort, r.ID.ToString(), r.Title, r.Ext);
                 Assert.Equal(File.ReadAllBytes(r.File), File.ReadAllBytes(result[0]));
                 Assert.Equal("True", result[1]);
                 Assert.Equal((100 - Teacher.Downloads.Sum(d => d.Point)).ToString(), result[2]);
@@ -206,7 +204,7 @@ namespace GALBEZO.Tests
     public class DownloadClient : MarshalByRefObject
     {
         /// <summary>The local file, whether the task is recorded as finished, and the refreshed balance.</summary>
-        public string[] DownLoad(int httpPort, int socketPort, string softID, string title, string ext)
+        public string[] DownLoad(int httpPort, string softID, string title, string ext)
         {
             SignIn(httpPort);
             string file = ConstantData.FILENAME_DOWNLOAD + title + "." + ext;
@@ -245,12 +243,7 @@ namespace GALBEZO.Tests
 
         private static void SignIn(int httpPort)
         {
-            // Under Mono the first use of HttpUtility (RecordLog) puts System.Web's configuration in
-            // place of the domain's, which holds the services' endpoints; the domain's own is put back.
-            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object own = system.GetValue(null);
-            HttpUtility.UrlEncode("下载");
-            system.SetValue(null, own);
+            DomainConfig.KeepThroughFirstHttpUtilityUse();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", httpPort);
             string message;
             Dictionary<string, string> info;

@@ -1,9 +1,6 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Net;
-using System.Reflection;
-using System.Web;
 using System.Windows.Forms;
 using GALBEZO.View;
 using Xunit;
@@ -59,13 +56,8 @@ namespace GALBEZO.Tests
         private static void SignInInDomain()
         {
             string[] args = (string[])AppDomain.CurrentDomain.GetData("args");
-            // Under Mono the first use of HttpUtility (the sign-in's operation log, on a task of its
-            // own) puts System.Web's configuration in place of a second domain's, which holds the
-            // services' endpoints; it is used first here and the domain's own is put back.
-            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object own = system.GetValue(null);
-            HttpUtility.UrlEncode("登录");
-            system.SetValue(null, own);
+            // The sign-in logs its operation on a task of its own, which must not take the endpoints away.
+            DomainConfig.KeepThroughFirstHttpUtilityUse();
             FrmLogin login = new FrmLogin(args[0], args[1]);
             // As Program.Main: the window closes itself with OK once the rights are read. A sign-in
             // that never ends is cut off after three minutes (the first one in a process is slow under Mono).
