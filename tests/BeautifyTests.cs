@@ -143,6 +143,26 @@ namespace GALBEZO.Tests
             }
         }
 
+        // The paged lists put a transparent page bar on their list's background; between and
+        // under its buttons that background shows, so the enabled buttons and the count can be read.
+        [Fact]
+        public void PageBarShowsItsParentsBackground()
+        {
+            using (Form form = new Form { BackColor = Color.White, ClientSize = new Size(500, 100) })
+            {
+                PageBar bar = new PageBar { BackColor = Color.Transparent, Dock = DockStyle.Bottom };
+                form.Controls.Add(bar);
+                form.Show();
+                ToolStrip strip = bar.btnJump.Owner;
+                Rectangle jump = bar.btnJump.Bounds;
+                using (Bitmap shot = new Bitmap(strip.Width, strip.Height))
+                {
+                    strip.DrawToBitmap(shot, new Rectangle(0, 0, strip.Width, strip.Height));
+                    Assert.Equal(Color.White.ToArgb(), shot.GetPixel(jump.X + 1, jump.Y + 1).ToArgb());
+                }
+            }
+        }
+
         // The title bar's maximize button as FrmResource wires it: maximize unless the form
         // reports Maximized, else restore.
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -38,6 +39,21 @@ namespace GALBEZO.Beautify
             strip.Items.AddRange(new ToolStripItem[] { btnStart, btnForward, btnJump, txtCurrNum, new ToolStripLabel("/"), labCountItem, btnBackward, btnEnd });
             Controls.Add(strip);
             Height = 25;
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                strip.Renderer = new BackgroundlessRenderer();
+            }
+        }
+
+        /// <summary>
+        /// Mono 的系统渲染器用工具条的背景色清空工具条，透明色清成了黑色，按钮和页数黑底黑字。
+        /// 离开 Windows 时不再画这层背景，露出已画好的父控件背景，和 Windows 一样。
+        /// </summary>
+        private class BackgroundlessRenderer : ToolStripSystemRenderer
+        {
+            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+            {
+            }
         }
 
         /// <summary>按钮条靠哪一边：Left 或 Right</summary>
