@@ -163,6 +163,26 @@ namespace GALBEZO.Tests
             }
         }
 
+        // The primary resource's details drop the selected preview tab while the window loads
+        // (FrmDownLoadPageSoftDetail.LoadContent); the intro page that is left is shown.
+        [Fact]
+        public void RemovingTheSelectedTabShowsThePageLeftInItsPlace()
+        {
+            using (Form form = new Form())
+            {
+                MILightTabControl tabs = new MILightTabControl { Dock = DockStyle.Fill };
+                TabPage preview = new TabPage("预览"), intro = new TabPage("简介");
+                tabs.TabPages.Add(preview);
+                tabs.TabPages.Add(intro);
+                form.Controls.Add(tabs);
+                form.Load += (s, e) => tabs.TabPages.Remove(preview);
+                form.Show();
+
+                Assert.Same(intro, tabs.SelectedTab);
+                Assert.True(intro.Visible);
+            }
+        }
+
         // The title bar's maximize button as FrmResource wires it: maximize unless the form
         // reports Maximized, else restore.
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,6 +20,19 @@ namespace GALBEZO.Beautify
 
         /// <summary>是否在标签上显示数目；两处使用都设为 false，本控件不画数目</summary>
         public bool ShowNumber { get; set; }
+
+        /// <summary>
+        /// Mono 移走显示着的页后 SelectedIndex 不变，顶到这个位置上的页却不显示，选项卡一片空白。
+        /// 离开 Windows 时这样移走一页后显示选中的页，和 Windows 一样。
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT && e.Control.Visible && SelectedIndex < TabCount)
+            {
+                SelectedTab.Show();
+            }
+        }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
