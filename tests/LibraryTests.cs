@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using GALBEZO.BLL;
 using GALBEZO.Communication;
 using GALBEZO.Model;
+using GALBEZO.Tool;
 using GALBEZO.View;
 using Xunit;
 
@@ -75,6 +79,37 @@ namespace GALBEZO.Tests
             // The resume marks the record of that resource, as DownLoadProcess does.
             new MiddleDownLoadInfo().UpdateState("7301");
             Assert.True(bll.CheckIsFinished("7301", user));
+        }
+
+        [Fact]
+        public void LocalLibraryHandsAFinishedFileAndItsFolderToTheDesktop()
+        {
+            // A stand-in xdg-open, first on PATH, writes down what it is given.
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), user)).FullName, got = Path.Combine(bin, "got");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + got + "\n");
+            File.WriteAllText(got, "");
+            System.Diagnostics.Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            FrmLogin.username = user;
+            new Pal_MListDownBLL().InsertListDown(new Pal_MListDown { SoftID = 7400, SoftName = "教案", FileAddress = ConstantData.FILENAME_DOWNLOAD + "教案.doc", User = user, State = 2, ChannelID = 8 });
+            // An error box that tells of a failure is closed.
+            var close = new System.Windows.Forms.Timer { Interval = 1000, Enabled = true };
+            close.Tick += (s, e) => Application.OpenForms.Cast<Form>().Last().Close();
+            using (FrmDownloadingMCompleteInfoPage page = FrmDownloadingMCompleteInfoPage.GetForm(DownloadCondition.Channel, "8"))
+            {
+                Type type = page.GetType();
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var grid = (DataGridView)type.GetField("dgvInfo", flags).GetValue(page);
+                type.GetMethod("dgvInfo_CellClick", flags).Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["operation"].Index, 0) });
+                ((ContextMenuStrip)type.GetField("contextOperation", flags).GetValue(page)).Tag = grid.Rows[0];
+                type.GetMethod("toolOpenFileFolder_Click", flags).Invoke(page, new object[] { null, EventArgs.Empty });
+            }
+            close.Dispose();
+            // xdg-open runs apart from the program.
+            for (int i = 0; i < 100 && File.ReadAllLines(got).Length < 2; i++)
+                Thread.Sleep(100);
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/eNet/Download";
+            Assert.Equal(new[] { folder, folder + "/教案.doc" }, File.ReadAllLines(got).OrderBy(l => l));
         }
 
         [Fact]

@@ -159,7 +159,7 @@ namespace GALBEZO.View
                   {
                       try
                       {
-                          System.Diagnostics.Process.Start("iexplore.exe", string.Format("http://www.middle-resources.example/soft/{0}.html", softID));//网页打开
+                          OpenOperation.Start("iexplore.exe", string.Format("http://www.middle-resources.example/soft/{0}.html", softID));//网页打开
 
                       }
                       catch (Exception e)
@@ -321,7 +321,7 @@ namespace GALBEZO.View
                     if (FrmLogin.CookiePrimary == null)
                     {
                         string aa = string.Format("http://www.primary-resources.example/s{0}.html", softID);
-                        System.Diagnostics.Process.Start("iexplore.exe", aa);//网页打开
+                        OpenOperation.Start("iexplore.exe", aa);//网页打开
                     }
                     else
                     {

@@ -428,7 +428,7 @@ namespace GALBEZO.View
                                 {
                                     // Opens the file address stored in the Tag through the shell;
                                     // any error is shown to the user instead of being thrown.
-                                    System.Diagnostics.Process.Start(cell.Tag.ToString());
+                                    OpenOperation.Start(cell.Tag.ToString());
                                 }
                                 catch (Exception ex)
                                 {

@@ -341,7 +341,7 @@ namespace GALBEZO.View
 				try
 				{
 					// Opens the file with the program Windows associates with it.
-					System.Diagnostics.Process.Start(dgvInfo.Rows[e.RowIndex].Cells["FileAddress"].Value.ToString());
+					GALBEZO.Tool.OpenOperation.Start(dgvInfo.Rows[e.RowIndex].Cells["FileAddress"].Value.ToString());
 				}
 				catch(Exception ex)
 				{
@@ -365,7 +365,7 @@ namespace GALBEZO.View
 			{
 				// Quotes are stripped from the path before it is wrapped in quotes, so the /select
 				// argument stays one token. Explorer opens the folder with the file highlighted.
-				System.Diagnostics.Process.Start("Explorer", "/select,\""
+				GALBEZO.Tool.OpenOperation.Start("Explorer", "/select,\""
 												 + row.Cells["FileAddress"].Value.ToString().Replace("\"", "") + "\"");
 			}
 			catch(Exception)

@@ -392,7 +392,7 @@ namespace GALBEZO.View
                                     // Process.Start opens the stored address with its associated
                                     // program; any failure is shown to the user instead of being
                                     // thrown.
-                                    System.Diagnostics.Process.Start(cell.Tag.ToString());
+                                    OpenOperation.Start(cell.Tag.ToString());
                                 }
                                 catch(Exception ex)
                                 {

@@ -334,7 +334,7 @@ namespace GALBEZO.View
                     try
                     {
                         // Opens the file with the program associated with it.
-                        Process.Start(this.dgvInfo.Rows[e.RowIndex].Cells["FileAddress"].Value.ToString());
+                        OpenOperation.Start(this.dgvInfo.Rows[e.RowIndex].Cells["FileAddress"].Value.ToString());
                     }
                     catch (Exception ex)
                     {
@@ -361,7 +361,7 @@ namespace GALBEZO.View
             try
             {
                 // With "/select," Explorer opens the containing folder with the file highlighted.
-                System.Diagnostics.Process.Start("Explorer", "/select," + row.Cells["FileAddress"].Value.ToString());
+                OpenOperation.Start("Explorer", "/select," + row.Cells["FileAddress"].Value.ToString());
             }
             catch (Exception)
             {

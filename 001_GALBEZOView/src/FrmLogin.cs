@@ -502,11 +502,11 @@ namespace GALBEZO.View {
         }
 
         private void linkRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            Process.Start("http://passport.miviren.com/Register/");
+            OpenOperation.Start("http://passport.miviren.com/Register/");
         }
 
         private void linkForgetPwd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            Process.Start("https://sso.miviren.com/user/findPassword");
+            OpenOperation.Start("https://sso.miviren.com/user/findPassword");
         }
         #endregion
 

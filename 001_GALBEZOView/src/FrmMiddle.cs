@@ -1853,7 +1853,7 @@ namespace GALBEZO.View
         {
             // The rules address comes from the login info and is opened with the shell's default
             // handler.
-            Process.Start(FrmLogin.info["mrule"]);
+            OpenOperation.Start(FrmLogin.info["mrule"]);
         }
 
         private void FrmMiddle_Load(object sender, EventArgs e)

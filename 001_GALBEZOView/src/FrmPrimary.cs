@@ -977,17 +977,17 @@ namespace GALBEZO.View
 
         private void btnTool_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://resources.example/resource/加水印批处理工具.rar");
+            OpenOperation.Start("http://resources.example/resource/加水印批处理工具.rar");
         }
 
         private void btnModel_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://resources.example/resource/小学资源上传Word模板.doc");
+            OpenOperation.Start("http://resources.example/resource/小学资源上传Word模板.doc");
         }
 
         private void btnRule_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(FrmLogin.info["prule"]);
+            OpenOperation.Start(FrmLogin.info["prule"]);
         }
 
         /// <summary>

@@ -363,7 +363,7 @@ namespace GALBEZO.View
                                 {
                                     // Opens the saved file with its associated program; a missing
                                     // path is reported to the user instead of thrown.
-                                    System.Diagnostics.Process.Start(clickedCell.Tag.ToString());
+                                    OpenOperation.Start(clickedCell.Tag.ToString());
                                 }
                                 catch (Exception ex)
                                 {

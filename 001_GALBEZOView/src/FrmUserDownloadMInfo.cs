@@ -395,7 +395,7 @@ namespace GALBEZO.View
                                     // Opens the path with its associated program. A missing file
                                     // or an empty Tag surfaces as an error message rather than an
                                     // exception.
-                                    Process.Start(curCell.Tag.ToString());
+                                    OpenOperation.Start(curCell.Tag.ToString());
                                 }
                                 catch (Exception ex)
                                 {

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 
@@ -10,6 +12,8 @@ namespace GALBEZO.Tool
     /// </summary>
     public static class OpenOperation
     {
+        private static readonly bool OnWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
         /// <summary>
         /// Hands the login cookies to the browser's cookie store for cookieDomainUrl, then opens url in
         /// Internet Explorer, or in the default browser where there is none.
@@ -33,11 +37,36 @@ namespace GALBEZO.Tool
             }
             try
             {
-                Process.Start("iexplore.exe", url);
+                Start("iexplore.exe", url);
             }
             catch (Exception)
             {
                 Process.Start(url);
+            }
+        }
+
+        /// <summary>
+        /// Process.Start(fileName, arguments): opens an address, a document or a folder, or starts Explorer
+        /// or Internet Explorer. Off Windows, where Mono hands no address, document or folder to the desktop
+        /// and neither program exists, xdg-open opens the address or file (iexplore.exe's address, the
+        /// folder of Explorer's "/select,file") in a process of its own; without xdg-open nothing opens.
+        /// </summary>
+        public static void Start(string fileName, string arguments = "")
+        {
+            if (OnWindows)
+            {
+                Process.Start(fileName, arguments);
+                return;
+            }
+            // MONO_IOMAP reads the program's "\" in paths as "/"; xdg-open does not.
+            string address = (fileName == "Explorer" || fileName == "iexplore.exe" ? arguments.Replace("/select,", "").Trim('"') : fileName).Replace('\\', '/');
+            if (fileName == "Explorer") address = Path.GetDirectoryName(address);
+            try
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + address.Replace("\"", "\\\"") + "\"") { UseShellExecute = false });
+            }
+            catch (Win32Exception)
+            {
             }
         }
 
