@@ -300,7 +300,7 @@ namespace GALBEZO.Tests
             }
         }
 
-        private static void Click(TreeView tree, TreeNode node)
+        internal static void Click(TreeView tree, TreeNode node)
         {
             Rectangle label = node.Bounds;
             TreeNodeMouseClickEventArgs e = new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, label.X + label.Width / 2, label.Y + label.Height / 2);

@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GALBEZO.BLL;
 using GALBEZO.Beautify;
 using GALBEZO.View;
 using Xunit;
@@ -12,6 +14,7 @@ namespace GALBEZO.Tests
     /// <summary>
     /// The rights FrmLogin leaves after sign-in decide which pages the editor and support
     /// workspaces build: FrmEditorMain and FrmSupportMain build their pages with their own Init.
+    /// The pages' boxes are filled from the catalogue databases.
     /// </summary>
     public class WorkspaceTests
     {
@@ -44,6 +47,47 @@ namespace GALBEZO.Tests
         {
             FrmLogin.support = Privilege.Middle;
             Assert.Equal("tabpMiddleUpload userUpload", Pages(new FrmSupportMain()));
+        }
+
+        // 加入清单 on the middle upload page (FrmMiddle's AddToDataGrid) reads the chosen textbook;
+        // each subject of the class catalogue has one, with a chapter and a node, at both levels.
+        [Fact]
+        public void MiddleUploadQueuesATextbookChapterAndNodeInEverySubject()
+        {
+            FrmLogin.info["SubjectForUpload"] = "2";
+            FrmLogin.info["newexam"] = "1,2:2014";
+            FrmLogin.username = "middle" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (FrmMiddle form = new FrmMiddle())
+            {
+                form.Show();
+                foreach (DataRow subject in new MCLBLL().GetChannel().Select("ChannelID <> 2"))
+                    foreach (int grade in new[] { 7, 10 })
+                    {
+                        Field<ComboBox>(form, "comMSubject").SelectedValue = subject["ChannelID"];
+                        Field<ComboBox>(form, "comMGrade").SelectedValue = grade;
+                        // The textbook under its version, then the chapter and the node.
+                        foreach (string box in new[] { "comMClassGrade", "comMChapter", "comMNode" })
+                        {
+                            TreeNode node = Field<ComboBoxTreeView>(form, box).TreeView.Nodes[0];
+                            while (node.Nodes.Count > 0)
+                                node = node.Nodes[0];
+                            BeautifyTests.Click(node.TreeView, node);
+                        }
+                        Field<ComboBox>(form, "comMClassOne").SelectedValue = 4;
+                        Field<Control>(form, "txtMAdditional").Text = Path.GetTempFileName();
+                        Field<Control>(form, "btnMTitle").Text = subject["ChannelName"] + "学案，供课堂教学使用";
+                        Field<Control>(form, "rtbMContent").Text = new string('学', 60);
+                        Assert.True((bool)typeof(FrmMiddle).GetMethod("AddToDataGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                    }
+            }
+            DataRow[] tasks = new Pal_ListUploadBLL().GetUploadList(false, FrmLogin.username).Select();
+            Assert.Equal(10, tasks.Length);
+            Assert.All(tasks, t => Assert.NotEqual(0, Convert.ToInt32(t["NodeID"]) * Convert.ToInt32(t["ChapterID"]) * Convert.ToInt32(t["ClassID"])));
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         private static string Pages(Form workspace)

@@ -67,7 +67,11 @@ namespace GALBEZO.StandIn
         public static readonly Dictionary<int, string> MiddleTypes = new Dictionary<int, string> { { 1, "课件" }, { 2, "教案" }, { 3, "试题试卷" }, { 4, "学案" }, { 5, "素材" } };
         /// <summary>Middle-school classes: class → (parent class, version).</summary>
         public static readonly Dictionary<int, int[]> MiddleClasses = new Dictionary<int, int[]>
-        { { 102, new[] { 101, 1 } }, { 103, new[] { 101, 1 } }, { 105, new[] { 104, 2 } }, { 202, new[] { 201, 1 } }, { 302, new[] { 301, 3 } } };
+        {
+            { 102, new[] { 101, 1 } }, { 103, new[] { 101, 1 } }, { 105, new[] { 104, 2 } }, { 202, new[] { 201, 1 } }, { 203, new[] { 201, 1 } }, { 302, new[] { 301, 3 } },
+            { 402, new[] { 401, 1 } }, { 403, new[] { 401, 1 } }, { 502, new[] { 501, 1 } }, { 503, new[] { 501, 1 } }, { 602, new[] { 601, 1 } }, { 603, new[] { 601, 1 } },
+            { 802, new[] { 801, 1 } }, { 803, new[] { 801, 1 } },
+        };
         public static readonly Dictionary<int, string> PrimaryChannels = new Dictionary<int, string> { { 1, "语文" }, { 2, "数学" }, { 3, "英语" }, { 4, "科学" } };
         public static readonly Dictionary<int, string> PrimaryVersions = new Dictionary<int, string> { { 0, "通用" }, { 1, "人教版" }, { 2, "北师大版" }, { 3, "苏教版" } };
         public static readonly Dictionary<int, string> PrimaryTypes = new Dictionary<int, string> { { 1, "课件" }, { 2, "教案" }, { 3, "试题" }, { 4, "素材" } };
@@ -101,8 +105,8 @@ namespace GALBEZO.StandIn
                 foreach (int g in MiddleGrades.Keys)
                     for (int n = 0; n < 2; n++)
                     {
-                        int cls = ch == 2 ? (g >= 10 ? 302 : n == 1 ? 105 : g == 7 ? 102 : 103) : ch == 1 && g <= 9 ? 202 : 0;
-                        int ver = cls == 0 ? n + 1 : MiddleClasses[cls][1];
+                        int cls = ch == 2 ? (g >= 10 ? 302 : n == 1 ? 105 : g == 7 ? 102 : 103) : (ch + 1) * 100 + (g <= 9 ? 2 : 3);
+                        int ver = MiddleClasses[cls][1];
                         int type = (ch + g + n) % 5 + 1;
                         list.Add(Make(++id, 1, ch, cls, g, ver, type, Exts[type],
                             MiddleGrades[g] + MiddleChannels[ch] + MiddleTypes[type] + "（" + MiddleVersions[ver] + "）第" + (n + 1) + "份"));

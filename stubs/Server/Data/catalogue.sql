@@ -60,11 +60,24 @@ INSERT INTO Cl_Class VALUES (102, '七年级上册', 2, 1, 0, 1, 101, '0,101', '
 INSERT INTO Cl_Class VALUES (103, '七年级下册', 2, 1, 0, 1, 101, '0,101', '103', 3, '人教版', 1);
 INSERT INTO Cl_Class VALUES (104, '北师大版', 2, 1, 0, 0, 0, '0', '104,105', 4, '北师大版', 2);
 INSERT INTO Cl_Class VALUES (105, '七年级上册', 2, 1, 0, 1, 104, '0,104', '105', 5, '北师大版', 2);
-INSERT INTO Cl_Class VALUES (201, '人教版', 1, 1, 0, 0, 0, '0', '201,202', 1, '人教版', 1);
+INSERT INTO Cl_Class VALUES (201, '人教版', 1, 0, 0, 0, 0, '0', '201,202,203', 1, '人教版', 1);
 INSERT INTO Cl_Class VALUES (202, '七年级上册', 1, 1, 0, 1, 201, '0,201', '202', 2, '人教版', 1);
+INSERT INTO Cl_Class VALUES (203, '必修上册', 1, 2, 0, 1, 201, '0,201', '203', 3, '人教版', 1);
 INSERT INTO Cl_Class VALUES (301, '人教A版', 2, 2, 0, 0, 0, '0', '301,302', 6, '人教A版', 3);
 INSERT INTO Cl_Class VALUES (302, '必修第一册', 2, 2, 0, 1, 301, '0,301', '302', 7, '人教A版', 3);
 INSERT INTO Cl_Class VALUES (303, '旧版教材', 2, 2, 1, 0, 0, '0', '303', 8, '旧版', 4);
+INSERT INTO Cl_Class VALUES (401, '人教版', 3, 0, 0, 0, 0, '0', '401,402,403', 1, '人教版', 1);
+INSERT INTO Cl_Class VALUES (402, '七年级上册', 3, 1, 0, 1, 401, '0,401', '402', 2, '人教版', 1);
+INSERT INTO Cl_Class VALUES (403, '必修第一册', 3, 2, 0, 1, 401, '0,401', '403', 3, '人教版', 1);
+INSERT INTO Cl_Class VALUES (501, '人教版', 4, 0, 0, 0, 0, '0', '501,502,503', 1, '人教版', 1);
+INSERT INTO Cl_Class VALUES (502, '八年级上册', 4, 1, 0, 1, 501, '0,501', '502', 2, '人教版', 1);
+INSERT INTO Cl_Class VALUES (503, '必修第一册', 4, 2, 0, 1, 501, '0,501', '503', 3, '人教版', 1);
+INSERT INTO Cl_Class VALUES (601, '人教版', 5, 0, 0, 0, 0, '0', '601,602,603', 1, '人教版', 1);
+INSERT INTO Cl_Class VALUES (602, '九年级上册', 5, 1, 0, 1, 601, '0,601', '602', 2, '人教版', 1);
+INSERT INTO Cl_Class VALUES (603, '必修第一册', 5, 2, 0, 1, 601, '0,601', '603', 3, '人教版', 1);
+INSERT INTO Cl_Class VALUES (801, '人教版', 7, 0, 0, 0, 0, '0', '801,802,803', 1, '人教版', 1);
+INSERT INTO Cl_Class VALUES (802, '七年级上册', 7, 1, 0, 1, 801, '0,801', '802', 2, '人教版', 1);
+INSERT INTO Cl_Class VALUES (803, '中外历史纲要（上）', 7, 2, 0, 1, 801, '0,801', '803', 3, '人教版', 1);
 
 CREATE TABLE Cl_Special (SpecialID INT, SpecialName TEXT, ChannelID INT, DepartmentID INT,
     Depth INT, ParentID INT, OrderID INT);
@@ -109,13 +122,32 @@ CREATE TABLE XK_Chapter (ChapterID INT, ChapterName TEXT, ChannelID INT, ClassID
 INSERT INTO XK_Chapter VALUES (1001, '第一章 有理数', 2, 102, 0, 1, 1);
 INSERT INTO XK_Chapter VALUES (1002, '第二章 整式的加减', 2, 102, 0, 2, 1);
 INSERT INTO XK_Chapter VALUES (1003, '第三章 一元一次方程', 2, 102, 0, 3, 0);
-INSERT INTO XK_Chapter VALUES (2001, '第一单元', 1, 202, 0, 1, 0);
+INSERT INTO XK_Chapter VALUES (2001, '第一单元', 1, 202, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (2031, '第一单元', 1, 203, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (4021, 'Starter Unit 1 Good morning!', 3, 402, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (4031, 'Welcome Unit', 3, 403, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (5021, '第一章 机械运动', 4, 502, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (5031, '第一章 运动的描述', 4, 503, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (6021, '第一单元 走进化学世界', 5, 602, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (6031, '第一章 物质及其变化', 5, 603, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (8021, '第一单元 史前时期', 7, 802, 0, 1, 1);
+INSERT INTO XK_Chapter VALUES (8031, '第一单元 中华文明的起源', 7, 803, 0, 1, 1);
 
 CREATE TABLE XK_Node (NodeID INT, NodeName TEXT, ChannelID INT, ClassID INT, ChapterID INT, OrderID INT);
 INSERT INTO XK_Node VALUES (10011, '1.1 正数和负数', 2, 102, 1001, 1);
 INSERT INTO XK_Node VALUES (10012, '1.2 有理数', 2, 102, 1001, 2);
 INSERT INTO XK_Node VALUES (10013, '1.3 有理数的加减法', 2, 102, 1001, 3);
 INSERT INTO XK_Node VALUES (10021, '2.1 整式', 2, 102, 1002, 1);
+INSERT INTO XK_Node VALUES (20011, '1 春', 1, 202, 2001, 1);
+INSERT INTO XK_Node VALUES (20311, '1 沁园春·长沙', 1, 203, 2031, 1);
+INSERT INTO XK_Node VALUES (40211, 'Section A', 3, 402, 4021, 1);
+INSERT INTO XK_Node VALUES (40311, 'Reading and Thinking', 3, 403, 4031, 1);
+INSERT INTO XK_Node VALUES (50211, '1.1 长度和时间的测量', 4, 502, 5021, 1);
+INSERT INTO XK_Node VALUES (50311, '1.1 质点 参考系', 4, 503, 5031, 1);
+INSERT INTO XK_Node VALUES (60211, '课题1 物质的变化和性质', 5, 602, 6021, 1);
+INSERT INTO XK_Node VALUES (60311, '第一节 物质的分类及转化', 5, 603, 6031, 1);
+INSERT INTO XK_Node VALUES (80211, '第1课 原始农耕生活', 7, 802, 8021, 1);
+INSERT INTO XK_Node VALUES (80311, '第1课 中华文明的起源与早期国家', 7, 803, 8031, 1);
 
 CREATE TABLE Area (id INT, code TEXT, name TEXT, shortName TEXT, level TEXT, parentId TEXT);
 INSERT INTO Area VALUES (1, '1', '全国', '全国', 'PROVINCE', '0');
