@@ -72,7 +72,7 @@ namespace GALBEZO.Tests
             Assert.Equal(3, pages);
             Assert.Equal(12, page3.Rows.Count);
             // 数学, 课件, 同步课件: one of the two 数学 课件.
-            DataTable cate = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 1, 2, 0, 1, 11, "数学", 0, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);
+            DataTable cate = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 1, 2, 0, 3, 11, "数学", 0, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);
             Assert.Equal("1015", cate.Rows.Cast<DataRow>().Single()["softid"]);
             // 数学 for points: three.
             DataTable paid = DownloadMiddleList.GetSearch("http://127.0.0.1:" + HttpPort + "/", 1, 2, 0, 0, 0, "", 2, Teacher.ID.ToString(), Teacher.Signature, out rows, out pages);

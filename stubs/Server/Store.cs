@@ -64,7 +64,7 @@ namespace GALBEZO.StandIn
         public static readonly Dictionary<int, string> MiddleChannels = new Dictionary<int, string> { { 1, "语文" }, { 2, "数学" }, { 3, "英语" }, { 4, "物理" }, { 5, "化学" }, { 7, "历史" } };
         public static readonly Dictionary<int, string> MiddleGrades = new Dictionary<int, string> { { 7, "初一" }, { 8, "初二" }, { 9, "初三" }, { 10, "高一" }, { 11, "高二" }, { 12, "高三" } };
         public static readonly Dictionary<int, string> MiddleVersions = new Dictionary<int, string> { { 1, "人教版" }, { 2, "北师大版" }, { 3, "人教A版" } };
-        public static readonly Dictionary<int, string> MiddleTypes = new Dictionary<int, string> { { 1, "课件" }, { 2, "教案" }, { 3, "试题试卷" }, { 4, "学案" }, { 5, "素材" } };
+        public static readonly Dictionary<int, string> MiddleTypes = new Dictionary<int, string> { { 1, "试题试卷" }, { 2, "教案" }, { 3, "课件" }, { 4, "学案" }, { 5, "素材" } };
         /// <summary>Middle-school classes: class → (parent class, version).</summary>
         public static readonly Dictionary<int, int[]> MiddleClasses = new Dictionary<int, int[]>
         {
@@ -74,9 +74,9 @@ namespace GALBEZO.StandIn
         };
         public static readonly Dictionary<int, string> PrimaryChannels = new Dictionary<int, string> { { 1, "语文" }, { 2, "数学" }, { 3, "英语" }, { 4, "科学" } };
         public static readonly Dictionary<int, string> PrimaryVersions = new Dictionary<int, string> { { 0, "通用" }, { 1, "人教版" }, { 2, "北师大版" }, { 3, "苏教版" } };
-        public static readonly Dictionary<int, string> PrimaryTypes = new Dictionary<int, string> { { 1, "课件" }, { 2, "教案" }, { 3, "试题" }, { 4, "素材" } };
+        public static readonly Dictionary<int, string> PrimaryTypes = new Dictionary<int, string> { { 1, "试题" }, { 2, "教案" }, { 3, "课件" }, { 4, "素材" } };
         public static readonly string[] PrimaryGrades = { "", "一年级", "二年级", "三年级", "四年级", "五年级", "六年级" };
-        private static readonly string[] Exts = { "", "zip", "rtf", "rtf", "txt", "zip" };
+        private static readonly string[] Exts = { "", "rtf", "rtf", "zip", "txt", "zip" };
 
         /// <summary>The resources; replaced as a whole when one is added, so readers need no lock.</summary>
         public static List<Resource> Resources = Build();
@@ -107,17 +107,17 @@ namespace GALBEZO.StandIn
                     {
                         int cls = ch == 2 ? (g >= 10 ? 302 : n == 1 ? 105 : g == 7 ? 102 : 103) : (ch + 1) * 100 + (g <= 9 ? 2 : 3);
                         int ver = MiddleClasses[cls][1];
-                        int type = (ch + g + n) % 5 + 1;
+                        int type = new[] { 3, 2, 1, 4, 5 }[(ch + g + n) % 5];
                         list.Add(Make(++id, 1, ch, cls, g, ver, type, Exts[type],
                             MiddleGrades[g] + MiddleChannels[ch] + MiddleTypes[type] + "（" + MiddleVersions[ver] + "）第" + (n + 1) + "份"));
-                        list[list.Count - 1].Cate = type == 1 ? 11 + n : type == 2 ? 21 : type == 3 ? 101 + 2 * n : 0;
+                        list[list.Count - 1].Cate = type == 3 ? 11 + n : type == 2 ? 21 : type == 1 ? 101 + 2 * n : 0;
                     }
             id = 5000;
             int[][] versions = { new[] { 1, 1, 1, 6 }, new[] { 2, 1, 1, 6 }, new[] { 2, 2, 1, 3 }, new[] { 3, 3, 3, 6 }, new[] { 4, 0, 3, 6 } };
             foreach (int[] v in versions)
                 for (int g = v[2]; g <= v[3]; g++)
                 {
-                    int type = (v[0] + g) % 4 + 1;
+                    int type = new[] { 3, 2, 1, 4 }[(v[0] + g) % 4];
                     list.Add(Make(++id, 2, v[0], 0, g, v[1], type, type == 4 ? "zip" : Exts[type],
                         PrimaryGrades[g] + PrimaryChannels[v[0]] + PrimaryTypes[type] + "（" + PrimaryVersions[v[1]] + "）"));
                 }

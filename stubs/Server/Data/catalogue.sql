@@ -98,20 +98,20 @@ INSERT INTO ClD_Grade VALUES (11, '高二', 2);
 INSERT INTO ClD_Grade VALUES (12, '高三', 2);
 
 CREATE TABLE ClD_SoftType (SoftTypeID INT, SoftType TEXT, OrderBy INT);
-INSERT INTO ClD_SoftType VALUES (1, '课件', 1);
+INSERT INTO ClD_SoftType VALUES (3, '课件', 1);
 INSERT INTO ClD_SoftType VALUES (2, '教案', 2);
-INSERT INTO ClD_SoftType VALUES (3, '试题试卷', 3);
+INSERT INTO ClD_SoftType VALUES (1, '试题试卷', 3);
 INSERT INTO ClD_SoftType VALUES (4, '学案', 4);
 INSERT INTO ClD_SoftType VALUES (5, '素材', 5);
 
 CREATE TABLE ClD_SoftCate (SoftLanguageID INT, SoftTypeID INT, SoftLanguage TEXT);
-INSERT INTO ClD_SoftCate VALUES (11, 1, '同步课件');
-INSERT INTO ClD_SoftCate VALUES (12, 1, '复习课件');
+INSERT INTO ClD_SoftCate VALUES (11, 3, '同步课件');
+INSERT INTO ClD_SoftCate VALUES (12, 3, '复习课件');
 INSERT INTO ClD_SoftCate VALUES (21, 2, '同步教案');
-INSERT INTO ClD_SoftCate VALUES (101, 3, '单元测试');
-INSERT INTO ClD_SoftCate VALUES (102, 3, '期中试卷');
-INSERT INTO ClD_SoftCate VALUES (103, 3, '期末试卷');
-INSERT INTO ClD_SoftCate VALUES (119, 3, '课时作业');
+INSERT INTO ClD_SoftCate VALUES (101, 1, '单元测试');
+INSERT INTO ClD_SoftCate VALUES (102, 1, '期中试卷');
+INSERT INTO ClD_SoftCate VALUES (103, 1, '期末试卷');
+INSERT INTO ClD_SoftCate VALUES (119, 1, '课时作业');
 
 CREATE TABLE ClD_Version (VersionID INT, VersionName TEXT);
 INSERT INTO ClD_Version VALUES (1, '人教版');
@@ -276,16 +276,16 @@ INSERT INTO Cl_Special VALUES (2, '计算', 2);
 INSERT INTO Cl_Special VALUES (3, '口语交际', 3);
 
 CREATE TABLE ClD_SoftType (SoftTypeID INT, SoftType TEXT, OrderBy INT);
-INSERT INTO ClD_SoftType VALUES (1, '课件', 1);
+INSERT INTO ClD_SoftType VALUES (3, '课件', 1);
 INSERT INTO ClD_SoftType VALUES (2, '教案', 2);
-INSERT INTO ClD_SoftType VALUES (3, '试题', 3);
+INSERT INTO ClD_SoftType VALUES (1, '试题', 3);
 INSERT INTO ClD_SoftType VALUES (4, '素材', 4);
 
 CREATE TABLE ClD_SoftCate (SoftLanguageID INT, SoftTypeID INT, SoftLanguage TEXT);
-INSERT INTO ClD_SoftCate VALUES (1, 1, '同步课件');
-INSERT INTO ClD_SoftCate VALUES (2, 1, '复习课件');
-INSERT INTO ClD_SoftCate VALUES (3, 3, '单元测试');
-INSERT INTO ClD_SoftCate VALUES (4, 3, '期末试卷');
+INSERT INTO ClD_SoftCate VALUES (1, 3, '同步课件');
+INSERT INTO ClD_SoftCate VALUES (2, 3, '复习课件');
+INSERT INTO ClD_SoftCate VALUES (3, 1, '单元测试');
+INSERT INTO ClD_SoftCate VALUES (4, 1, '期末试卷');
 
 CREATE TABLE XX_SoftVersion (SoftVersionID INT, SoftVersionName TEXT, OrderID INT);
 INSERT INTO XX_SoftVersion VALUES (1, '人教版', 1);
