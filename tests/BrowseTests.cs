@@ -144,6 +144,10 @@ namespace GALBEZO.Tests
                 Assert.Equal("True", result[1]);
                 Assert.Equal((100 - Teacher.Downloads.Sum(d => d.Point)).ToString(), result[2]);
                 Assert.NotEqual("100", result[2]);
+                // 本地资源 lists it under its chapter and node, which the record names.
+                var library = new Pal_MListDownBLL();
+                foreach (Model.PageResult page in new[] { library.WithChapter(r.Chapter.ToString(), Teacher.DisplayName, 1, 18), library.WithNode(r.Node.ToString(), Teacher.DisplayName, 1, 18) })
+                    Assert.Contains(r.ID, page.PageData.Rows.Cast<DataRow>().Select(row => row.Field<int>("SoftID")));
             }
             finally
             {

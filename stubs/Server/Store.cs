@@ -1,7 +1,7 @@
 // Stand-in for the remote resource service: its data. A handful of resources per channel and
-// grade (channel, class, grade and version IDs from Data/catalogue.sql), the schools, three
-// users, each user's bookmarks and download history, and the uploaded resources (their files in
-// a folder of their own), kept in memory while the server runs.
+// grade (channel, class, chapter, node, grade and version IDs from Data/catalogue.sql), the
+// schools, three users, each user's bookmarks and download history, and the uploaded resources
+// (their files in a folder of their own), kept in memory while the server runs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,6 +29,8 @@ namespace GALBEZO.StandIn
     public class Resource
     {
         public int ID, Level, Channel, Class, Grade, Version, Type, Hits;
+        /// <summary>The chapter and node (XK_Chapter / XK_Node, Xk_Chapter / Xk_Node of the primary catalogue); 0 for none.</summary>
+        public int Chapter, Node;
         /// <summary>The category of the type (ClD_SoftCate.SoftLanguageID); 0 for none.</summary>
         public int Cate;
         public string Title, Ext, Fee, Intro;
@@ -65,16 +67,19 @@ namespace GALBEZO.StandIn
         public static readonly Dictionary<int, string> MiddleGrades = new Dictionary<int, string> { { 7, "初一" }, { 8, "初二" }, { 9, "初三" }, { 10, "高一" }, { 11, "高二" }, { 12, "高三" } };
         public static readonly Dictionary<int, string> MiddleVersions = new Dictionary<int, string> { { 1, "人教版" }, { 2, "北师大版" }, { 3, "人教A版" } };
         public static readonly Dictionary<int, string> MiddleTypes = new Dictionary<int, string> { { 1, "试题试卷" }, { 2, "教案" }, { 3, "课件" }, { 4, "学案" }, { 5, "素材" } };
-        /// <summary>Middle-school classes: class → (parent class, version).</summary>
+        /// <summary>Middle-school classes: class → (parent class, version, first chapter, its first node).</summary>
         public static readonly Dictionary<int, int[]> MiddleClasses = new Dictionary<int, int[]>
         {
-            { 102, new[] { 101, 1 } }, { 103, new[] { 101, 1 } }, { 105, new[] { 104, 2 } }, { 202, new[] { 201, 1 } }, { 203, new[] { 201, 1 } }, { 302, new[] { 301, 3 } },
-            { 402, new[] { 401, 1 } }, { 403, new[] { 401, 1 } }, { 502, new[] { 501, 1 } }, { 503, new[] { 501, 1 } }, { 602, new[] { 601, 1 } }, { 603, new[] { 601, 1 } },
-            { 802, new[] { 801, 1 } }, { 803, new[] { 801, 1 } },
+            { 102, new[] { 101, 1, 1001, 10011 } }, { 103, new[] { 101, 1, 0, 0 } }, { 105, new[] { 104, 2, 0, 0 } }, { 202, new[] { 201, 1, 2001, 20011 } },
+            { 203, new[] { 201, 1, 2031, 20311 } }, { 302, new[] { 301, 3, 0, 0 } }, { 402, new[] { 401, 1, 4021, 40211 } }, { 403, new[] { 401, 1, 4031, 40311 } },
+            { 502, new[] { 501, 1, 5021, 50211 } }, { 503, new[] { 501, 1, 5031, 50311 } }, { 602, new[] { 601, 1, 6021, 60211 } }, { 603, new[] { 601, 1, 6031, 60311 } },
+            { 802, new[] { 801, 1, 8021, 80211 } }, { 803, new[] { 801, 1, 8031, 80311 } },
         };
         public static readonly Dictionary<int, string> PrimaryChannels = new Dictionary<int, string> { { 1, "语文" }, { 2, "数学" }, { 3, "英语" }, { 4, "科学" } };
         public static readonly Dictionary<int, string> PrimaryVersions = new Dictionary<int, string> { { 0, "通用" }, { 1, "人教版" }, { 2, "北师大版" }, { 3, "苏教版" } };
         public static readonly Dictionary<int, string> PrimaryTypes = new Dictionary<int, string> { { 1, "试题" }, { 2, "教案" }, { 3, "课件" }, { 4, "素材" } };
+        /// <summary>Primary-school chapters: "channel,version,grade" → (chapter, its first node).</summary>
+        public static readonly Dictionary<string, int[]> PrimaryChapters = new Dictionary<string, int[]> { { "1,1,1", new[] { 1, 1 } }, { "2,1,1", new[] { 3, 3 } }, { "2,2,1", new[] { 4, 4 } } };
         public static readonly string[] PrimaryGrades = { "", "一年级", "二年级", "三年级", "四年级", "五年级", "六年级" };
         private static readonly string[] Exts = { "", "rtf", "rtf", "zip", "txt", "zip" };
 
@@ -111,6 +116,8 @@ namespace GALBEZO.StandIn
                         list.Add(Make(++id, 1, ch, cls, g, ver, type, Exts[type],
                             MiddleGrades[g] + MiddleChannels[ch] + MiddleTypes[type] + "（" + MiddleVersions[ver] + "）第" + (n + 1) + "份"));
                         list[list.Count - 1].Cate = type == 3 ? 11 + n : type == 2 ? 21 : type == 1 ? 101 + 2 * n : 0;
+                        list[list.Count - 1].Chapter = MiddleClasses[cls][2];
+                        list[list.Count - 1].Node = MiddleClasses[cls][3];
                     }
             id = 5000;
             int[][] versions = { new[] { 1, 1, 1, 6 }, new[] { 2, 1, 1, 6 }, new[] { 2, 2, 1, 3 }, new[] { 3, 3, 3, 6 }, new[] { 4, 0, 3, 6 } };
@@ -118,8 +125,14 @@ namespace GALBEZO.StandIn
                 for (int g = v[2]; g <= v[3]; g++)
                 {
                     int type = new[] { 3, 2, 1, 4 }[(v[0] + g) % 4];
+                    int[] chapter;
                     list.Add(Make(++id, 2, v[0], 0, g, v[1], type, type == 4 ? "zip" : Exts[type],
                         PrimaryGrades[g] + PrimaryChannels[v[0]] + PrimaryTypes[type] + "（" + PrimaryVersions[v[1]] + "）"));
+                    if (PrimaryChapters.TryGetValue(v[0] + "," + v[1] + "," + g, out chapter))
+                    {
+                        list[list.Count - 1].Chapter = chapter[0];
+                        list[list.Count - 1].Node = chapter[1];
+                    }
                 }
             return list;
         }
@@ -160,6 +173,7 @@ namespace GALBEZO.StandIn
                     {
                         ID = Resources.Max(x => x.ID) + 1, Level = level, Channel = (int)info["ChannelID"], Class = (int)info["ClassID"],
                         Grade = (int)info["GradeID"], Version = (int?)info["VersionID"] ?? 0, Type = (int)info["SoftTypeID"],
+                        Chapter = (int?)info["ChapterID"] ?? 0, Node = (int?)info["NodeID"] ?? 0,
                         Title = (string)info["SoftName"], Intro = (string)info["Intro"], Fee = "f", Date = DateTime.Now, Reviewed = false,
                     };
                     Resources = new List<Resource>(Resources) { r };

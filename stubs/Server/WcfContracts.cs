@@ -64,10 +64,12 @@ namespace GALBEZOServer.Model
         [DataMember] public string AddTime { get; set; }
         [DataMember] public string Author { get; set; }
         [DataMember] public int ChannelID { get; set; }
+        [DataMember] public int ChapterID { get; set; }
         [DataMember] public int ClassID { get; set; }
         [DataMember] public int GradeID { get; set; }
         [DataMember] public int Hits { get; set; }
         [DataMember] public string Intro { get; set; }
+        [DataMember] public int NodeID { get; set; }
         [DataMember] public decimal SoftPoint { get; set; }
         [DataMember] public int SoftTypeID { get; set; }
         [DataMember] public int VersionID { get; set; }
@@ -136,7 +138,10 @@ namespace MIVEVO_XServer.Model
         [DataMember] public string AddTime { get; set; }
         [DataMember] public string Author { get; set; }
         [DataMember] public int ChannelID { get; set; }
+        [DataMember] public int ChapterID { get; set; }
         [DataMember] public int Hits { get; set; }
         [DataMember] public string Intro { get; set; }
+        [DataMember] public int NodeID { get; set; }
+        [DataMember] public int SoftVersionID { get; set; }
     }
 }

@@ -111,7 +111,7 @@ namespace GALBEZO.StandIn
             {
                 SoftID = r.ID, SoftName = r.Title, FileAddress = "/Files/sample." + r.Ext, SoftSize = Size(r),
                 AddTime = r.Date.ToString("yyyy-MM-dd HH:mm:ss"), Author = "李编辑", ChannelID = r.Channel, ClassID = r.Class,
-                GradeID = r.Grade, VersionID = r.Version, SoftTypeID = r.Type, Intro = r.Intro, Hits = r.Hits, SoftPoint = r.Point
+                GradeID = r.Grade, VersionID = r.Version, ChapterID = r.Chapter, NodeID = r.Node, SoftTypeID = r.Type, Intro = r.Intro, Hits = r.Hits, SoftPoint = r.Point
             };
         }
 
@@ -133,7 +133,8 @@ namespace GALBEZO.StandIn
             return new XX_Soft
             {
                 SoftID = r.ID, SoftName = r.Title, FileAddress = "/Files/sample." + r.Ext, SoftSize = SoftService.Size(r),
-                AddTime = r.Date.ToString("yyyy-MM-dd HH:mm:ss"), Author = "李编辑", ChannelID = r.Channel, Intro = r.Intro, Hits = r.Hits
+                AddTime = r.Date.ToString("yyyy-MM-dd HH:mm:ss"), Author = "李编辑", ChannelID = r.Channel, SoftVersionID = r.Version,
+                ChapterID = r.Chapter, NodeID = r.Node, Intro = r.Intro, Hits = r.Hits
             };
         }
     }
