@@ -147,9 +147,10 @@ namespace GALBEZO.Communication
                 SendFile(id, serverInfo, file, packetCount, lastDataPacket);
             }
 
-            // This also runs after a pause or a failed send. It waits for the server's verdict and
-            // always disposes the connection.
-            LastProcess(id, infos, sendCode, serverInfo);
+            // A pause has disposed the connection already. Otherwise, also after a failed send,
+            // this waits for the server's verdict and disposes the connection.
+            if (serverInfo.CTaskStatus != TaskStatus.End)
+                LastProcess(id, infos, sendCode, serverInfo);
             return id;
         }
 
@@ -212,9 +213,9 @@ namespace GALBEZO.Communication
                 {
                     nStep++;
                     // The status is checked before every packet, so another thread can pause
-                    // between packets. Retry or End neither reads nor sends the packet, but the
-                    // loop still advances.
-                    if (info.CTaskStatus == TaskStatus.Wait)
+                    // between packets (Wait while pausing, End once paused). Retry neither reads
+                    // nor sends the packet, but the loop still advances.
+                    if (info.CTaskStatus == TaskStatus.Wait || info.CTaskStatus == TaskStatus.End)
                     {
                         info.TaskProgress(progress, "已暂停");
                         return;
@@ -274,7 +275,7 @@ namespace GALBEZO.Communication
                 for (int i = 0; i < needPacketCount; i++)
                 {
                     nStep++;
-                    if (info.CTaskStatus == TaskStatus.Wait)
+                    if (info.CTaskStatus == TaskStatus.Wait || info.CTaskStatus == TaskStatus.End)
                     {
                         info.TaskProgress(nProgress, "已暂停");
                         return;
