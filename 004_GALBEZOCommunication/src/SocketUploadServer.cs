@@ -145,6 +145,7 @@ namespace GALBEZO.Communication
                     Client.CloseSocket();
                     return id;
                 }
+                Client.CloseSocket();
             }
             else
             {
