@@ -44,12 +44,13 @@ namespace GALBEZO.Tests
         }
 
         [Fact]
-        public void PrimaryUploadEndsUploaded()
+        public void PrimaryUploadEndsUploadedAndEndsItsConnection()
         {
             string title = Title();
             string[] result = Client("teacher", "teacher123").Upload("SchUpload", NewFile(300000), title);
             Assert.Equal("上传完毕", result[0]);
             Assert.Equal(title, Store.Find(result[1]).Title);
+            Assert.Null(result[3]);
         }
 
         [Fact]
@@ -80,7 +81,7 @@ namespace GALBEZO.Tests
         {
             UploadClient teacher = Client("teacher", "teacher123");
             string title = Title(), file = NewFile(5 * 204800 + 777);
-            Assert.NotEqual("上传完毕", teacher.Upload(job, file, title, pause: true)[0]);
+            Assert.Equal("已暂停", teacher.Upload(job, file, title, pause: true)[0]);
             string[] result = teacher.Upload(job, file, title);
             Assert.Equal("上传完毕", result[0]);
             Assert.True(int.Parse(result[2]) > 0, "resumed at " + result[2] + "%");
@@ -205,7 +206,8 @@ namespace GALBEZO.Tests
         /// login keys, then the task's columns; the editor's middle form takes the model's
         /// properties) and runs the task, paused after its first packet if asked. Returns the last
         /// state reported, the SoftID of the finished task ("" where its list keeps none, null when
-        /// it did not finish), and the progress the sending began at.
+        /// it did not finish), the progress the sending began at, and the task's ID while a connection
+        /// is still registered under it (the forms start no task for such an ID).
         /// </summary>
         public string[] Upload(string job, string path, string title, string softID = null, bool pause = false)
         {
@@ -253,7 +255,8 @@ namespace GALBEZO.Tests
                 // pause from the task list may.
             }
             DataRow done = ((DataTable)Call(bll, "GetUploadList", true, user)).Select("ID = " + id).FirstOrDefault();
-            return new[] { last, done == null ? null : done.Table.Columns.Contains("SoftID") ? done["SoftID"].ToString() : "", start };
+            return new[] { last, done == null ? null : done.Table.Columns.Contains("SoftID") ? done["SoftID"].ToString() : "", start,
+                SocketClientUpload.GetClientSocketInfoByID(id)?.TaskID };
         }
 
         /// <summary>A method of the job's BLL (the upload lists' BLLs have the same methods).</summary>
