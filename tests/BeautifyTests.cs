@@ -300,6 +300,31 @@ namespace GALBEZO.Tests
             }
         }
 
+        // The primary channel, version and grade lists bind the list, add their image columns,
+        // let 标题 fill the row and then hide the helper columns (FrmPDownLoadingPageChannel).
+        [Fact]
+        public void TitleColumnFillsTheWidthTheHiddenColumnsLeave()
+        {
+            DataTable list = new DataTable();
+            list.Columns.Add("编号");
+            list.Columns.Add("标题");
+            list.Columns.Add("信息");
+            list.Rows.Add("1", "一年级语文试题", "");
+            using (Form form = new Form { ClientSize = new Size(400, 200) })
+            {
+                RichDataGridView grid = new RichDataGridView { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None, RowHeadersVisible = false, AllowUserToAddRows = false };
+                form.Controls.Add(grid);
+                form.Show();
+                grid.DataSource = list;
+                grid.Columns.Add(new DataGridViewImageColumn { Name = "消费", Width = 60 });
+                grid.Columns["标题"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                grid.Columns["编号"].Visible = grid.Columns["信息"].Visible = false;
+                Application.DoEvents();
+
+                Assert.Equal(grid.ClientSize.Width - 60, grid.Columns["标题"].Width);
+            }
+        }
+
         internal static void Click(TreeView tree, TreeNode node)
         {
             Rectangle label = node.Bounds;

@@ -1,7 +1,9 @@
+using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GALBEZO.Beautify
@@ -91,6 +93,27 @@ namespace GALBEZO.Beautify
                 column.Name = column.DataPropertyName = column.HeaderText = properties[i].Name;
                 Columns.Insert(System.Math.Min(i, Columns.Count), column);
             }
+        }
+
+        /// <summary>上次分配填充列宽度时可见的列数，加了列则为 -1</summary>
+        private int filledColumns = -1;
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            filledColumns = -1;
+        }
+
+        /// <summary>
+        /// 隐藏或显示一列后，Windows 把余下的宽度重新分给填充列（AutoSizeMode 为 Fill）；Mono 只重画表格，
+        /// 填充列仍是那些列可见时分到的宽度。离开 Windows 时，可见的列变了就在画之前重新排版一次。
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int visible = Columns.Cast<DataGridViewColumn>().Count(column => column.Visible);
+            if (visible != filledColumns && Environment.OSVersion.Platform != PlatformID.Win32NT) PerformLayout();
+            filledColumns = visible;
+            base.OnPaint(e);
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
