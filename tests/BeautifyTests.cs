@@ -206,9 +206,9 @@ namespace GALBEZO.Tests
 
         private class Grid : RichDataGridView
         {
-            public void ClickAt(Point p)
+            public void ClickAt(Point p, MouseButtons button = MouseButtons.Left)
             {
-                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+                MouseEventArgs e = new MouseEventArgs(button, 1, p.X, p.Y, 0);
                 OnMouseDown(e);
                 OnMouseUp(e);
                 OnMouseClick(e);
@@ -322,6 +322,33 @@ namespace GALBEZO.Tests
                 Application.DoEvents();
 
                 Assert.Equal(grid.ClientSize.Width - 60, grid.Columns["标题"].Width);
+            }
+        }
+
+        // The upload task lists build the 开始/暂停/删除 menu of the right-clicked row in their
+        // CellContextMenuStripNeeded handler (FrmResouceAttribute.DeleteUnfinishedRowOne).
+        [Fact]
+        public void RightClickOnATaskShowsTheMenuItsHandlerGives()
+        {
+            DataTable tasks = new DataTable();
+            tasks.Columns.Add("Name");
+            tasks.Rows.Add("a.doc");
+            tasks.Rows.Add("b.doc");
+            using (Form form = new Form())
+            using (ContextMenuStrip menu = new ContextMenuStrip())
+            {
+                menu.Items.Add("删除");
+                Grid grid = new Grid { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+                form.Controls.Add(grid);
+                form.Show();
+                grid.DataSource = tasks;
+                int asked = -1;
+                grid.CellContextMenuStripNeeded += (s, e) => { asked = e.RowIndex; e.ContextMenuStrip = menu; };
+                Rectangle cell = grid.GetCellDisplayRectangle(0, 1, false);
+
+                grid.ClickAt(new Point(cell.X + 5, cell.Y + 5), MouseButtons.Right);
+                Assert.Equal(1, asked);
+                Assert.True(menu.Visible);
             }
         }
 

@@ -116,6 +116,22 @@ namespace GALBEZO.Beautify
             base.OnPaint(e);
         }
 
+        /// <summary>
+        /// 右键点在单元格上时，Windows 的表格（绑定了数据或虚拟模式时）引发 CellContextMenuStripNeeded，并显示
+        /// 处理方给出的菜单；Mono 的表格两样都不做。离开 Windows 时这里照 Windows 做。
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Right || Environment.OSVersion.Platform == PlatformID.Win32NT || (DataSource == null && !VirtualMode)) return;
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.Cell) return;
+            DataGridViewCellContextMenuStripNeededEventArgs args = new DataGridViewCellContextMenuStripNeededEventArgs(hit.ColumnIndex, hit.RowIndex);
+            args.ContextMenuStrip = this[hit.ColumnIndex, hit.RowIndex].ContextMenuStrip;
+            OnCellContextMenuStripNeeded(args);
+            args.ContextMenuStrip?.Show(this, e.Location);
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
