@@ -8,6 +8,7 @@ using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using GALBEZO.Beautify;
 using GALBEZO.BLL;
 using GALBEZO.Communication;
 using GALBEZO.StandIn;
@@ -89,6 +90,14 @@ namespace GALBEZO.Tests
             Assert.Equal(dt.Rows.Count.ToString(), detail["a"]);
             Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(new[] { 2, 1, 2 }, new[] { Store.Find((string)r["编号"]).Channel, Store.Find((string)r["编号"]).Version, Store.Find((string)r["编号"]).Grade }));
             Assert.Equal("二年级数学课件（人教版）", dt.Select("编号 = '5008'").Single()["标题"]);
+        }
+
+        [Fact]
+        public void ListAfterAnEmptyListStartsAtPageOne()
+        {
+            // 数学 → 旧版教材 has no resources, 人教版 three; the primary 数学 北师大版 四年级 none, 人教版 二年级 one.
+            Assert.Equal(new[] { "1/1", "1/1" }, PageBars(new FrmMDownLoadPageAll(), () => FrmMDownLoadPageAll.GetForm("303", "0"), () => FrmMDownLoadPageAll.GetForm("101", "0")));
+            Assert.Equal(new[] { "1/1", "1/1" }, PageBars(new FrmPDownLoadPageAll(), () => FrmPDownLoadPageAll.GetForm("2", "4", "2"), () => FrmPDownLoadPageAll.GetForm("2", "2", "1")));
         }
 
         [Fact]
@@ -194,7 +203,25 @@ namespace GALBEZO.Tests
             };
         }
 
-        private static T Field<T>(object o, string name)
+        /// <summary>The page bar after each load of a list page, made the form's shared page with its window in place.</summary>
+        private static string[] PageBars(Form page, params Action[] loads)
+        {
+            using (page)
+            {
+                page.GetType().GetField("form", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, page);
+                IntPtr handle = page.Handle;
+                PageBar bar = Field<PageBar>(page, "pageBar1");
+                return loads.Select(load =>
+                {
+                    bar.labCountItem.Text = "";
+                    load();
+                    DownloadClient.Wait(page, () => bar.labCountItem.Text != "");
+                    return bar.txtCurrNum.Text + "/" + bar.labCountItem.Text;
+                }).ToArray();
+            }
+        }
+
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
@@ -268,7 +295,7 @@ namespace GALBEZO.Tests
         }
 
         /// <summary>Runs the message loop until done holds or a minute passes, closing every other form as it opens.</summary>
-        private static void Wait(Form owner, Func<bool> done)
+        internal static void Wait(Form owner, Func<bool> done)
         {
             System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
             close.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToArray()) f.Close(); };

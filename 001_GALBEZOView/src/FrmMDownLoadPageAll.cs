@@ -211,6 +211,7 @@ namespace GALBEZO.View
                     {
                         endNum = Convert.ToInt32(detail["a"]) / Convert.ToInt32(detail["p"]) + 1;
                     }
+                    if (endNum < 1) endNum = 1;
                     this.BeginInvoke(new EventHandler(delegate
                     {
                         labInfoNumber.Text = detail["a"].ToString() + "份";

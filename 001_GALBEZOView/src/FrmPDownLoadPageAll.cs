@@ -207,6 +207,7 @@ namespace GALBEZO.View
                     {
                         endNum = Convert.ToInt32(detail["a"]) / Convert.ToInt32(detail["p"]);
                     }
+                    if (endNum < 1) endNum = 1;
                     this.BeginInvoke(new EventHandler(delegate
                     {
                         this.labInfoNumber.Text = detail["a"].ToString() + "份";
