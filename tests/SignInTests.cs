@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using GALBEZO.View;
 using Xunit;
@@ -34,7 +36,13 @@ namespace GALBEZO.Tests
             Assert.Equal(support, result[2]);
         }
 
-        private static object[] SignIn(string user, string password)
+        [Fact]
+        public void SecondPressSignsInAfterAnEmptyUserNameIsRefused()
+        {
+            Assert.Equal(DialogResult.OK, SignIn("teacher", "teacher123", typed: true)[0]);
+        }
+
+        private static object[] SignIn(string user, string password, bool typed = false)
         {
             int wcf = StandIn.WcfHost.Port;
             string endpoints = "";
@@ -46,7 +54,7 @@ namespace GALBEZO.Tests
                 + "<system.serviceModel><client>" + endpoints + "</client></system.serviceModel></configuration>");
             AppDomain domain = AppDomain.CreateDomain("signin", null,
                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-            domain.SetData("args", new[] { user, password });
+            domain.SetData("args", typed ? new[] { user, password, "typed" } : new[] { user, password });
             domain.DoCallBack(SignInInDomain);
             object[] result = (object[])domain.GetData("result");
             AppDomain.Unload(domain);
@@ -58,21 +66,41 @@ namespace GALBEZO.Tests
             string[] args = (string[])AppDomain.CurrentDomain.GetData("args");
             // The sign-in logs its operation on a task of its own, which must not take the endpoints away.
             DomainConfig.KeepThroughFirstHttpUtilityUse();
-            FrmLogin login = new FrmLogin(args[0], args[1]);
+            FrmLogin login = args.Length > 2 ? new FrmLogin() : new FrmLogin(args[0], args[1]);
+            if (args.Length > 2)
+                login.Shown += (s, e) => TypeAndPress(login, args[0], args[1]);
             // As Program.Main: the window closes itself with OK once the rights are read. A sign-in
             // that never ends is cut off after three minutes (the first one in a process is slow under Mono).
             Timer limit = new Timer { Interval = 180000 };
             limit.Tick += (s, e) => login.Close();
             limit.Start();
             // The sign-in task sets DialogResult from its own thread, which Mono's modal loop can
-            // miss; the window is then closed from its own thread with that result.
+            // miss; the window is then closed from its own thread with that result. A message box
+            // (a refused sign-in) is closed as it opens.
             Timer wake = new Timer { Interval = 250 };
-            wake.Tick += (s, e) => { if (login.DialogResult != DialogResult.None) login.Close(); };
+            wake.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != login).ToArray())
+                    box.BeginInvoke(new Action(box.Close));
+                if (login.DialogResult != DialogResult.None) login.Close();
+            };
             wake.Start();
             DialogResult result = login.ShowDialog();
             wake.Dispose();
             limit.Dispose();
             AppDomain.CurrentDomain.SetData("result", new object[] { result, FrmLogin.editor, FrmLogin.support });
+        }
+
+        /// <summary>In the window: the password, 登 录 with the user name empty (refused), then the user name and 登 录 again.</summary>
+        private static void TypeAndPress(FrmLogin login, string user, string password)
+        {
+            Func<string, Control> box = name => (Control)typeof(FrmLogin).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login);
+            MethodInfo press = typeof(FrmLogin).GetMethod("btnLogin_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            box("txtUsername").Text = "";
+            box("txtPassword").Text = password;
+            press.Invoke(login, new object[] { null, EventArgs.Empty });
+            box("txtUsername").Text = user;
+            press.Invoke(login, new object[] { null, EventArgs.Empty });
         }
     }
 }

@@ -466,9 +466,10 @@ namespace GALBEZO.View {
                 pwd = txtPassword.Text;
                 password = Properties.Settings.Default.Raw;
             } else {
-                pwd = this.txtPassword.Text = Security.StringToMD5Hash(this.txtPassword.Text).ToLower();
+                pwd = Security.StringToMD5Hash(this.txtPassword.Text).ToLower();
             }
             if (ValidateInfo()) {
+                this.txtPassword.Text = pwd;
                 Panel pan = CreateCover();
                 foreach (Control c in this.Controls) {
                     if (c.GetType() != typeof(Panel))
