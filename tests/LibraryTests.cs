@@ -6,6 +6,7 @@ using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using GALBEZO.Beautify;
 using GALBEZO.BLL;
 using GALBEZO.Communication;
 using GALBEZO.Model;
@@ -50,6 +51,22 @@ namespace GALBEZO.Tests
             Assert.True(bll.DeleteInfo("7100"));
             Assert.Equal(1, bll.WithChannel("7", user, 2, 18).PageData.Rows.Count);
             Assert.False(bll.CheckIsFinished("7100", user));
+        }
+
+        [Fact]
+        public void PrimaryLocalLibraryTurnsPagesWithItsPageBar()
+        {
+            for (int i = 0; i < 20; i++)
+                new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 8100 + i, SoftName = "小学课件" + i, User = user, State = 2 });
+            FrmLogin.username = user;
+            using (FrmDownloadingPCompleteInfoPage page = FrmDownloadingPCompleteInfoPage.GetForm(DownloadCondition.All, ""))
+            {
+                PageBar bar = BrowseTests.Field<PageBar>(page, "pageBar");
+                bar.btnBackward.PerformClick();
+                Assert.Equal("2/2", bar.txtCurrNum.Text + "/" + bar.labCountItem.Text);
+                bar.btnStart.PerformClick();
+                Assert.Equal("1", bar.txtCurrNum.Text);
+            }
         }
 
         [Fact]

@@ -30,6 +30,11 @@ namespace GALBEZO.View
             // The static delegate always points at the most recently constructed page, so GetForm
             // and the paging buttons reload that instance.
             detail = new ShowDownLoadDetail(ShowDetail);
+            pageBar.btnBackward.Click += new EventHandler(btnBackward_Click);
+            pageBar.btnEnd.Click += new EventHandler(btnEnd_Click);
+            pageBar.btnForward.Click += new EventHandler(btnForward_Click);
+            pageBar.btnStart.Click += new EventHandler(btnStart_Click);
+            pageBar.btnJump.Click += new EventHandler(btnJump_Click);
         }
 
         /// <summary>
