@@ -90,6 +90,22 @@ namespace GALBEZO.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
+        [Fact]
+        public void EditorMiddleUploadLoadsAnOnlineCourseSubjectsClassesOnceAGradeIsChosen()
+        {
+            FrmLogin.info["newexam"] = "1,2:2014";
+            FrmLogin.info["SubjectForUpload"] = "2";
+            using (FrmEditorMiddle middle = new FrmEditorMiddle())
+            {
+                foreach (string[] choice in new[] { new[] { "comMSubject", "数学" }, new[] { "comMGrade", "七年级" } })
+                {
+                    ComboBox box = Field<ComboBox>(middle, choice[0]);
+                    box.SelectedIndex = box.FindStringExact(choice[1]);
+                }
+                Assert.Equal("人教版 北师大版 人教版 通用", string.Join(" ", middle.comMClassGrade.TreeView.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+            }
+        }
+
         private static string Pages(Form workspace)
         {
             try

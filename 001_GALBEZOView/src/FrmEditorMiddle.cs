@@ -551,11 +551,11 @@ namespace GALBEZO.View
                 {
                     MIVEVOClassBLL mivevoClassBLL = new MIVEVOClassBLL();
                     GALBEZO.BLL.Mdm.CourseChannelBLL courseChannelBLL = new CourseChannelBLL();
-                    // Rows[0] is read directly, so this relies on a course-channel row existing
-                    // for the channel and stage.
+                    // Without a course-channel row for the channel and stage (stage 0 before a grade
+                    // is chosen) no class nodes are added.
                     var ss = courseChannelBLL.GetCourseChannelStage(" and channelId=" + this.comMSubject.SelectedValue.ToString() + " and  stageId=" + GetStage());
 
-                    DataTable mivevoClassDt = mivevoClassBLL.GetMIVEVOClass(GetStage(), ss.Rows[0]["subjectId"].ToString());
+                    DataTable mivevoClassDt = ss.Rows.Count > 0 ? mivevoClassBLL.GetMIVEVOClass(GetStage(), ss.Rows[0]["subjectId"].ToString()) : null;
                     if (mivevoClassDt != null && mivevoClassDt.Rows.Count > 0)
                         if (mivevoClassDt.Rows.Count > 1)
                         {
