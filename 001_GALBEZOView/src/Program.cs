@@ -34,6 +34,11 @@ namespace GALBEZO.View
                 }
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
+                // Off Windows the HTTP stack under the service clients continues a call on the
+                // context of the thread that made it; the UI thread, blocked in that call, would
+                // never run it, and the call would hang until its timeout.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
 
                 // This must be set before any form is created, because Windows Forms rejects the
                 // change afterwards. With it, UI-thread exceptions reach
