@@ -66,12 +66,14 @@ namespace GALBEZO.Tests
         }
 
         [Fact]
-        public void ReviewStatusOfAnUploadIsPending()
+        public void ReviewStatusOfAnUploadIsPendingAtEveryRefresh()
         {
             UploadClient teacher = Client("teacher", "teacher123");
             string[] result = teacher.Upload("0x002", NewFile(1000), Title());
-            Assert.Equal("待审核", teacher.Status(result[1]));
             Assert.Equal("已通过", teacher.Status("1001"));
+            // Each press of ⟳ asks the server again.
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("待审核", teacher.Status(result[1]));
         }
 
         [Theory]

@@ -33,6 +33,7 @@ namespace GALBEZO.Communication
                 HttpWebResponse myResponse = (HttpWebResponse)wq.GetResponse();
                 StreamReader sr = new StreamReader(myResponse.GetResponseStream());
                 string sourceCode = sr.ReadToEnd();
+                myResponse.Close();
                 info = Formatting.GetJson<FileSoftApprovalInfo>(sourceCode);
             }
             catch (Exception) { }
