@@ -217,9 +217,17 @@ namespace GALBEZO.View
                     {
                         // A pause shows the pause icon under the pointer and stores the state of
                         // the SoftID. These lines run on the calling thread, not through Invoke.
-                        modifiedRow.Cells["img"].Value = imageList1.Images[3];
-                        modifiedRow.Cells["img"].Tag = 3;
-                        bll.UpdateListDownState(id, state);
+                        // A task deleted while running has lost its row, so that failure is
+                        // swallowed, as on the middle page.
+                        try
+                        {
+                            modifiedRow.Cells["img"].Value = imageList1.Images[3];
+                            modifiedRow.Cells["img"].Tag = 3;
+                            bll.UpdateListDownState(id, state);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }
