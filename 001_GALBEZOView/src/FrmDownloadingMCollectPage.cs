@@ -228,11 +228,12 @@ namespace GALBEZO.View
                         }));
 
                         currNum = result.PageIndex;
-                        endNum = result.PageCount;
+                        // An empty list still counts as one page.
+                        endNum = Math.Max(result.PageCount, 1);
 
                         this.pageBar.Invoke(new Action(() =>
                         {
-                            this.pageBar.labCountItem.Text = result.PageCount.ToString();
+                            this.pageBar.labCountItem.Text = Math.Max(result.PageCount, 1).ToString();
                             this.pageBar.txtCurrNum.Text = result.PageIndex.ToString();
                         }));
 

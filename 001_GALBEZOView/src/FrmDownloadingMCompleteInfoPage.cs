@@ -76,10 +76,11 @@ namespace GALBEZO.View
 		{
 			if(null != result)
 			{
-				pageBar.labCountItem.Text = result.PageCount.ToString();
+				pageBar.labCountItem.Text = Math.Max(result.PageCount, 1).ToString();
 				pageBar.txtCurrNum.Text = result.PageIndex.ToString();
 				currNum = result.PageIndex;
-				endNum = result.PageCount;
+				// An empty list still counts as one page.
+				endNum = Math.Max(result.PageCount, 1);
 
 				labInfoNumber.Text = result.RowCount + "份";
 			}

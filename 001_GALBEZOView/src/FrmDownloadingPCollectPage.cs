@@ -204,11 +204,12 @@ namespace GALBEZO.View
                         // The page numbers are set before PagingButtonControl runs, because the
                         // button states are worked out from them.
                         currNum = result.PageIndex;
-                        endNum = result.PageCount;
+                        // An empty list still counts as one page.
+                        endNum = Math.Max(result.PageCount, 1);
 
                         pageBar.Invoke(new Action(delegate
                         {
-                            pageBar.labCountItem.Text = result.PageCount.ToString();
+                            pageBar.labCountItem.Text = Math.Max(result.PageCount, 1).ToString();
                             pageBar.txtCurrNum.Text = result.PageIndex.ToString();
                         }
                         ));
