@@ -91,7 +91,7 @@ namespace GALBEZO.Tests
         /// Builds the two catalogue databases in &lt;Documents&gt;\eNet\Resource, as the stand-in's
         /// database-update service does. The user database there is shared with the other tests.
         /// </summary>
-        private static string BuildDatabases()
+        internal static string BuildDatabases()
         {
             string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             if (!home.Contains("galbezo-tests"))

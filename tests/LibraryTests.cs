@@ -70,6 +70,63 @@ namespace GALBEZO.Tests
         }
 
         [Fact]
+        public void EmptyLocalLibraryCountsOnePageAndTurnsNone()
+        {
+            FrmLogin.username = user;
+            foreach (Form page in new Form[] { FrmDownloadingMCompleteInfoPage.GetForm(DownloadCondition.All, "2"), FrmDownloadingPCompleteInfoPage.GetForm(DownloadCondition.All, "2") })
+                using (page)
+                {
+                    PageBar bar = BrowseTests.Field<PageBar>(page, "pageBar");
+                    Assert.Equal("1/1", bar.txtCurrNum.Text + "/" + bar.labCountItem.Text);
+                    Assert.False(bar.btnBackward.Enabled || bar.btnEnd.Enabled);
+                }
+        }
+
+        [Fact]
+        public void PrimaryVersionNodeListsItsOwnSubjectOnly()
+        {
+            DataLayerTests.BuildDatabases();
+            FrmLogin.username = user;
+            // 人教版 (1) serves 语文 (1) and 数学 (2).
+            new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 8301, SoftName = "识字", User = user, State = 2, ChannelID = 1, SoftVersionID = 1, ChapterID = 1 });
+            new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 8302, SoftName = "位置", User = user, State = 2, ChannelID = 2, SoftVersionID = 1, ChapterID = 3 });
+            using (FrmDownloadingP form = new FrmDownloadingP())
+            {
+                form.Show();
+                TreeView tree = BrowseTests.Field<TreeView>(form, "tvPSoftInfo");
+                TreeNode version = tree.Nodes[2].Nodes.Cast<TreeNode>().Single(n => n.Text == "语文").Nodes[0];
+                Assert.Equal(new[] { "第一单元 识字" }, version.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                typeof(FrmDownloadingP).GetMethod("tvPSoftInfo_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(version, MouseButtons.Left, 1, 0, 0) });
+                Form page = (Form)typeof(FrmDownloadingPCompleteInfoPage).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.Equal("1份", BrowseTests.Field<Control>(page, "labInfoNumber").Text);
+            }
+        }
+
+        [Fact]
+        public void DeletingARunningPrimaryDownloadEndsItsPauseReportQuietly()
+        {
+            FrmLogin.username = user;
+            new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 8500, SoftName = "大文件", User = user, State = 1 });
+            using (FrmDownLoadingPListPage page = FrmDownLoadingPListPage.GetForm())
+            {
+                page.Show();
+                // 删除 (DeleteTask) removes the row while the paused download's report is on its way.
+                BrowseTests.Field<DataGridView>(page, "dgvInfo").CellValueChanged += (s, e) =>
+                    typeof(FrmDownLoadingPListPage).GetMethod("DeleteRow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { "8500" });
+                Exception error = null;
+                bool reported = false;
+                new Thread(() =>
+                {
+                    try { FrmDownLoadingPListPage.changInfo("8500", 1, 50, false, true); }
+                    catch (Exception e) { error = e; }
+                    reported = true;
+                }).Start();
+                DownloadClient.Wait(page, () => reported);
+                Assert.Null(error);
+            }
+        }
+
+        [Fact]
         public void PrimaryBookmarkPageFindsDownloadsInThePrimaryTable()
         {
             new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 5013, SoftName = "小学素材", FileAddress = "a.zip", User = user, State = 2 });

@@ -276,7 +276,7 @@ namespace GALBEZO.View
                         nodeTrundle.Text = versionInfo.Rows[j]["SoftVersionName"].ToString();
                         nodeTrundle.Tag = versionInfo.Rows[j]["SoftVersionID"].ToString();
                         nodeTrundle.Name = "Version";
-                        LoadPChapter(nodeTrundle, int.Parse(versionInfo.Rows[j]["SoftVersionID"].ToString()));
+                        LoadPChapter(nodeTrundle, int.Parse(versionInfo.Rows[j]["SoftVersionID"].ToString()), channelID);
                         node.Nodes.Add(nodeTrundle);
                     }
                 }
@@ -289,7 +289,7 @@ namespace GALBEZO.View
         /// </summary>
         /// <param name="node"></param>
         /// <param name="classID"></param>
-        private void LoadPChapter(TreeNode node, int classID)
+        private void LoadPChapter(TreeNode node, int classID, int channelID)
         {
             Int32[] ids = null;
             try
@@ -297,7 +297,7 @@ namespace GALBEZO.View
                 // With no finished downloads there are no chapters to add.
                 if (pdetail.Rows.Count == 0) return;
                 var t2 = from info in pdetail.AsEnumerable()
-                         where (info.Field<int>("ChapterID") != 0 && info.Field<int>("SoftVersionID") == classID)
+                         where (info.Field<int>("ChapterID") != 0 && info.Field<int>("SoftVersionID") == classID && info.Field<int>("ChannelID") == channelID)
                          select info.Field<int>("ChapterID");
                 ids = t2.ToArray().Distinct().ToArray();
             }
@@ -396,6 +396,7 @@ namespace GALBEZO.View
             // DownloadCondition.All. Deeper nodes send their album, version, chapter or section ID
             // as a string.
             string downinfoType = node.Tag.ToString();
+            string channelID = null;
             // node.Name is set only to "Channel", "Version", "Chapter" or "Node" by the tree
             // loaders. Any other name is treated as All.
             switch (node.Name)
@@ -405,6 +406,8 @@ namespace GALBEZO.View
                     break;
                 case "Version":
                     downloadingType = DownloadCondition.Version;
+                    // A version node lists the files of the subject above it only.
+                    channelID = node.Parent.Tag.ToString();
                     break;
                 case "Chapter":
                     downloadingType = DownloadCondition.Chapter;
@@ -416,7 +419,7 @@ namespace GALBEZO.View
                     downloadingType = DownloadCondition.All;
                     break;
             }
-            FrmDownloadingPCompleteInfoPage frmdownloadingPage = FrmDownloadingPCompleteInfoPage.GetForm(downloadingType, downinfoType);
+            FrmDownloadingPCompleteInfoPage frmdownloadingPage = FrmDownloadingPCompleteInfoPage.GetForm(downloadingType, downinfoType, channelID);
             frmdownloadingPage.TopLevel = false; frmdownloadingPage.Parent = panPPage; frmdownloadingPage.Dock = DockStyle.Fill;
             frmdownloadingPage.Show();
             frmdownloadingPage.BringToFront();

@@ -22,6 +22,7 @@ namespace GALBEZO.View
 
         private static DownloadCondition _Info;
         private static string _ID;
+        private static string _ChannelID;
         private static FrmDownloadingPCompleteInfoPage form = null;
 
         public FrmDownloadingPCompleteInfoPage()
@@ -42,7 +43,7 @@ namespace GALBEZO.View
         /// disposed, and reloads it for the given filter. Paging restarts at page 1 for every new
         /// filter.
         /// </summary>
-        public static FrmDownloadingPCompleteInfoPage GetForm(DownloadCondition info, string id)
+        public static FrmDownloadingPCompleteInfoPage GetForm(DownloadCondition info, string id, string channelID = null)
         {
             if (form == null)
             {
@@ -54,6 +55,7 @@ namespace GALBEZO.View
             }
             _Info = info;
             _ID = id;
+            _ChannelID = channelID;
             currNum = 1;
             endNum = 1;
             detail(info, id);
@@ -65,10 +67,11 @@ namespace GALBEZO.View
             if (result != null)
             {
 
-                this.pageBar.labCountItem.Text = result.PageCount.ToString();
+                this.pageBar.labCountItem.Text = Math.Max(result.PageCount, 1).ToString();
                 this.pageBar.txtCurrNum.Text = result.PageIndex.ToString();
                 currNum = result.PageIndex;
-                endNum = result.PageCount;
+                // An empty list still counts as one page.
+                endNum = Math.Max(result.PageCount, 1);
                 this.labInfoNumber.Text = result.RowCount.ToString() + "份";
             }
             else
@@ -165,7 +168,7 @@ namespace GALBEZO.View
 
         private void VersionInfo(string id)
         {
-            LoadInfo(bll.WithVersion(id, FrmLogin.username, currNum, 18));
+            LoadInfo(bll.WithVersion(id, _ChannelID, FrmLogin.username, currNum, 18));
         }
 
         private void ChapterInfo(string id)

@@ -241,14 +241,15 @@ namespace GALBEZO.BLL
         /// <param name="pageIndex"></param>
         /// <param name="pageSize"></param>
         /// <returns></returns>
-        public PageResult WithVersion(string id, string userName, int pageIndex, int pageSize)
+        public PageResult WithVersion(string id, string channelID, string userName, int pageIndex, int pageSize)
         {
             PageResult page = new PageResult();
             // The user name is joined directly into the format string; a '{' or '}' in it makes
-            // string.Format throw.
-            string sql = string.Format("where SoftVersionID in({0}) and [state]=2 and [User] = '" + SafeText(userName) + "' ",SafeIds(id));
-            int count = dal.GetListDownloadCount(sql);
-            DataSet ds = dal.GetListDownload(sql, pageIndex, pageSize);
+            // string.Format throw. One version serves several subjects, so the subject
+            // (ChannelID) is a condition too.
+            string sql = string.Format("where SoftVersionID in({0}) and ChannelID=@ChannelID and [state]=2 and [User] = '" + SafeText(userName) + "' ",SafeIds(id));
+            int count = dal.GetListDownloadCount(sql, new List<OleDbParameter> { new OleDbParameter("@ChannelID", channelID) });
+            DataSet ds = dal.GetListDownload(sql, pageIndex, pageSize, new List<OleDbParameter> { new OleDbParameter("@ChannelID", channelID), new OleDbParameter("@ChannelID", channelID) });
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];

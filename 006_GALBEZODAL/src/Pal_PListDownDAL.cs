@@ -29,12 +29,14 @@ namespace GALBEZO.DAL
         /// 获得下载列表
         /// </summary>
         /// <returns></returns>
-        public DataSet GetListDownload(string where, int pageIndex, int pageSize)
+        public DataSet GetListDownload(string where, int pageIndex, int pageSize, List<OleDbParameter> list = null)
         {
             // where must be a non-empty clause starting with Where, because " and (...)" is
             // appended directly after it. With pageIndex 2 and pageSize 10, the inner TOP is 11.
             string sql = "SELECT Top {0} [ID],[InfoGuid],[SoftVersionID],[SoftID],[CollectID],[ChannelID],[ClassID],[NodeID],[ChapterID],[WholeID],[SpecialID],[FeatureID],[DepartmentID],[GradeID],[SoftName],[Prefixion],[FileAddress],[State],[FileName],(Right(FileAddress,4)) as format FROM Pal_PListDown {1} and ((ID<=(SELECT MIN(id) FROM (SELECT TOP {2} ID\r\nFROM Pal_PListDown {1} ORDER BY ID DESC) AS T))) order by [ID] desc ";
-            return dbu.GetDataSet(String.Format(sql, pageSize, where, pageSize * (pageIndex - 1) + 1));
+            // where stands twice in the query, so list holds the parameters of where twice, in order.
+            sql = String.Format(sql, pageSize, where, pageSize * (pageIndex - 1) + 1);
+            return list == null ? dbu.GetDataSet(sql) : dbu.SafeGetDataSet(sql, list);
         }
         /// <summary>
         /// 获得下载列表
@@ -82,12 +84,12 @@ namespace GALBEZO.DAL
         /// </summary>
         /// <param name="where"></param>
         /// <returns></returns>
-        public int GetListDownloadCount(string where)
+        public int GetListDownloadCount(string where, List<OleDbParameter> list = null)
         {
             // The same where text used for the list should be passed here, so that the count
             // matches the rows listed.
             string sql = "SELECT Count(*) FROM Pal_PListDown " + where;
-            System.Data.DataSet ds = dbu.GetDataSet(sql);
+            System.Data.DataSet ds = list == null ? dbu.GetDataSet(sql) : dbu.SafeGetDataSet(sql, list);
             int count = 0;
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
