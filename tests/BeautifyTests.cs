@@ -213,6 +213,12 @@ namespace GALBEZO.Tests
                 OnMouseUp(e);
                 OnMouseClick(e);
             }
+
+            /// <summary>A press whose release another window takes, as the detail window that 查看 opens does.</summary>
+            public void PressAt(Point p)
+            {
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            }
         }
 
         // The upload lists select every task through the check box in the "operation" header,
@@ -349,6 +355,37 @@ namespace GALBEZO.Tests
                 grid.ClickAt(new Point(cell.X + 5, cell.Y + 5), MouseButtons.Right);
                 Assert.Equal(1, asked);
                 Assert.True(menu.Visible);
+            }
+        }
+
+        // The search list clears its columns and binds each search's hits, adding the icon and 查看
+        // columns (FrmMSearch.LoadInfo); after a 查看 the next search shows its hits.
+        [Fact]
+        public void SearchingAgainAfterViewShowsTheNewHits()
+        {
+            using (Form form = new Form { ClientSize = new Size(600, 300) })
+            {
+                Grid grid = new Grid { Dock = DockStyle.Fill, AllowUserToAddRows = false, RowHeadersVisible = false, ScrollBars = ScrollBars.Vertical };
+                form.Controls.Add(grid);
+                form.Show();
+                Action<int> search = count =>
+                {
+                    DataTable hits = new DataTable();
+                    foreach (string name in new[] { "softid", "softname", "filetype" }) hits.Columns.Add(name);
+                    for (int i = 0; i < count; i++) hits.Rows.Add(i.ToString(), "课件" + i, "doc");
+                    if (grid.Columns.Count > 0) grid.Columns.Clear();
+                    grid.DataSource = hits;
+                    grid.Columns.Insert(0, new DataGridViewImageColumn { Name = "图片" });
+                    grid.Columns.Add(new DataGridViewButtonColumn { Name = "operation", Text = "查看", UseColumnTextForButtonValue = true, Width = 40 });
+                    grid.Columns["softname"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    grid.Columns["softid"].Visible = grid.Columns["filetype"].Visible = false;
+                };
+                search(3);
+                Rectangle view = grid.GetCellDisplayRectangle(grid.Columns["operation"].Index, 1, false);
+                grid.PressAt(new Point(view.X + 5, view.Y + 5));
+
+                search(2);
+                Assert.Equal(new object[] { "课件0", "课件1" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["softname"].Value));
             }
         }
 

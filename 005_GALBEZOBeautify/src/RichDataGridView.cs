@@ -58,6 +58,28 @@ namespace GALBEZO.Beautify
             }
         }
 
+        protected override DataGridViewColumnCollection CreateColumnsInstance()
+        {
+            return new ColumnCollection(this);
+        }
+
+        /// <summary>
+        /// 清空列之前先放下当前单元格，与 Windows 上相同（Windows 移除当前单元格所在的列时重置当前单元格；Mono 清空列后
+        /// 才离开当前单元格，按下过的按钮单元格随即按已移除的列重画，抛出异常，表格也就没有重新绑定）。
+        /// </summary>
+        private class ColumnCollection : DataGridViewColumnCollection
+        {
+            public ColumnCollection(DataGridView owner) : base(owner)
+            {
+            }
+
+            public override void Clear()
+            {
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) DataGridView.CurrentCell = null;
+                base.Clear();
+            }
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
