@@ -389,6 +389,36 @@ namespace GALBEZO.Tests
             }
         }
 
+        // The local library shows only the title of its bound rows between the picture and the 打开
+        // button (FrmDownloadingMCompleteInfoPage.LoadInfo). After a right click on a title and the
+        // row's deletion, 删除 puts its tick column at the left edge, where it can be ticked.
+        [Fact]
+        public void ListStaysAtItsLeftEdgeAfterARowIsDeleted()
+        {
+            DataTable files = new DataTable();
+            foreach (string name in new[] { "SoftID", "SoftName", "FileAddress" }) files.Columns.Add(name);
+            for (int i = 0; i < 3; i++) files.Rows.Add(i.ToString(), "课件" + i, "课件" + i + ".doc");
+            using (Form form = new Form { ClientSize = new Size(600, 300) })
+            {
+                Grid grid = new Grid { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None, AllowUserToAddRows = false, RowHeadersVisible = false, ScrollBars = ScrollBars.Vertical };
+                form.Controls.Add(grid);
+                form.Show();
+                grid.DataSource = files;
+                foreach (DataGridViewColumn column in grid.Columns) column.Visible = false;
+                grid.Columns.Insert(0, new DataGridViewImageColumn { Name = "picture" });
+                grid.Columns.Add(new DataGridViewButtonColumn { Name = "operation", Width = 40 });
+                grid.Columns["SoftName"].Visible = true;
+                grid.Columns["SoftName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                Rectangle title = grid.GetCellDisplayRectangle(grid.Columns["SoftName"].Index, 1, false);
+
+                grid.ClickAt(new Point(title.X + 5, title.Y + 5), MouseButtons.Right);
+                grid.Rows.Remove(grid.Rows[1]);
+                grid.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = "delete", Width = 20 });
+                Rectangle tick = grid.GetCellDisplayRectangle(0, 0, false);
+                Assert.Equal(new[] { 0, 20 }, new[] { tick.X, tick.Width });
+            }
+        }
+
         internal static void Click(TreeView tree, TreeNode node)
         {
             Rectangle label = node.Bounds;

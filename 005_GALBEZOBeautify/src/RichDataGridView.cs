@@ -17,6 +17,7 @@ namespace GALBEZO.Beautify
         {
             DoubleBuffered = true;
             ColorOne = ColorTwo = ColorLineOne = ColorLineTwo = Color.White;
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) HorizontalScrollBar.ValueChanged += KeepLeftEdge;
         }
 
         public int Depth { get; set; }
@@ -78,6 +79,16 @@ namespace GALBEZO.Beautify
                 if (Environment.OSVersion.Platform != PlatformID.Win32NT) DataGridView.CurrentCell = null;
                 base.Clear();
             }
+        }
+
+        /// <summary>
+        /// 列都放得下时 Windows 的表格不横向滚动。Mono 把当前单元格滚进视野时连隐藏列的宽度也算上，以为它在视野外；而列都放得下时
+        /// 它不设置横向滚动条，一滚便到滚动条的最大值（默认 100），列表随之左移。离开 Windows 时，列都放得下就留在左边。
+        /// </summary>
+        private void KeepLeftEdge(object sender, EventArgs e)
+        {
+            int width = (RowHeadersVisible ? RowHeadersWidth : 0) + Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Sum(column => column.Width);
+            if (HorizontalScrollBar.Value != 0 && width <= ClientSize.Width - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0)) HorizontalScrollBar.Value = 0;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
