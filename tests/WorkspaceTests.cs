@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -103,6 +104,28 @@ namespace GALBEZO.Tests
                     box.SelectedIndex = box.FindStringExact(choice[1]);
                 }
                 Assert.Equal("人教版 北师大版 人教版 通用", string.Join(" ", middle.comMClassGrade.TreeView.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+            }
+        }
+
+        // 选取任务 (FrmEditorCollect.GetSchoolTask): one click on a task row makes it the task that
+        // 选取 takes, also after another task was clicked.
+        [Fact]
+        public void TaskPickerTakesTheTaskClickedOnce()
+        {
+            using (FrmTPTaskSelect picker = new FrmTPTaskSelect(1))
+            {
+                DataGridView tasks = Field<DataGridView>(picker, "ltbTask");
+                foreach (string task in new[] { "一中2014学年七年级上学期第一次月考", "一中2014学年七年级上学期期中考试" })
+                    tasks.Rows.Add(task);
+                picker.Show();
+                foreach (DataGridViewRow row in tasks.Rows)
+                {
+                    Rectangle cell = tasks.GetCellDisplayRectangle(0, row.Index, false);
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+                    foreach (string raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(DataGridView).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tasks, new object[] { click });
+                    Assert.Equal(row.Cells[0].Value, Field<Label>(picker, "labResult").Text);
+                }
             }
         }
 

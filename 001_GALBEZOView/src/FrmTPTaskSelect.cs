@@ -238,9 +238,9 @@ namespace GALBEZO.View
 
         private void ltbSchool_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (ltbSchool.SelectedRows.Count > 0)
+            if (e.RowIndex >= 0)
             {
-                DataGridViewRow selectedRow = ltbSchool.SelectedRows[0];
+                DataGridViewRow selectedRow = ltbSchool.Rows[e.RowIndex];
                 this.schoolName = selectedRow.Cells["SchoolName"].Value.ToString();
                 this.GetSchoolTask(selectedRow.Cells["SchoolID"].Value.ToString(), selectedRow.Cells["SchoolName"].Value.ToString());
             }
@@ -248,9 +248,9 @@ namespace GALBEZO.View
 
         private void ltbTask_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (ltbTask.SelectedRows.Count > 0)
+            if (e.RowIndex >= 0)
             {
-                DataGridViewRow selectedRow = ltbTask.SelectedRows[0];
+                DataGridViewRow selectedRow = ltbTask.Rows[e.RowIndex];
                 this.labResult.Text = selectedRow.Cells[0].Value.ToString();
                 this.labResult.Tag = selectedRow.Tag;
             }
