@@ -118,13 +118,13 @@ namespace GALBEZO.Tests
         }
 
         // Mono lays the tabs out from the left whatever RightToLeftLayout says; in a page the task
-        // list's second tab still reaches past the buttons laid over the tab row.
+        // list's tabs lie clear of the buttons laid over the tab row.
         [Fact]
-        public void MirroredTabsInAPageReachPastTheButtonsOverTheirRow()
+        public void MirroredTabsInAPageLieClearOfTheButtonsOverTheirRow()
         {
             using (Form host = new Form { ClientSize = new Size(800, 400) })
             {
-                TabControl tabs = new TabControl { RightToLeft = RightToLeft.Yes, RightToLeftLayout = true, Multiline = true, Dock = DockStyle.Fill };
+                TabControl tabs = new TabControl { RightToLeft = RightToLeft.Yes, RightToLeftLayout = true, Multiline = true, Dock = DockStyle.Fill, ItemSize = new Size(79, 25) };
                 tabs.TabPages.Add("已完成任务");
                 tabs.TabPages.Add("未完成任务");
                 Button upload = new Button { Bounds = new Rectangle(54, 0, 300, 28) };
@@ -139,7 +139,7 @@ namespace GALBEZO.Tests
                 host.Show();
                 Application.DoEvents();
 
-                Assert.True(tabs.GetTabRect(1).Right > upload.Right);
+                Assert.False(tabs.GetTabRect(0).IntersectsWith(upload.Bounds) || tabs.GetTabRect(1).IntersectsWith(upload.Bounds));
             }
         }
 

@@ -107,6 +107,50 @@ namespace GALBEZO.Tests
             }
         }
 
+        // The upload pages' task panels (中学/小学编辑上传, 资源替换, 中学征集上传, 中学客服上传) lay
+        // their buttons in the row of the mirrored 已完成任务/未完成任务 tabs, where Windows leaves room
+        // for the tabs; no tab lies under a button, so each can be clicked.
+        [Fact]
+        public void UploadPagesTaskTabsLieClearOfTheirButtons()
+        {
+            FrmLogin.info["newexam"] = "1,2:2014";
+            FrmLogin.info["SubjectForUpload"] = "2";
+            FrmLogin.editor = Privilege.MandP;
+            FrmLogin.middle = new View.MiddleService.EditorInfo { IsEditor = true, IsSchool = true };
+            FrmLogin.support = Privilege.Middle;
+            int panels = 0;
+            try
+            {
+                foreach (Form workspace in new Form[] { new FrmEditorMain(), new FrmSupportMain() })
+                    using (workspace)
+                    {
+                        workspace.Show();
+                        PageControl pages = Descendants(workspace).OfType<PageControl>().First();
+                        foreach (Page page in pages.Controls.OfType<Page>().ToArray())
+                        {
+                            pages.SelectedPage = page;
+                            Application.DoEvents();
+                            foreach (TabControl tabs in Descendants(page).OfType<TabControl>().Where(t => t.RightToLeftLayout))
+                            {
+                                panels++;
+                                for (int i = 0; i < tabs.TabCount; i++)
+                                {
+                                    Rectangle tab = tabs.GetTabRect(i);
+                                    tab.Offset(tabs.Location);
+                                    Assert.DoesNotContain(tabs.Parent.Controls.Cast<Control>(), c => c != tabs && c.Bounds.IntersectsWith(tab));
+                                }
+                            }
+                        }
+                    }
+            }
+            finally
+            {
+                FrmLogin.editor = FrmLogin.support = Privilege.None;
+                FrmLogin.middle = null;
+            }
+            Assert.Equal(5, panels);
+        }
+
         // 选取任务 (FrmEditorCollect.GetSchoolTask): one click on a task row makes it the task that
         // 选取 takes, also after another task was clicked.
         [Fact]

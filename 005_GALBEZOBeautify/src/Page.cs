@@ -28,7 +28,8 @@ namespace GALBEZO.Beautify
 
         /// <summary>
         /// Mono 的 TabControl 不管 RightToLeftLayout，页签总从左排起，压在设计时放在镜像页签左边的按钮
-        /// 底下。装进页的内容里这样的 TabControl 改成页签铺满一行，每个页签都露出一截可点。
+        /// 底下。装进页的内容里这样的 TabControl 改用 ItemSize 宽的页签，页签行上的其他控件右移让出页签
+        /// 的宽度，每个页签都露出标签、可点。
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -44,7 +45,14 @@ namespace GALBEZO.Beautify
             TabControl tabs = control as TabControl;
             if (tabs != null && tabs.RightToLeftLayout && tabs.RightToLeft == RightToLeft.Yes)
             {
-                tabs.SizeMode = TabSizeMode.FillToRight;
+                tabs.SizeMode = TabSizeMode.Fixed;
+                foreach (Control over in tabs.Parent.Controls)
+                {
+                    if (over != tabs && over.Top < tabs.Top + tabs.ItemSize.Height && over.Bottom > tabs.Top)
+                    {
+                        over.Left += tabs.TabCount * tabs.ItemSize.Width;
+                    }
+                }
             }
             foreach (Control child in control.Controls)
             {
