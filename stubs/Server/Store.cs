@@ -149,9 +149,10 @@ namespace GALBEZO.StandIn
 
         /// <summary>
         /// Keeps a finished upload (the file part): a new resource of the level from the attributes
-        /// the client sent (the JSON of its FileReceive* record), waiting for review, or, when they
-        /// name a SoftID, the replacement of that resource's file, title and intro. Null when the
-        /// resource to replace is unknown.
+        /// the client sent (the JSON of its FileReceive* record; a middle record names the version
+        /// rather than giving its ID), waiting for review, or, when they name a SoftID, the
+        /// replacement of that resource's file, title and intro. Null when the resource to replace
+        /// is unknown.
         /// </summary>
         public static Resource Keep(int level, JObject info, string fileName, string part)
         {
@@ -172,7 +173,7 @@ namespace GALBEZO.StandIn
                     r = new Resource
                     {
                         ID = Resources.Max(x => x.ID) + 1, Level = level, Channel = (int)info["ChannelID"], Class = (int)info["ClassID"],
-                        Grade = (int)info["GradeID"], Version = (int?)info["VersionID"] ?? 0, Type = (int)info["SoftTypeID"],
+                        Grade = (int)info["GradeID"], Version = (int?)info["VersionID"] ?? MiddleVersions.FirstOrDefault(v => v.Value == (string)info["Version"]).Key, Type = (int)info["SoftTypeID"],
                         Chapter = (int?)info["ChapterID"] ?? 0, Node = (int?)info["NodeID"] ?? 0,
                         Title = (string)info["SoftName"], Intro = (string)info["Intro"], Fee = "f", Date = DateTime.Now, Reviewed = false,
                     };
