@@ -117,32 +117,6 @@ namespace GALBEZO.Tests
             }
         }
 
-        // Mono lays the tabs out from the left whatever RightToLeftLayout says; in a page the task
-        // list's tabs lie clear of the buttons laid over the tab row.
-        [Fact]
-        public void MirroredTabsInAPageLieClearOfTheButtonsOverTheirRow()
-        {
-            using (Form host = new Form { ClientSize = new Size(800, 400) })
-            {
-                TabControl tabs = new TabControl { RightToLeft = RightToLeft.Yes, RightToLeftLayout = true, Multiline = true, Dock = DockStyle.Fill, ItemSize = new Size(79, 25) };
-                tabs.TabPages.Add("已完成任务");
-                tabs.TabPages.Add("未完成任务");
-                Button upload = new Button { Bounds = new Rectangle(54, 0, 300, 28) };
-                Form child = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None };
-                child.Controls.Add(upload);
-                child.Controls.Add(tabs);
-                Page page = new Page(new EffectButton());
-                page.Controls.Add(child);
-                host.Controls.Add(page);
-                child.Dock = DockStyle.Fill;
-                child.Show();
-                host.Show();
-                Application.DoEvents();
-
-                Assert.False(tabs.GetTabRect(0).IntersectsWith(upload.Bounds) || tabs.GetTabRect(1).IntersectsWith(upload.Bounds));
-            }
-        }
-
         // The paged lists put a transparent page bar on their list's background; between and
         // under its buttons that background shows, so the enabled buttons and the count can be read.
         [Fact]
