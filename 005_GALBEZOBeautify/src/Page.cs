@@ -36,11 +36,11 @@ namespace GALBEZO.Beautify
             base.OnControlAdded(e);
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
             {
-                SpreadMirroredTabs(e.Control);
+                MoveRowPastMirroredTabs(e.Control);
             }
         }
 
-        private static void SpreadMirroredTabs(Control control)
+        private static void MoveRowPastMirroredTabs(Control control)
         {
             TabControl tabs = control as TabControl;
             if (tabs != null && tabs.RightToLeftLayout && tabs.RightToLeft == RightToLeft.Yes)
@@ -56,7 +56,7 @@ namespace GALBEZO.Beautify
             }
             foreach (Control child in control.Controls)
             {
-                SpreadMirroredTabs(child);
+                MoveRowPastMirroredTabs(child);
             }
         }
 
