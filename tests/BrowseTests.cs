@@ -25,7 +25,7 @@ namespace GALBEZO.Tests
     /// </summary>
     public class BrowseTests : IDisposable
     {
-        private static readonly int HttpPort = Ports.Free(), SocketPort = Ports.Free();
+        internal static readonly int HttpPort = Ports.Free(), SocketPort = Ports.Free();
         private static readonly User Teacher = Store.FindUser("teacher");
 
         static BrowseTests()
@@ -182,11 +182,11 @@ namespace GALBEZO.Tests
         }
 
         /// <summary>A client in a domain whose config names the stand-in's services.</summary>
-        private static DownloadClient Client(out AppDomain domain)
+        internal static DownloadClient Client(out AppDomain domain)
         {
             string config = Path.GetTempFileName();
             string endpoints = "";
-            foreach (string[] e in new[] { new[] { "MiddleService/Soft", "MiddleService.ISoft" }, new[] { "MiddleService/User", "MiddleService.IUser" } })
+            foreach (string[] e in new[] { new[] { "MiddleService/Soft", "MiddleService.ISoft" }, new[] { "MiddleService/User", "MiddleService.IUser" }, new[] { "PrimaryService/PrimarySoft", "PrimaryService.IPrimarySoft" }, new[] { "PrimaryService/PUserOperation", "PrimaryService.IPUserOperation" } })
                 endpoints += "<endpoint address=\"http://127.0.0.1:" + WcfHost.Port + "/" + e[0] + "\" binding=\"basicHttpBinding\" contract=\"" + e[1] + "\" />";
             File.WriteAllText(config, "<configuration><appSettings><add key=\"SocketHost\" value=\"127.0.0.1\" /><add key=\"SocketPort2\" value=\"" + SocketPort + "\" /></appSettings><system.serviceModel><client>" + endpoints + "</client></system.serviceModel></configuration>");
             domain = AppDomain.CreateDomain("download", null,
@@ -270,6 +270,30 @@ namespace GALBEZO.Tests
                 Wait(centre, () => finished == softIDs.Length);
                 return new[] { e.Cancel.ToString() }.Concat(softIDs.Select(id => new Pal_MListDownBLL().CheckIsFinished(id, FrmLogin.username).ToString())).ToArray();
             }
+        }
+
+        /// <summary>The local file that 下载 on the teacher's bookmark of a primary resource stored.</summary>
+        public string DownLoadPrimaryBookmark(int httpPort, string softID)
+        {
+            SignIn(httpPort);
+            // FrmLogin keeps the primary portal's serial that the primary service hands it.
+            FrmLogin.info["xxsn"] = new View.PrimaryService.PUserOperationClient().UpdateSN(int.Parse(FrmLogin.info["userid"]), "teacher", Security.StringToMD5Hash("teacher123"), FrmLogin.info["sn"], "YOUR_UPDATE_SN_KEY");
+            new UserSoftRecord(FrmLogin.info["enetapi"]).AddCollect(softID, 2, "小学收藏", FrmLogin.info["userid"], FrmLogin.info["signature"]);
+            ManualResetEvent finished = new ManualResetEvent(false);
+            FrmResource.addnumber = (name, n) => { };
+            FrmResource.changeUserInfo = (point, adv, money) => { };
+            FrmDownLoading.refreshTV = st => finished.Set();
+            using (FrmDownloadingPCollectPage page = FrmDownloadingPCollectPage.GetForm(2))
+            {
+                page.Show();
+                DataGridView grid = BrowseTests.Field<DataGridView>(page, "dgvInfo");
+                Wait(page, () => grid.Columns.Contains("operation"));
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["SoftID"].Value.ToString() == softID);
+                // Clicked from the message loop, so Wait closes any box it opens.
+                page.BeginInvoke(new Action(() => typeof(FrmDownloadingPCollectPage).GetMethod("dgvInfo_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["operation"].Index, row.Index) })));
+                Wait(page, () => finished.WaitOne(0));
+            }
+            return new Pal_PListDownBLL().CheckDownload(FrmLogin.username, softID).Rows[0]["FileAddress"].ToString().Replace('\\', '/');
         }
 
         private static void SignIn(int httpPort)

@@ -205,6 +205,22 @@ namespace GALBEZO.Tests
         }
 
         [Fact]
+        public void PrimaryBookmarkDownloadStoresTheFile()
+        {
+            AppDomain domain;
+            DownloadClient client = BrowseTests.Client(out domain);
+            try
+            {
+                StandIn.Resource r = StandIn.Store.Find("5015");
+                Assert.Equal(File.ReadAllBytes(r.File), File.ReadAllBytes(client.DownLoadPrimaryBookmark(BrowseTests.HttpPort, "5015")));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        [Fact]
         public void HistoryListsTheDownloadsOfTheChosenMonth()
         {
             StandIn.User support = StandIn.Store.Users.Last();

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GALBEZO.Communication;
 using GALBEZO.View;
+using GALBEZO.View.PrimaryService;
 using GALBEZO.View.Properties;
 
 namespace GALBEZO.Tool
@@ -128,7 +129,14 @@ namespace GALBEZO.Tool
         /// </summary>
         public static void SearchDownLoad(Form f, ConstantData.SchoolType t, DataGridViewCellEventArgs e, string softID)
         {
-            new DownLoadProcess().DownLoad(f, t, softID);
+            if (t == ConstantData.SchoolType.Primary)
+            {
+                // Only the primary service knows a primary id; its record gives title and file.
+                XX_Soft sf = new DownLoadProcess().GetXXSoftInfo(softID);
+                new DownLoadProcess().DownLoad(f, t, sf.SoftName, sf.FileAddress.Substring(sf.FileAddress.LastIndexOf('.') + 1), softID);
+            }
+            else
+                new DownLoadProcess().DownLoad(f, t, softID);
         }
 
         /// <summary>
@@ -137,7 +145,7 @@ namespace GALBEZO.Tool
         public static void SearchDownLoad(Form f, ConstantData.SchoolType t, DataGridViewCellEventArgs e, string softName, string extension, string softID)
         {
             if (string.IsNullOrEmpty(extension))
-                new DownLoadProcess().DownLoad(f, t, softID);
+                SearchDownLoad(f, t, e, softID);
             else
                 new DownLoadProcess().DownLoad(f, t, softName, extension, softID);
         }
