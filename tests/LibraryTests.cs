@@ -221,6 +221,26 @@ namespace GALBEZO.Tests
         }
 
         [Fact]
+        public void EmptyHistoryMonthCountsOnePageAndTurnsNone()
+        {
+            StandIn.User editor = StandIn.Store.FindUser("editor");
+            FrmLogin.info = new Dictionary<string, string> { { "enetapi", Api }, { "userid", editor.ID.ToString() }, { "signature", editor.Signature } };
+            using (FrmUserDownloadMInfo page = FrmUserDownloadMInfo.GetForm())
+            {
+                IntPtr handle = page.Handle;
+                // The oldest month on offer, when nobody downloaded.
+                ComboBox month = BrowseTests.Field<ComboBox>(page, "comTime");
+                month.SelectedIndex = month.Items.Count - 1;
+                PageBar bar = BrowseTests.Field<PageBar>(page, "pageBar");
+                bar.btnStart.Enabled = true;
+                typeof(FrmUserDownloadMInfo).GetMethod("lightButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                DownloadClient.Wait(page, () => !bar.btnStart.Enabled);
+                Assert.Equal("1/1", bar.txtCurrNum.Text + "/" + bar.labCountItem.Text);
+                Assert.False(bar.btnBackward.Enabled || bar.btnEnd.Enabled);
+            }
+        }
+
+        [Fact]
         public void HistoryListsTheDownloadsOfTheChosenMonth()
         {
             StandIn.User support = StandIn.Store.Users.Last();

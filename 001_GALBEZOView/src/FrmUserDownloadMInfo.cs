@@ -214,10 +214,11 @@ namespace GALBEZO.View
                             SetDataGridView(page.PageData);
                         }));
                         currNum = page.PageIndex;
-                        endNum = page.PageCount;
+                        // An empty month still counts as one page.
+                        endNum = Math.Max(page.PageCount, 1);
                         pageBar.Invoke(new Action(() =>
                         {
-                            pageBar.labCountItem.Text = page.PageCount.ToString();
+                            pageBar.labCountItem.Text = Math.Max(page.PageCount, 1).ToString();
                             pageBar.txtCurrNum.Text = page.PageIndex.ToString();
                         }));
                         labInfoNumber.Invoke(new Action(() =>
