@@ -12,6 +12,8 @@ namespace GALBEZO.Beautify
     {
         private Point dragStart;
 
+        private readonly Button[] buttons = new Button[3];
+
         public TopContainerPanel()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
@@ -46,7 +48,21 @@ namespace GALBEZO.Beautify
             button.FlatAppearance.MouseOverBackColor = index == 0 ? Color.FromArgb(232, 17, 35) : Color.FromArgb(0, 112, 226);
             button.Location = new Point(Width - 30 * (index + 1), 0);
             button.Click += click;
+            buttons[index] = button;
             Controls.Add(button);
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            // Mono 不会随面板变宽（包括窗体按字体缩放之后）把 Top|Right 的按钮带到右边，所以每次布局后从右往左重新排好。
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                int right = Width;
+                foreach (Button button in buttons)
+                    if (button != null)
+                        button.Left = right -= button.Width;
+            }
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
