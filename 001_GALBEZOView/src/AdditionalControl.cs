@@ -68,7 +68,7 @@ namespace GALBEZO.View
             if (com.SelectedIndex > 0)
             {
                 object temp = com.SelectedItem;
-                if(com.SelectedText == text && com.SelectedIndex ==0)
+                if(com.GetItemText(com.Items[0]) == text)
                 { 
                     com.Items.RemoveAt(0);
                 }
