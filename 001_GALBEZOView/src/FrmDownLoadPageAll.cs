@@ -144,16 +144,17 @@ namespace GALBEZO.View
                 // currNum is clamped against the endNum from the previous load, before the new
                 // total is known. The arrow buttons step blindly and rely on this; for example,
                 // going back from page 1 gives 0, which becomes 1.
-                if (currNum < 1)
-                    currNum = 1;
                 if (currNum > endNum)
                     currNum = endNum;
+                if (currNum < 1)
+                    currNum = 1;
                 List<string> detail;
                 DataTable dt;
                 GetListInfo(select,out detail, out dt);
+                string infoNumber = null;
                 try
                 {
-                    labInfoNumber.Text = detail[2].ToString() + "个";
+                    infoNumber = detail[2].ToString() + "个";
                     // Ceiling division with detail[2] as the item total and detail[1] as the page
                     // size. For example, 23 items at 10 per page gives 23 % 10 = 3, so 23 / 10 + 1
                     // = 3 pages, while 20 items give exactly 2.
@@ -168,7 +169,7 @@ namespace GALBEZO.View
                 }
                 catch (Exception)
                 {
-                    labInfoNumber.Text = "0 个";
+                    infoNumber = "0 个";
                     endNum = 1;
                 }
                 dgvInfo.BeginInvoke(new EventHandler((e, s) =>
@@ -181,6 +182,7 @@ namespace GALBEZO.View
                 }));
                 this.BeginInvoke(new EventHandler((e, s) =>
                 {
+                    labInfoNumber.Text = infoNumber;
                     labCountItem.Text = endNum.ToString();
                     txtCurrNum.Text = currNum.ToString();
                 }));
