@@ -560,8 +560,9 @@ namespace GALBEZO.View
                         WebClient webClient = new WebClient();
                         byte[] buffer = webClient.DownloadData(current.Path.Replace("{%previewdir%}", this.preViewUrl));
                         using (MemoryStream memoryStream = new MemoryStream(buffer))
+                        using (Image image = Image.FromStream(memoryStream))
                         {
-                            box.Image = Image.FromStream(memoryStream);
+                            box.Image = new Bitmap(image);
                         }
                         webClient.Dispose();
                         panel.Controls.Add(box);
