@@ -85,6 +85,7 @@ namespace GALBEZO.View
             if (mdetail != null && mdetail.Rows.Count > 0)
             {
                 //获取学科
+                mchannelAll = null;
                 try
                 {
                     EnumerableRowCollection<int> temp_channelIDs = from info in mdetail.AsEnumerable()
@@ -156,7 +157,10 @@ namespace GALBEZO.View
                 }
                 catch (Exception) { }
 
-                LoadMChannel(node);
+                if (mchannelAll != null)
+                {
+                    LoadMChannel(node);
+                }
             }
         }
 
@@ -363,6 +367,7 @@ namespace GALBEZO.View
             if (chapterID!=null && chapterID.Count() > 0)
             {
                 int[] chapterIDArray = chapterID.Distinct().ToArray();
+                if (mchapterAll == null) return;
                 foreach (int id in chapterIDArray)
                 {
                     // A chapter id with no row in mchapterAll gets no node, so its knowledge
@@ -400,7 +405,9 @@ namespace GALBEZO.View
                                                   select info.Field<int>("NodeID");
             int[] nodeIDArray = nodeID.Distinct().ToArray();
 
+            if (mnodeAll == null) return;
             foreach (int id in nodeIDArray)
+
             {
                 DataRow[] rows = mnodeAll.Select(string.Format(" NodeID={0} ", id.ToString()));
                 if (rows.Length > 0)
