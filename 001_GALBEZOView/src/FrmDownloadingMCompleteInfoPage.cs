@@ -96,8 +96,9 @@ namespace GALBEZO.View
 			// Removes the picture, operation and delete columns added on the previous load so they
 			// do not pile up. Every reload therefore also leaves delete mode.
 			if(dgvInfo.Columns.Count > 0) { dgvInfo.Columns.Clear(); }
-			dgvInfo.DataSource = result.PageData;
-			if(result.PageData.Rows.Count > 0)
+			dgvInfo.DataSource = result == null ? null : result.PageData;
+			if(result != null && result.PageData != null && result.PageData.Rows.Count > 0)
+
 			{
 				// Only SoftName stays visible. FileAddress, SoftID and format stay bound and are
 				// read by name elsewhere.
@@ -352,7 +353,7 @@ namespace GALBEZO.View
 		}
 		private void dgvInfo_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			if(e.Button == MouseButtons.Right)
+			if(e.Button == MouseButtons.Right && e.RowIndex >= 0)
 			{
 				// The clicked row is kept on the menu for the open-folder and delete handlers.
 				contextOperation.Tag = dgvInfo.Rows[e.RowIndex];
@@ -386,7 +387,8 @@ namespace GALBEZO.View
 		/// </summary>
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			if(dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
+			if(dgvInfo.Columns.Count > 0 && dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
+
 			{
                 var selectedRow = new List<DataGridViewRow>();
                 foreach (DataGridViewRow frow in dgvInfo.Rows)
