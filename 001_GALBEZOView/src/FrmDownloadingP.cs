@@ -202,6 +202,7 @@ namespace GALBEZO.View
         /// <param name="node"></param>
         private void LoadPChannel(TreeNode node)
         {
+            if (pchannelAll == null) return;
             for (int i = 0; i < pchannelAll.Rows.Count; i++)
             {
                 TreeNode nodeSub = new TreeNode();
@@ -306,6 +307,7 @@ namespace GALBEZO.View
 
             }
 
+            if (pchapterAll == null) return;
             foreach (int item in ids)
             {
                 // The filter reads e.g. " ChapterID=5 ". Only the first matching row supplies the
@@ -345,6 +347,7 @@ namespace GALBEZO.View
 
             }
 
+            if (pnodeAll == null) return;
             foreach (int item in ids)
             {
                 DataRow[] dr = pnodeAll.Select(string.Format(" NodeID={0} ", item.ToString()));
