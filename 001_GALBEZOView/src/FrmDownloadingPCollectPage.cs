@@ -62,6 +62,7 @@ namespace GALBEZO.View
                     // Changing the level clears the old rows before the reload.
                     if (levelInfo != level)
                     {
+                        form.dgvInfo.DataSource = null;
                         form.dgvInfo.Rows.Clear();
                         level = levelInfo;
                     }
@@ -243,21 +244,32 @@ namespace GALBEZO.View
                 {
                     // Any failure during the query or update shows the same one-empty-page state
                     // and still sets the buttons.
-                    pageBar.Invoke(new Action(delegate
+                    try
                     {
-                        pageBar.labCountItem.Text = "1";
-                        pageBar.txtCurrNum.Text = "1";
-                    }));
+                        pageBar.Invoke(new Action(delegate
+                        {
+                            pageBar.labCountItem.Text = "1";
+                            pageBar.txtCurrNum.Text = "1";
+                        }));
 
-                    currNum = 1;
-                    endNum = 1;
+                        currNum = 1;
+                        endNum = 1;
 
-                    labInfoNumber.Invoke(new Action(delegate
-                     {
-                         labInfoNumber.Text = "0份";
-                     }));
-                    //启动按钮
-                    PagingButtonControl();
+                        labInfoNumber.Invoke(new Action(delegate
+                         {
+                             labInfoNumber.Text = "0份";
+                         }));
+                        //启动按钮
+                        PagingButtonControl();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // The form is already closed; there is nothing left to update.
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The form's handle is gone; there is nothing left to update.
+                    }
                 }
             }));
             th.Start();
@@ -428,7 +440,8 @@ namespace GALBEZO.View
             // pass ends.
             btnDelete.Text = "删除";
             //删除行
-            if (dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
+            if (dgvInfo.Columns.Count > 0 && dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
+
             {
                 List<DataGridViewRow> rows = new List<DataGridViewRow>();
                 foreach (DataGridViewRow row in dgvInfo.Rows)
