@@ -90,9 +90,10 @@ namespace GALBEZO.View
             // "delete" check column) so they are not duplicated. It also ends check mode.
             if (this.dgvInfo.Columns.Count > 0)
                 this.dgvInfo.Columns.Clear();
-            if (result == null)
+            if (result == null || result.PageData == null)
             {
                 this.dgvInfo.DataSource = null;
+
                 return;
             }
             this.dgvInfo.DataSource = result.PageData;
@@ -354,7 +355,7 @@ namespace GALBEZO.View
 
         private void dgvInfo_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
             {
                 // The clicked row is kept in the menu's Tag for the delete and open-folder
                 // handlers.
@@ -388,7 +389,7 @@ namespace GALBEZO.View
             // The first click inserts the check column at index 0 to enter check mode. The second
             // click deletes the checked rows and removes the column, even when none are checked or
             // the user answers No.
-            if (this.dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
+            if (this.dgvInfo.Columns.Count > 0 && this.dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
             {
                 List<DataGridViewRow> del_rows = new List<DataGridViewRow>();
                 // Checked rows are collected first because rows cannot be removed from
