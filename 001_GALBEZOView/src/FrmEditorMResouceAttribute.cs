@@ -1328,6 +1328,11 @@ namespace GALBEZO.View
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                updateContent -= new UpdateRtbContent(AddInfo);
+                uploadContent -= new UpdateRtbAndUploadContent(AddAndUploadInfo);
+            }
             base.Dispose(disposing);
         }
 
