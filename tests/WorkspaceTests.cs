@@ -104,8 +104,16 @@ namespace GALBEZO.Tests
                     box.SelectedIndex = box.FindStringExact(choice[1]);
                 }
                 Assert.Equal("人教版 北师大版 人教版 通用", string.Join(" ", middle.comMClassGrade.TreeView.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                // A book without chapters (数学 七年级下册) leaves the chapter list empty, so no
+                // chapter is asked for.
+                Func<TreeNodeCollection, TreeNode[]> all = null;
+                all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes))).ToArray();
+                TreeNode book = all(middle.comMClassGrade.TreeView.Nodes).First(n => n.Tag is Model.Miviren.TextVersion v && v.id == "2" && !v.IsVersion && !v.IsMivirenVersion);
+                BeautifyTests.Click(book.TreeView, book);
+                Assert.Empty(middle.comMChapter.Items);
             }
         }
+
 
         // The upload pages' task panels (中学/小学编辑上传, 资源替换, 中学征集上传, 中学客服上传) lay
         // their buttons in the row of the mirrored 已完成任务/未完成任务 tabs, where Windows leaves room

@@ -707,10 +707,10 @@ namespace GALBEZO.View
             {
                 Model.Miviren.TextVersion tv = (Model.Miviren.TextVersion)comMClassGrade.CurrNode.Tag;
                 if (!tv.IsMivirenVersion && !tv.IsVersion)
-                {     comMChapter.Items.Add("请选择");
+                {
                
                     DataTable dt  = bll.GetTopCatalog(tv.id);
-                    if (dt != null || dt.Rows.Count > 0)
+                    if (dt != null && dt.Rows.Count > 0)
                     {
                         foreach (DataRow drow in dt.Rows)
                         {
@@ -970,6 +970,7 @@ namespace GALBEZO.View
             {
                 timer.Dispose();
             }
+
         }
 
         /// <summary>
@@ -2012,7 +2013,7 @@ namespace GALBEZO.View
                 {
                     if (comMClassGrade.CurrNode.Text.Equals("其他组合"))
                     {
-                        if (comMClassOne.Tag.ToString() != "")
+                        if (Convert.ToString(comMClassOne.Tag) != "")
                         {
                             comMClassOne.Tag = null;
                             GetSoftType();
@@ -2020,7 +2021,7 @@ namespace GALBEZO.View
                     }
                     else
                     {
-                        if (comMClassOne.Tag.ToString() != "试题试卷")
+                        if (Convert.ToString(comMClassOne.Tag) != "试题试卷")
                         {
                             comMClassOne.Tag = "试题试卷";
                             GetSoftType();
