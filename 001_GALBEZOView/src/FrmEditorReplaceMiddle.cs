@@ -159,6 +159,7 @@ namespace GALBEZO.View
                 // Invoke blocks the worker until the controls are filled on the UI thread.
                 this.Invoke(new Action(() =>
                 {
+                    if (box.IsDisposed) return;
                     box.Dispose();
                     // The extracted title is appended, not substituted.
                     if (title != "") txtMTitle.Text += title;
