@@ -135,8 +135,8 @@ namespace GALBEZO.View
                     else
                     {
                         // Choosing "No" gives the buttons back and removes the wait panel. It does
-                        // not stop the background read, so if the read finishes later, GetContent
-                        // still fills the fields.
+                        // not stop the background read, but a read that finishes later finds the
+                        // wait panel gone and leaves the fields as they are.
                         try
                         {
                             btnUpload.Enabled = true;
@@ -182,6 +182,7 @@ namespace GALBEZO.View
                     // title.
                     this.Invoke(new Action(() =>
                     {
+                        if (box.IsDisposed) return;
                         box.Dispose();
                         if (title != "") txtMTitle.Text += title;
                         rtbMContent.ReadOnly = false;
