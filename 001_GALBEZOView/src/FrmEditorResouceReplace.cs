@@ -35,6 +35,12 @@ namespace GALBEZO.View
             // one. Every instance built adds its handlers to them.
             FrmEditorResouceReplace.updateContent += new UpdateRtbContent(this.AddInfo);
             FrmEditorResouceReplace.uploadContent += new UpdateRtbAndUploadContent(this.AddAndUploadInfo);
+            // The handlers are removed again when this instance is disposed.
+            this.Disposed += (a, b) =>
+            {
+                FrmEditorResouceReplace.updateContent -= new UpdateRtbContent(this.AddInfo);
+                FrmEditorResouceReplace.uploadContent -= new UpdateRtbAndUploadContent(this.AddAndUploadInfo);
+            };
             switch (edi)
             {
                 case Privilege.Middle:
