@@ -28,6 +28,9 @@ namespace GALBEZO.View {
         private delegate void ChangeInfo();
         private static ChangeInfo info = null;
         private static string channelID;
+        private static int loadVersion;
+        [ThreadStatic]
+        private static int loadToken;
         public static FrmMDownLoadingPageChannel GetForm(string channelValue)
         {
             // This must be set before info.Invoke(), because the loaders read the static channelID
@@ -52,8 +55,10 @@ namespace GALBEZO.View {
         {
             // The three lists are fetched one after another off the UI thread. Only the grid
             // updates are sent back through BeginInvoke.
+            int version = Interlocked.Increment(ref loadVersion);
             Thread thread = new Thread(delegate()
             {
+                loadToken = version;
                 LoadMOne();
                 LoadMTwo();
                 LoadMThree();
@@ -68,6 +73,7 @@ namespace GALBEZO.View {
         {
             Dictionary<string, string> info;
             DataTable dt = new DataTable();
+            int token = loadToken;
             DownloadMiddleList.GetListChannelRecommend(channelID, out info, out dt);
 
             try
@@ -76,6 +82,8 @@ namespace GALBEZO.View {
                 // The empty catch drops that, and this list keeps what it showed before.
                 dgvInfoThree.BeginInvoke(new EventHandler(delegate
                 {
+                    if (token != loadVersion)
+                        return;
                     // The image columns added after each bind are unbound, so they must be cleared
                     // here or every reload would add another set.
                     if (dgvInfoThree.Columns.Count > 0)
@@ -98,12 +106,15 @@ namespace GALBEZO.View {
         {
             Dictionary<string, string> info;
             DataTable dt = new DataTable();
+            int token = loadToken;
             DownloadMiddleList.GetListChannelHot(channelID, out info, out dt);
 
             try
             {
                 dgvInfoTwo.BeginInvoke(new EventHandler(delegate
                 {
+                    if (token != loadVersion)
+                        return;
                     if (dgvInfoTwo.Columns.Count > 0)
                         dgvInfoTwo.Columns.Clear();
                     dgvInfoTwo.DataSource = dt;
@@ -121,12 +132,15 @@ namespace GALBEZO.View {
         {
             Dictionary<string, string> info;
             DataTable dt = new DataTable();
+            int token = loadToken;
             DownloadMiddleList.GetListChannelNew(channelID, out info, out dt);
 
             try
             {
                 dgvInfoOne.BeginInvoke(new EventHandler(delegate
                 {
+                    if (token != loadVersion)
+                        return;
                     if (dgvInfoOne.Columns.Count > 0)
                         dgvInfoOne.Columns.Clear();
                     dgvInfoOne.DataSource = dt;
