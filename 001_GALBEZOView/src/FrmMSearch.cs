@@ -23,6 +23,7 @@ namespace GALBEZO.View
         private static FrmMSearch form = null;
         private static int currNum = 1;
         private static int endNum = 1;
+        private static int loadSeq = 0;
 
         private static int channelValue = 0;
         private static int versionValue = 0;
@@ -82,6 +83,7 @@ namespace GALBEZO.View
         /// </summary>
         private void LoadInfo()
         {
+            int seq = Interlocked.Increment(ref loadSeq);
             Thread thread = new Thread(() =>
             {
                 // These clamps run on the worker thread against endNum from the previous load.
@@ -92,6 +94,8 @@ namespace GALBEZO.View
                 DataTable dt = new DataTable();
                 int rowCount = 0, pageCount = 0;
                 GetListInfo(out dt, out rowCount, out pageCount);
+                // A newer load has been started, so this result is no longer needed.
+                if (seq != Thread.VolatileRead(ref loadSeq)) return;
 
                 //资源数量
                 try
@@ -108,10 +112,14 @@ namespace GALBEZO.View
                 }
                 catch (Exception)
                 {
-                    labInfoNumber.Invoke((MethodInvoker)delegate()
+                    try
                     {
-                        labInfoNumber.Text = "0 份";
-                    });
+                        labInfoNumber.Invoke((MethodInvoker)delegate()
+                        {
+                            labInfoNumber.Text = "0 份";
+                        });
+                    }
+                    catch (Exception) { }
                     endNum = 1;
                 }
 
@@ -120,6 +128,7 @@ namespace GALBEZO.View
                 {
                     dgvInfo.BeginInvoke((EventHandler)(delegate
                     {
+                        if (seq != loadSeq) return;
                         // Columns are cleared before rebinding because DataGridViewColState adds
                         // the image and button columns on every load. Without the clear they would
                         // pile up.
