@@ -312,7 +312,8 @@ namespace GALBEZO.View
             comMPoint.Enabled = true;
             comMPoint.SelectedIndex=0;
             tv.ExpandAll();
-            comMPoint.TreeView.Nodes[0].EnsureVisible();
+            if (comMPoint.TreeView.Nodes.Count > 0)
+                comMPoint.TreeView.Nodes[0].EnsureVisible();
             
         }
 
@@ -367,7 +368,8 @@ namespace GALBEZO.View
             comMPoint.Enabled = true;
             comMPoint.SelectedIndex = 0;
             tv.ExpandAll();
-            comMPoint.TreeView.Nodes[0].EnsureVisible();
+            if (comMPoint.TreeView.Nodes.Count > 0)
+                comMPoint.TreeView.Nodes[0].EnsureVisible();
         }
 
         /// <summary>
@@ -534,7 +536,7 @@ namespace GALBEZO.View
                     // stage.
                     DataTable dt= mivevoCourseBLL.GetCourseChannelStage(" and channelId=" + comMSubject.SelectedValue.ToString().ToInt() + " and  stageId=" + GetStage() + "");
                     // 获取对应学科的年级
-                    DataTable mivevoDtClass = mivevoBll.GetMIVEVOClass(GetStage(), dt.Rows[0]["subjectId"].ToString());
+                    DataTable mivevoDtClass = (dt != null && dt.Rows.Count > 0) ? mivevoBll.GetMIVEVOClass(GetStage(), dt.Rows[0]["subjectId"].ToString()) : null;
                     if (mivevoDtClass != null && mivevoDtClass.Rows.Count > 0)
                         if (mivevoDtClass.Rows.Count > 1)
                         {
