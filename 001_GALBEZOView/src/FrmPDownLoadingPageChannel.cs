@@ -47,7 +47,7 @@ namespace GALBEZO.View
         public static FrmPDownLoadingPageChannel GetForm(string channelValue)
         {
             // This must be set before info() runs, because the loading thread reads the static
-            // channelID rather than a copy.
+            // channelID as each list starts loading.
             channelID = channelValue;
             if (form == null)
             {
@@ -90,9 +90,11 @@ namespace GALBEZO.View
             DataTable dtPOther = new DataTable();
             // The out arguments replace both locals, so the empty dictionary and table built above
             // are never used.
-            DownloadPrimaryList.GetListChannelRecommend(channelID, out paragramOther,out dtPOther);
+            string id = channelID;
+            DownloadPrimaryList.GetListChannelRecommend(id, out paragramOther,out dtPOther);
             dgvInfoThree.BeginInvoke(new EventHandler((a,b)=>
             {
+                if (id != channelID) return;
                 // Clearing drops the image columns added on the previous load. Without it, a
                 // reload would keep the old 图片, 消费 and 下载 columns next to the new ones.
                 if (dgvInfoThree.Columns.Count > 0) dgvInfoThree.Columns.Clear();
@@ -105,9 +107,11 @@ namespace GALBEZO.View
         {
             Dictionary<string, string> paragramOther = new Dictionary<string, string>();
             DataTable dtPOther = new DataTable();
-            DownloadPrimaryList.GetListChannelHot(channelID, out paragramOther, out dtPOther);
+            string id = channelID;
+            DownloadPrimaryList.GetListChannelHot(id, out paragramOther, out dtPOther);
             dgvInfoTwo.BeginInvoke(new EventHandler((a, b) =>
             {
+                if (id != channelID) return;
                 if (dgvInfoTwo.Columns.Count > 0) dgvInfoTwo.Columns.Clear();
                 dgvInfoTwo.DataSource = dtPOther;
                 DataGridViewColStateTwo();
@@ -118,9 +122,11 @@ namespace GALBEZO.View
         {
             Dictionary<string, string> paragramOther = new Dictionary<string, string>();
             DataTable dtPOther = new DataTable();
-            DownloadPrimaryList.GetListChannelNew(channelID, out paragramOther, out dtPOther);
+            string id = channelID;
+            DownloadPrimaryList.GetListChannelNew(id, out paragramOther, out dtPOther);
             dgvInfoOne.BeginInvoke(new EventHandler((a, b) =>
             {
+                if (id != channelID) return;
                 if (dgvInfoOne.Columns.Count > 0) dgvInfoOne.Columns.Clear();
                 dgvInfoOne.DataSource = dtPOther;
                 DataGridViewColStateOne();
