@@ -107,6 +107,8 @@ namespace GALBEZO.View
             // meaning a school was chosen.
             if (Convert.ToInt32(row.Cells["SchoolID"].Value) > 0)
                 txtPSchool.Tag = Convert.ToInt32(row.Cells["SchoolID"].Value.ToString());
+            else
+                txtPSchool.Tag = null;
             txtPAdditional.Text = row.Cells["Path"].Value.ToString();
             txtPTitle.Text = row.Cells["Name"].Value.ToString();
             comPTitleClass.Text = row.Cells["Prefixion"].Value.ToString();
@@ -351,7 +353,7 @@ namespace GALBEZO.View
             {
                 ShowToolTip("错误", "请选择[版本]!", comPVersion); return true;
             }
-            if (comPGrade.Text.Equals("请选择"))
+            if (comPGrade.Text.Equals("请选择") || comPGrade.SelectedValue == null)
             {
                 ShowToolTip("错误", "请选择[年级]!", comPGrade);
                 return true;
@@ -361,7 +363,7 @@ namespace GALBEZO.View
                 ShowToolTip("错误", "请选择[类型]!", comPClassOne);
                 return true;
             }
-            if (txtPAdditional.Text.Equals("请浏览要上传得资源..."))
+            if (txtPAdditional.Text.Equals("请浏览要上传得资源...") || txtPAdditional.Text.Length == 0)
             {
                 ShowToolTip("错误", "请选择要上传的资源!", txtPAdditional); return true;
             }
