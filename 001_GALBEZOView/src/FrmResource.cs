@@ -244,7 +244,7 @@ namespace GALBEZO.View {
                 IntPtr mainHandle = Win32API.FindWindow("TMainForm", "e网通 3.0");
                 // If no window matches, FindWindow gives a zero handle, SetWindowPos fails and the
                 // client is started instead of brought forward.
-                if (!Win32API.SetWindowPos(mainHandle, 1, 0, 0, 0, 0, 67u)) {
+                if (!Win32API.SetWindowPos(mainHandle, 0, 0, 0, 0, 0, 67u)) {
                     //启动即时通讯程序
                     Win32API.ShellExecute(IntPtr.Zero, "Open", "eNet.exe", QuoteArgument(FrmLogin.username) + " " + QuoteArgument(FrmLogin.password) + " 1", AppDomain.CurrentDomain.BaseDirectory, 1);
                 }
