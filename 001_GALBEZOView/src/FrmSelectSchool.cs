@@ -363,7 +363,7 @@ namespace GALBEZO.View
             labResult.Text = "";
             // Selecting another area makes any earlier school pick void, so Submit cannot return a
             // school from a previous area.
-            labResult.Tag = "";
+            labResult.Tag = null;
             loadCity = true;
         }
 
@@ -379,7 +379,7 @@ namespace GALBEZO.View
                 }
             }
             labResult.Text = "";
-            labResult.Tag = "";
+            labResult.Tag = null;
             loadDistrict = true;
         }
 
@@ -509,7 +509,7 @@ namespace GALBEZO.View
         {
             // SubjectForUpload is a comma-separated list of channel IDs. A channel is online only
             // on an exact, case-sensitive match, and a null channelId matches nothing.
-            var subjects = FrmLogin.info["SubjectForUpload"]?.Split(',');
+            var subjects = FrmLogin.info["SubjectForUpload"]?.Split(',') ?? new string[0];
             foreach (var item in subjects)
             {
                 if (item.Equals(channel))
