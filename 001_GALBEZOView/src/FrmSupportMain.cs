@@ -176,7 +176,7 @@ namespace GALBEZO.View
         {
             Task task = new Task(() =>
             {
-                if (!Win32API.SetWindowPos(Win32API.FindWindow("TMainForm", "e网通 3.0"), 1, 0, 0, 0, 0, 0X0003 | 0x0040))
+                if (!Win32API.SetWindowPos(Win32API.FindWindow("TMainForm", "e网通 3.0"), 0, 0, 0, 0, 0, 0X0003 | 0x0040))
                 {
                     Win32API.ShellExecute(IntPtr.Zero, "Open", "eNet.exe", FrmLogin.username + " " + FrmLogin.password + " 1", AppDomain.CurrentDomain.BaseDirectory, 1);
                 }
