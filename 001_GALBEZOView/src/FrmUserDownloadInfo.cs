@@ -222,19 +222,28 @@ namespace GALBEZO.View
                  {
                      // A failed fetch resets the pager the same way a null result does, so the
                      // buttons never point past a page that was not loaded.
-                     pageBar.Invoke(new Action(() =>
+                     try
                      {
-                         pageBar.labCountItem.Text = "1";
-                         pageBar.txtCurrNum.Text = "1";
-                     }));
-                     currNum = 1;
-                     endNum = 1;
+                         pageBar.Invoke(new Action(() =>
+                         {
+                             pageBar.labCountItem.Text = "1";
+                             pageBar.txtCurrNum.Text = "1";
+                         }));
+                         currNum = 1;
+                         endNum = 1;
 
-                     labInfoNumber.Invoke(new Action(() =>
+                         labInfoNumber.Invoke(new Action(() =>
+                         {
+                             labInfoNumber.Text = "0份";
+                         }));
+                         PagingButtonControl();
+                     }
+                     catch (ObjectDisposedException)
                      {
-                         labInfoNumber.Text = "0份";
-                     }));
-                     PagingButtonControl();
+                     }
+                     catch (InvalidOperationException)
+                     {
+                     }
                  }
              });
             thread.Start();
