@@ -244,19 +244,29 @@ namespace GALBEZO.View
                 }
                 catch (Exception)
                 {
-                    pageBar.Invoke(new Action(() =>
+                    try
                     {
-                        pageBar.labCountItem.Text = "1";
-                        pageBar.txtCurrNum.Text = "1";
-                    }));
-                    currNum = 1;
-                    endNum = 1;
-                    labInfoNumber.Invoke(new Action(() =>
+                        pageBar.Invoke(new Action(() =>
+                        {
+                            pageBar.labCountItem.Text = "1";
+                            pageBar.txtCurrNum.Text = "1";
+                        }));
+                        currNum = 1;
+                        endNum = 1;
+                        labInfoNumber.Invoke(new Action(() =>
+                        {
+                            labInfoNumber.Text = "0份";
+                        }));
+                        PagingButtonControl();
+                    }
+                    catch (ObjectDisposedException)
                     {
-                        labInfoNumber.Text = "0份";
-                    }));
-                    PagingButtonControl();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
+
                 
             }));
             thr.Start();
