@@ -149,7 +149,8 @@ namespace GALBEZO.Beautify
                     m_Form.BackgroundImage = m_Image;
                     m_Form.Show();
                     // This runs after Show so the handle exists and Left/Top are final.
-                    if (m_SetOpactiy) SetBitmap(m_Form, m_Image);
+                    if (!m_SetOpactiy) m_Opactiy = 0xFF;
+                    SetBitmap(m_Form, m_Image);
                     // Pumps messages so the window paints even if the caller blocks the UI thread
                     // right after.
                     Application.DoEvents();
