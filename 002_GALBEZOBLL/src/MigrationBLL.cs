@@ -19,8 +19,8 @@ namespace GALBEZO.BLL
         /// </summary>
         public void MigrationData()
         {
-            // Any exception ends the copy silently; rows inserted before the failure stay, so a
-            // rerun can insert duplicates.
+            // Any exception ends the copy and is passed to the caller; rows inserted before the
+            // failure stay, so a rerun can insert duplicates.
             try
             {
                 //获得新数据
@@ -81,7 +81,7 @@ namespace GALBEZO.BLL
             }
             catch (Exception)
             {
-                
+                throw;
             }
         }
     }
