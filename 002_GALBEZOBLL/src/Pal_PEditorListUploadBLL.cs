@@ -109,8 +109,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count>0)
             {
                 page.PageData = ds.Tables[0];
-                // PageCount here is the row count of this page, not the number of pages.
-                page.PageCount = ds.Tables[0].Rows.Count;
+                // PageCount is derived from the total row count below.
             }
             else
             {
@@ -122,6 +121,7 @@ namespace GALBEZO.BLL
             page.PageSize = pageSize;
             // RowCount is the total from a separate count query.
             page.RowCount = pal.GetUoloadListCount(state, username);
+            page.PageCount = ds.Tables.Count > 0 && pageSize > 0 ? (page.RowCount + pageSize - 1) / pageSize : 0;
             return page;
         }
     }
