@@ -18,12 +18,13 @@ namespace GALBEZO.Window.Forms
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Only the disposing == false path uninitializes the hooking engine; Dispose() passes
-            // true and skips it.
-            if (!disposing)
+            // Both paths uninitialize the hooking engine; Dispose() passes true and also
+            // releases managed state.
+            if (disposing)
             {
-                ReleaseUnmanaged();
+                ReleaseManaged();
             }
+            ReleaseUnmanaged();
         }
 
         public void Dispose()
