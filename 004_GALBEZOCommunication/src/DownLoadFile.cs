@@ -140,6 +140,13 @@ namespace GALBEZO.Communication
                     //延时
                     Thread.Sleep(3000);
 
+                    HttpWebRequest retryRequest = (HttpWebRequest)WebRequest.Create(url);
+                    retryRequest.AllowAutoRedirect = true;
+                    retryRequest.Method = "GET";
+                    retryRequest.UserAgent = httpRequest.UserAgent;
+                    retryRequest.CookieContainer = httpCookies;
+                    httpRequest = retryRequest;
+
                     webResponse = GetResponse(httpRequest,out ex);
 
                     //二次获取失败，就得停止继续下载
