@@ -63,6 +63,9 @@ namespace GALBEZO.Tests
             Assert.Equal("已暂停", result[0]);
             Assert.Null(result[1]);
             Assert.Equal(count, Store.Resources.Count);
+            // The refused upload lets go of its connection, so it can be started again.
+            Assert.Null(result[3]);
+
         }
 
         [Fact]

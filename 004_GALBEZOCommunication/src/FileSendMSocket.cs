@@ -70,18 +70,21 @@ namespace GALBEZO.Communication
             {
                 file = GetFileStream(path, out fileName, out createTime);
 
-                if (file == null) { return id; }
+                if (file == null) { serverInfo.Dispose(); return id; }
             }
             catch (Exception ex)
             {
                 ShowInfo.ShowError(ex.Message.ToString());
                 action.Invoke(-1, id, "已暂停");
+                serverInfo.Dispose();
                 return id;
             }
 
 
 
             //Sha1验证
+            try
+            {
             string sha1 = Security.GetSHA1(file);
             if(checkrepeat)
             {
@@ -96,6 +99,7 @@ namespace GALBEZO.Communication
                     {
                         action.Invoke(-1, id, "已暂停");
                         ShowInfo.ShowError("该资源与示例平台资源" + validate.InfoID + "重复，无法再次上传。");
+                        serverInfo.Dispose();
                         return id;
                     }
                 }
@@ -103,6 +107,7 @@ namespace GALBEZO.Communication
                 {
                     action.Invoke(-1, id, "已暂停");
                     ShowInfo.ShowError("上传时出现问题，请重启客户端后再试。");
+                    serverInfo.Dispose();
                     return id;
                 }
             }
@@ -152,6 +157,11 @@ namespace GALBEZO.Communication
             if (serverInfo.CTaskStatus != TaskStatus.End)
                 LastProcess(id, infos, sendCode, serverInfo);
             return id;
+            }
+            finally
+            {
+                file.Dispose();
+            }
         }
 
         /// <summary>
