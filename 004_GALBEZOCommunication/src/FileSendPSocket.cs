@@ -88,7 +88,15 @@ namespace GALBEZO.Communication
             info.SocketStatus = Status.Start;
             info.ChangeThreadBar(-1, id, "正在连接");
             //发送信息
-            SendMessage(infos, info, sendFileName, sendTime, sendCode, 204800, FileSize);
+            try
+            {
+                SendMessage(infos, info, sendFileName, sendTime, sendCode, 204800, FileSize);
+            }
+            catch (Exception)
+            {
+                info.Dispose();
+                throw;
+            }
 
             // The reply is the byte count the server already holds. If the receive throws or the
             // text does not parse, the count stays 0 and the whole file is sent.
@@ -117,9 +125,10 @@ namespace GALBEZO.Communication
                 SendFile(id, info, fileStream, packetCountSize, lastDataPacket);
             }
 
-            // Runs after either send path, including one that stopped on pause. It waits for the
-            // server's verdict and releases the info.
-            LastProcess(info, id, sendCode);//完成接下来的工作
+            // Runs after either send path, unless it stopped on pause or failed and released the
+            // info. It waits for the server's verdict and releases the info.
+            if (info.SocketStatus != Status.Wait && ClientSocketInfo.ConnectionClient.Contains(info))
+                LastProcess(info, id, sendCode);//完成接下来的工作
 
             return id;
         }
@@ -170,8 +179,9 @@ namespace GALBEZO.Communication
         FileReceivePEditorInfo CreateEditorSoftInfo(Dictionary<string, string> infos)
         {
             int num = 0;
-            // Same fields as the client form, plus extra ones. Money and Point use decimal.Parse,
-            // so non-numeric text throws. The flags are 1 only for the exact text "是". MainFile is
+            decimal dec = 0;
+            // Same fields as the client form, plus extra ones. Money and Point are 0 when their
+            // text is empty or not a number. The flags are 1 only for the exact text "是". MainFile is
             // the part of Path after the last backslash, or the whole Path if it has none.
             FileReceivePEditorInfo value = new FileReceivePEditorInfo()
             {
@@ -197,8 +207,9 @@ namespace GALBEZO.Communication
                 Intro = infos["Info"],
                 GradeID = int.TryParse(infos["GradeID"], out num) ? num : 0,
                 CopyrightType = int.TryParse(infos["Year"], out num) ? num : 0,
-                Money = decimal.Parse(infos["Money"]),
-                Point = decimal.Parse(infos["Point"]),
+                Money = decimal.TryParse(infos["Money"], out dec) ? dec : 0,
+                Point = decimal.TryParse(infos["Point"], out dec) ? dec : 0,
+
                 IsSupply = infos["IsSupply"] == "是" ? 1 : 0,//是否 Supply
                 IsSchool = infos["IsSchool"] == "是" ? 1 : 0,
                 IsAward = infos["IsBoutique"] == "是" ? 1 : 0,
@@ -327,6 +338,7 @@ namespace GALBEZO.Communication
             catch (Exception)
             {
                 // Any read or send failure releases the file and socket.
+                clientInfo.ChangeThreadBar(0, id, "上传失败，请重新上传");
                 clientInfo.Dispose();
             }
         }
@@ -389,6 +401,7 @@ namespace GALBEZO.Communication
             }
             catch (Exception)
             {
+                clientInfo.ChangeThreadBar(0, id, "上传失败，请重新上传");
                 clientInfo.Dispose();
             }
         }
