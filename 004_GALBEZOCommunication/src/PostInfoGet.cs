@@ -95,6 +95,7 @@ namespace GALBEZO.Communication
                
                
                 var requestCookies = GetAllCookies(request.CookieContainer);
+                response.Close();
                 // Cookies from the first GET are collected, and the passport check is made, only
                 // when the caller passed a non-empty collection.
                 if (cookies != null && cookies.Count > 0)
@@ -132,7 +133,7 @@ namespace GALBEZO.Communication
                                 Match m = r.Match(item.Value);
                                 if (m.Groups.Count > 2)
                                 {
-                                    paraList.Add(m.Groups[1].Value + "=" + m.Groups[2].Value);
+                                    paraList.Add(Uri.EscapeDataString(m.Groups[1].Value) + "=" + Uri.EscapeDataString(m.Groups[2].Value));
                                 }
                             }
                             request.Abort();
@@ -170,6 +171,7 @@ namespace GALBEZO.Communication
                                 }
                                 cc.Add(item);
                             }
+                            newResponse.Close();
                             return cc;
                         }
                         else
@@ -230,6 +232,7 @@ namespace GALBEZO.Communication
                 string responseData = sr.ReadToEnd();
                 string action = "";
                 string host = response.ResponseUri.Host;
+                response.Close();
                 var requestCookies = GetAllCookies(request.CookieContainer);
                 foreach (System.Net.Cookie item in requestCookies)
                 {
@@ -258,7 +261,7 @@ namespace GALBEZO.Communication
                                 Match m = r.Match(item.Value);
                                 if (m.Groups.Count > 2)
                                 {
-                                    paraList.Add(m.Groups[1].Value + "=" + m.Groups[2].Value);
+                                    paraList.Add(Uri.EscapeDataString(m.Groups[1].Value) + "=" + Uri.EscapeDataString(m.Groups[2].Value));
                                 }
                             }
                             request.Abort();
@@ -295,6 +298,7 @@ namespace GALBEZO.Communication
                                 }
                                 cc.Add(item);
                             }
+                            newResponse.Close();
                             return cc;
 
                         }
