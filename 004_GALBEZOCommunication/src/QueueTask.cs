@@ -105,7 +105,10 @@ namespace GALBEZO.Communication
                                 Finished.Add(uid);
                                 // If the returned id is not in the list, nothing is removed and
                                 // the loop moves on to the next task.
-                                this.queue.Remove(uid);
+                                lock (task)
+                                {
+                                    this.queue.Remove(uid);
+                                }
                             }
                             if (this.queue.Count == 0)
                             {
@@ -151,7 +154,12 @@ namespace GALBEZO.Communication
                         
                     c.Dispose();
                     
-                    foreach (string item in queue)
+                    List<string> ids;
+                    lock (task)
+                    {
+                        ids = new List<string>(queue);
+                    }
+                    foreach (string item in ids)
                     {
                         c =this.FindClientByID(item);
                         if (c != null)
