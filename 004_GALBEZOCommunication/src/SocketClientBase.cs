@@ -81,7 +81,7 @@ namespace GALBEZO.Communication
         {
             try
             {
-                lock (this.Client)
+                lock (this)
                 {
                     if (this.Client != null)
                     {
@@ -132,6 +132,7 @@ namespace GALBEZO.Communication
             // A second Dispose call does nothing.
             if (!this._isDisposed)//判断是否已经被销毁
             {
+                this._isDisposed = true;
                 //如果是销毁所有的资源
                 if (disposing)
                 {
