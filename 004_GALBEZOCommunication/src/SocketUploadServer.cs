@@ -149,7 +149,8 @@ namespace GALBEZO.Communication
             }
             else
             {
-                Client.CloseSocket();
+                if (Client != null)
+                    Client.CloseSocket();
             }
             return id;
         }
