@@ -177,9 +177,9 @@ namespace GALBEZO.Communication
                 req.Timeout = 10000;
                 req.ContentType = "application/json";
                 // The body is built by hand in a relaxed JSON form with unquoted keys and a
-                // single-quoted name. softID is inserted bare, and a quote inside softName changes
-                // the body's structure.
-                string dataString = "{SoftID:" + softID + ",SoftName:'" + softName + "',Level:" + level + "}";
+                // single-quoted name. softID is inserted bare, and backslashes and quotes inside
+                // softName are escaped.
+                string dataString = "{SoftID:" + softID + ",SoftName:'" + (softName ?? "").Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"") + "',Level:" + level + "}";
                 byte[] PostData = System.Text.Encoding.UTF8.GetBytes(dataString);
                 // The request stream is written but never closed before GetResponse is called.
                 req.GetRequestStream().Write(PostData, 0, PostData.Length);
