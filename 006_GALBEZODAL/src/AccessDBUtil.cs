@@ -38,8 +38,8 @@ namespace GALBEZO.DAL
                             GALBEZO.Tool.CheckDB.CopyDataBase(getConnection.DataSource);
                         }
                     }
-                    else if (!string.Format(GALBEZO.Tool.ConstantData.MAINCONNECTIONSTRING, eNet.Access.Get()).Equals(getConnection.DataSource)
-                        || !string.Format(GALBEZO.Tool.ConstantData.MAINCONNECTIONSTRING, eNet.Access_XX.Get()).Equals(getConnection.DataSource))
+                    else if (!string.Format(GALBEZO.Tool.ConstantData.MAINCONNECTIONSTRING, eNet.Access.Get()).Contains(getConnection.DataSource)
+                        && !string.Format(GALBEZO.Tool.ConstantData.MAINCONNECTIONSTRING, eNet.Access_XX.Get()).Contains(getConnection.DataSource))
                     {
                         GALBEZO.Tool.CheckDB.CopyDataBase(getConnection.DataSource);
                     }
