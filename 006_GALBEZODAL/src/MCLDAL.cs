@@ -26,7 +26,7 @@ namespace GALBEZO.DAL
                 sql += " and DisabledAdd=0 ";
             }
             sql += "order by ClassID";
-            return dbu.GetDataSet(string.Format(sql, channelID, departmentID, gradeID));
+            return dbu.GetDataSet(string.Format(sql, long.Parse(channelID), long.Parse(departmentID), gradeID));
         }
 
         public DataSet GetClass(string where)
@@ -39,7 +39,7 @@ namespace GALBEZO.DAL
         {
             string sql = @"SELECT *
                       FROM Cl_Special  where   Cl_Special.ChannelID={0} and (Cl_Special.DepartmentID={1} or Cl_Special.DepartmentID=0) order by orderid";
-            return dbu.GetDataSet(string.Format(sql, channelID, departmentID));
+            return dbu.GetDataSet(string.Format(sql, long.Parse(channelID), long.Parse(departmentID)));
         }
     }
 }
