@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using GALBEZO.Tool;
@@ -38,12 +39,12 @@ namespace GALBEZO.DAL.Mdm
        /// <returns></returns>
        public DataSet GetCourse(int id)
        {
-           string strSql = @"SELECT id,name,stage,subjectId FROM Course";
+           string strSql = @"SELECT id,name,stage,subjectId FROM Course where id=@id";
+           List<OleDbParameter> list = new List<OleDbParameter>();
+           list.Add(new OleDbParameter("@id", id));
 
+           return dbu.SafeGetDataSet(strSql, list);
 
-          
-
-           return dbu.GetDataSet(strSql);
        }
 
     }
