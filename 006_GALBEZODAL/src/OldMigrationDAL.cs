@@ -26,7 +26,7 @@ namespace GALBEZO.DAL
                 if (File.Exists(sPath))
                 {
                     string dblink = string.Format(ConstantData.OLDUSER_CONNECTIONSTRING_OLD, sPath);
-                    dbu = new AccessDBUtil(new AccessConnection(sPath));
+                    dbu = new AccessDBUtil(new AccessConnection(dblink));
                 }
                 else
                 {
