@@ -90,7 +90,7 @@ namespace GALBEZO.DAL
             // 通用
             if (softVersionId == "0")
             {
-                sql = "SELECT * FROM Cl_Grade WHERE GradeID IN(0,SELECT GradeID FROM Cl_Grade)";
+                sql = "SELECT * FROM Cl_Grade WHERE GradeID=0 OR GradeID IN(SELECT GradeID FROM Cl_Grade)";
                 channelClassHourVerision = dbu.GetDataSet(sql);
 
                 return channelClassHourVerision;
