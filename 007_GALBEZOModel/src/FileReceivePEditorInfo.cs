@@ -373,9 +373,10 @@ namespace GALBEZO.Model {
         /// <returns></returns>
         public static FileReceivePEditorInfo CreateEditorSoftInfo(Dictionary<string, string> infos)
         {
-            // Shared out-variable for every TryParse below. Each initializer reads it right after
-            // its own TryParse, so reusing it does not carry values across fields.
+            // Shared out-variables for every TryParse below. Each initializer reads one right after
+            // its own TryParse, so reusing them does not carry values across fields.
             int tempint = 0;
+            decimal tempdec = 0;
             // Every key is read with the dictionary indexer, so a single missing key throws
             // KeyNotFoundException and no object is returned. The caller must supply all keys,
             // even empty ones.
@@ -412,9 +413,9 @@ namespace GALBEZO.Model {
                 GradeID = int.TryParse(infos["GradeID"], out tempint) ? tempint : 0,
                 CopyrightType = int.TryParse(infos["Year"], out tempint) ? tempint : 0,
 
-                Money = decimal.Parse(infos["Money"]),
+                Money = decimal.TryParse(infos["Money"], out tempdec) ? tempdec : 0,
                 MoneyRate = int.TryParse(infos["MoneyRate"], out tempint) ? tempint : 0,
-                Point = decimal.Parse(infos["Point"]),
+                Point = decimal.TryParse(infos["Point"], out tempdec) ? tempdec : 0,
 
                 IsSupply = infos["IsSupply"]=="是"?1:0,
                 IsAward = infos["IsBoutique"]=="是"?1:0,
@@ -426,7 +427,7 @@ namespace GALBEZO.Model {
                 
                 MD5 = infos["MD5"],
 
-                SoftCash = decimal.Parse(infos["SoftCash"]),
+                SoftCash = decimal.TryParse(infos["SoftCash"], out tempdec) ? tempdec : 0,
                 BackCashRate = int.TryParse(infos["BackCashRate"], out tempint) ? tempint : 0,
                 IsTP = infos["IsTP"]=="是"?1:0,
                 DeductYears = int.TryParse(infos["DeductYears"], out tempint) ? tempint : 0,
