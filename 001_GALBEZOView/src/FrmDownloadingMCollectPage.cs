@@ -66,6 +66,7 @@ namespace GALBEZO.View
                         // first clears the old rows.
                         if (levelInfo != level)
                         {
+                            form.dgvInfo.DataSource = null;
                             form.dgvInfo.Rows.Clear();
 
                             level = levelInfo;
@@ -265,23 +266,34 @@ namespace GALBEZO.View
                 }
                 catch (Exception)
                 {
-                    this.pageBar.Invoke(new Action(() =>
+                    try
                     {
-                        this.pageBar.labCountItem.Text = "1";
-                        this.pageBar.txtCurrNum.Text = "1";
-                    }));
+                        this.pageBar.Invoke(new Action(() =>
+                        {
+                            this.pageBar.labCountItem.Text = "1";
+                            this.pageBar.txtCurrNum.Text = "1";
+                        }));
 
-                    currNum = 1;
-                    endNum = 1;
+                        currNum = 1;
+                        endNum = 1;
 
-                    this.labInfoNumber.Invoke(new Action(() =>
+                        this.labInfoNumber.Invoke(new Action(() =>
+                        {
+                            this.labInfoNumber.Text = "0份";
+                        }));
+
+                        PagingButtonControl();
+                    }
+                    catch (ObjectDisposedException)
                     {
-                        this.labInfoNumber.Text = "0份";
-                    }));
-
-                    PagingButtonControl();
-
+                        // The form is already closed; there is nothing left to update.
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The form's handle is gone; there is nothing left to update.
+                    }
                 }
+
             }));
 
             thread.Start();
@@ -462,7 +474,8 @@ namespace GALBEZO.View
         {
             this.btnDelete.Text = "删除";
 
-            if (this.dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
+            if (this.dgvInfo.Columns.Count > 0 && this.dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
+
             {
                 List<DataGridViewRow> ls = new List<DataGridViewRow>();
 
