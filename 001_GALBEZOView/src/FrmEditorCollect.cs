@@ -432,8 +432,10 @@ namespace GALBEZO.View
                 action("获取完毕");
                 Invoke(new Action(() =>
                 {
+                    if (box.IsDisposed) return;
                     box.Dispose();
                     // The title read from the file is appended to the title already taken from the
+
                     // file name, not substituted for it.
                     if (title != "")
 

@@ -892,8 +892,8 @@ namespace GALBEZO.View
         /// A WinForms Timer ticks once a second on the UI thread. The counter lives in the lambda's
         /// closure, and the returned value is only the count at registration. After 15 ticks (about
         /// 15 seconds) the user is asked whether to keep waiting. Yes restarts the count. No
-        /// restores the buttons and removes the wait panel. The reading task is not cancelled, and
-        /// GetContent still applies its result when it returns.
+        /// restores the buttons and removes the wait panel. The reading task is not cancelled, but
+        /// GetContent then finds the wait panel gone and leaves the fields as they are.
         /// </summary>
         private int AddTimer(Timer timer, int waitTime, Panel box, Task th)
         {
@@ -958,8 +958,10 @@ namespace GALBEZO.View
                 action("获取完毕");
                 this.Invoke(new Action(() =>
                 {
+                    if (box.IsDisposed) return;
                     box.Dispose();
                     if (title != "") comMTitle.Text += title;
+
                     rtbMContent.Text = content;
                     btnMAdd.Enabled = true;
                     btnUpload.Enabled = true;

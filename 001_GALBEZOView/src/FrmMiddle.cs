@@ -929,8 +929,8 @@ namespace GALBEZO.View
                             {
                                 // Task.Dispose does not stop the work, and it throws
                                 // InvalidOperationException while the task is still running. The
-                                // catch absorbs that, and the read may still finish later and fill
-                                // in the summary.
+                                // catch absorbs that; a read that finishes later finds the wait
+                                // panel gone and leaves the fields as they are.
                                 th.Dispose();
                             }
                             catch (Exception e)
@@ -957,8 +957,10 @@ namespace GALBEZO.View
             action("获取完毕");
             Invoke(new Action(() =>
             {
+                if (box.IsDisposed) return;
                 box.Dispose();
                 
+
                 // A non-empty title read from the file is appended to the name taken from the file
                 // name, not put in its place.
                 if (title != "")  btnMTitle.Text += title;

@@ -539,8 +539,10 @@ namespace GALBEZO.View
                 action("获取完毕");
                 Invoke(new Action(() =>
                 {
+                    if (box.IsDisposed) return;
                     box.Dispose();
                     if (title != "") txtPTitle.Text += title;
+
                     btnPAdd.Enabled = true;
                     btnUpload.Enabled = true;
                     rtbPContent.Text = content;
