@@ -44,7 +44,14 @@ namespace GALBEZO.View
             tabCInformation.SelectedIndex = 1;
             updateContent += new UpdateRtbContent(AddInfo);
             uploadContent += new UpdateRtbAndUploadContent(AddAndUploadInfo);
+            // The handlers are removed again when this instance is disposed.
+            this.Disposed += (a, b) =>
+            {
+                updateContent -= new UpdateRtbContent(AddInfo);
+                uploadContent -= new UpdateRtbAndUploadContent(AddAndUploadInfo);
+            };
             LoadColloct();
+
             // Set so the finished list is loaded on the first switch to its tab, not at startup.
             isRefresh = true;
 

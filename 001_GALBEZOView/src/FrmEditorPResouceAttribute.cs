@@ -57,6 +57,13 @@ namespace GALBEZO.View
 
           
             uploadContent += AddAndUploadInfo;
+            // The handlers are removed again when this instance is disposed.
+            this.Disposed += (a, b) =>
+            {
+                updateContent -= AddInfo;
+                uploadContent -= AddAndUploadInfo;
+            };
+
 
             LoadPrimary();
             // This makes the first switch to the finished tab load its list.

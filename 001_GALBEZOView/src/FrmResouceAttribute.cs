@@ -57,9 +57,15 @@ namespace GALBEZO.View
             InitTab();
 
             // Both delegates are static, so each constructed instance adds its own handler, and
-            // one call through the delegate reaches every instance created so far.
+            // one call through the delegate reaches every instance not yet disposed.
             FrmResouceAttribute.updateContent += new UpdateRtbContent(AddInfo);
             FrmResouceAttribute.uploadContent += new UpdateRtbAndUploadContent(AddAndUploadInfo);
+            this.Disposed += (a, b) =>
+            {
+                FrmResouceAttribute.updateContent -= new UpdateRtbContent(AddInfo);
+                FrmResouceAttribute.uploadContent -= new UpdateRtbAndUploadContent(AddAndUploadInfo);
+            };
+
         }
 
         private void Init()

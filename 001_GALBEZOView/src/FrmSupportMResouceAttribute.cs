@@ -70,7 +70,14 @@ namespace GALBEZO.View
             tabCInformation.SelectedIndex = 1;
             updateContent += new UpdateRtbContent(AddInfo);
             uploadContent += new UpdateRtbAndUploadContent(AddAndUploadInfo);
+            // The handlers are removed again when this instance is disposed.
+            this.Disposed += (a, b) =>
+            {
+                updateContent -= new UpdateRtbContent(AddInfo);
+                uploadContent -= new UpdateRtbAndUploadContent(AddAndUploadInfo);
+            };
             LoadMiddle();
+
             // The finished list is not loaded at startup. This flag makes the first switch to its
             // tab load it.
             this.isRefresh = true;
