@@ -1211,6 +1211,9 @@ namespace GALBEZO.View
             txtMSchool.Text = row.Cells["SchoolName"].Value.ToString().Length > 0 ? row.Cells["SchoolName"].Value.ToString() : "";
             if (Convert.ToInt32(row.Cells["SchoolID"].Value) > 0)
                 txtMSchool.Tag = Convert.ToInt32(row.Cells["SchoolID"].Value.ToString());
+            else
+                txtMSchool.Tag = null;
+
 
 
             if (row.Cells["Class"].Value.ToString().Length > 0)

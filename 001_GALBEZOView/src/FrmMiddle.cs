@@ -1162,6 +1162,9 @@ namespace GALBEZO.View
             txtMSchool.Text = row.Cells["SchoolName"].Value.ToString().Length > 0 ? row.Cells["SchoolName"].Value.ToString() : "";
             if (Convert.ToInt32(row.Cells["SchoolID"].Value) > 0)
                 txtMSchool.Tag = Convert.ToInt32(row.Cells["SchoolID"].Value.ToString());
+            else
+                txtMSchool.Tag = null;
+
             if (row.Cells["Class"].Value.ToString().Length > 0)
             {
                 // Tree boxes find the node by its text with CheckTree and add the text as an item
