@@ -42,9 +42,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 info.PageData = ds.Tables[0];
-                // PageCount receives the number of rows on this page, not the number of pages, and
-                // RowCount receives the total count below.
-                info.PageCount = ds.Tables[0].Rows.Count;
+                // PageCount is derived from the total row count below.
             }
             else
             {
@@ -54,6 +52,7 @@ namespace GALBEZO.BLL
             info.PageIndex = pageIndex;
             info.PageSize = pageSize;
             info.RowCount = pal.GetUoloadListCount(state, username);
+            info.PageCount = ds.Tables.Count > 0 && pageSize > 0 ? (info.RowCount + pageSize - 1) / pageSize : 0;
             return info;
         }
 

@@ -123,9 +123,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];
-                // PageCount is the number of rows on this page, not the number of pages; the total
-                // row count is in RowCount.
-                page.PageCount = ds.Tables[0].Rows.Count;
+                // PageCount is derived from the total row count below.
             }
             else
             {
@@ -138,6 +136,7 @@ namespace GALBEZO.BLL
             // The total is counted by a separate query, so it can differ from the page if rows
             // change in between.
             page.RowCount = pal.GetUoloadListCount(state, username);
+            page.PageCount = ds.Tables.Count > 0 && pageSize > 0 ? (page.RowCount + pageSize - 1) / pageSize : 0;
             return page;
         }
     }

@@ -39,8 +39,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];
-                // PageCount is set to the row count of this page, not a number of pages.
-                page.PageCount = ds.Tables[0].Rows.Count;
+                // PageCount is derived from the total row count below.
             }
             else
             {
@@ -52,6 +51,7 @@ namespace GALBEZO.BLL
             page.PageSize = pageSize;
             // The total comes from a separate count on the same state and user.
             page.RowCount = pal.GetUoloadListCount(state, username);
+            page.PageCount = ds.Tables.Count > 0 && pageSize > 0 ? (page.RowCount + pageSize - 1) / pageSize : 0;
             return page;
         }
 

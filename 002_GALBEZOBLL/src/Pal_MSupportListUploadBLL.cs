@@ -42,8 +42,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];
-                // PageCount holds the row count of the fetched page, not a page total.
-                page.PageCount = ds.Tables[0].Rows.Count;
+                // PageCount is derived from the total row count below.
             }
             else
             {
@@ -55,6 +54,7 @@ namespace GALBEZO.BLL
             page.PageSize = pageSize;
             // RowCount comes from a separate count query over the same state and user.
             page.RowCount = pal.GetUoloadListCount(state, username);
+            page.PageCount = ds.Tables.Count > 0 && pageSize > 0 ? (page.RowCount + pageSize - 1) / pageSize : 0;
             return page;
         }
 
