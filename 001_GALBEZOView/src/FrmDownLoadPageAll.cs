@@ -31,6 +31,7 @@ namespace GALBEZO.View
         };
 
         private static int select;
+        private static int loadSeq = 0;
 
         public FrmDownLoadPageAll()
         {
@@ -139,6 +140,7 @@ namespace GALBEZO.View
 
         private void LoadInfo(int select)
         {
+            int seq = Interlocked.Increment(ref loadSeq);
             new Thread(() =>
             {
                 // currNum is clamped against the endNum from the previous load, before the new
@@ -151,6 +153,8 @@ namespace GALBEZO.View
                 List<string> detail;
                 DataTable dt;
                 GetListInfo(select,out detail, out dt);
+                // A newer load has been started, so this result is no longer needed.
+                if (seq != Thread.VolatileRead(ref loadSeq)) return;
                 string infoNumber = null;
                 try
                 {
@@ -172,24 +176,30 @@ namespace GALBEZO.View
                     infoNumber = "0 个";
                     endNum = 1;
                 }
-                dgvInfo.BeginInvoke(new EventHandler((e, s) =>
+                try
                 {
-                    // The image columns added by DataGridViewColState are unbound, so they would
-                    // survive a rebind and be added again unless the columns are cleared first.
-                    if (dgvInfo.Columns.Count > 0) dgvInfo.Columns.Clear();
-                    dgvInfo.DataSource = dt;
-                    DataGridViewColState();
-                }));
-                this.BeginInvoke(new EventHandler((e, s) =>
-                {
-                    labInfoNumber.Text = infoNumber;
-                    labCountItem.Text = endNum.ToString();
-                    txtCurrNum.Text = currNum.ToString();
-                }));
-                pageBar.BeginInvoke(new EventHandler((e, s) =>
-                {
-                    PagingButtonControl();
-                }));
+                    dgvInfo.BeginInvoke(new EventHandler((e, s) =>
+                    {
+                        if (seq != loadSeq) return;
+                        // The image columns added by DataGridViewColState are unbound, so they would
+                        // survive a rebind and be added again unless the columns are cleared first.
+                        if (dgvInfo.Columns.Count > 0) dgvInfo.Columns.Clear();
+                        dgvInfo.DataSource = dt;
+                        DataGridViewColState();
+                    }));
+                    this.BeginInvoke(new EventHandler((e, s) =>
+                    {
+                        labInfoNumber.Text = infoNumber;
+                        labCountItem.Text = endNum.ToString();
+                        txtCurrNum.Text = currNum.ToString();
+                    }));
+                    pageBar.BeginInvoke(new EventHandler((e, s) =>
+                    {
+                        PagingButtonControl();
+                    }));
+                }
+                catch (Exception) { }
+
             })
             { IsBackground = true }.Start();
         }

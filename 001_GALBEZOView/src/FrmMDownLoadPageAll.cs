@@ -28,6 +28,7 @@ namespace GALBEZO.View
         private static string gradeValue;                       //年级信息
         private static string versionValue;                     //版本信息
         private static int select = 1;                          //默认加载的类型
+        private static int loadSeq = 0;
 
         private static ChangeInfo info = null;
         private delegate void ChangeInfo(int select);
@@ -179,6 +180,7 @@ namespace GALBEZO.View
             // The list is fetched off the UI thread, so every control is updated only through
             // BeginInvoke. As a background thread it does not keep the process alive when the app
             // exits.
+            int seq = Interlocked.Increment(ref loadSeq);
             Thread thread = new Thread(new ThreadStart(delegate()
             {
                 #region 参数处理
@@ -192,6 +194,8 @@ namespace GALBEZO.View
                 Dictionary<string, string> detail = new Dictionary<string, string>();
                 DataTable dt = new DataTable();
                 GetListInfo(select, out detail, out dt);
+                // A newer load has been started, so this result is no longer needed.
+                if (seq != Thread.VolatileRead(ref loadSeq)) return;
                 #endregion
 
                 #region 解析信息
@@ -225,7 +229,9 @@ namespace GALBEZO.View
                 {
                     dgvInfo.BeginInvoke(new EventHandler(delegate
                     {
+                        if (seq != loadSeq) return;
                         // Remove the old columns before binding, because DataGridViewColState
+
                         // inserts its three image columns on every load and would add them again
                         // next to the leftover ones.
                         if (dgvInfo.Columns.Count > 0) dgvInfo.Columns.Clear();

@@ -33,6 +33,7 @@ namespace GALBEZO.View
         /// 10 recommended.
         /// </summary>
         private static int select;
+        private static int loadSeq = 0;
         #endregion
 
         /// <summary>
@@ -176,6 +177,7 @@ namespace GALBEZO.View
             // The query runs on a background thread so the form stays responsive; every control
             // update below is posted to the UI thread with BeginInvoke. IsBackground keeps the
             // thread from holding the process open on exit.
+            int seq = System.Threading.Interlocked.Increment(ref loadSeq);
             System.Threading.Thread th = new System.Threading.Thread(() =>
             {
                 #region 判断当前页面
@@ -190,6 +192,8 @@ namespace GALBEZO.View
 
                 #region 查询当前页面数据
                 GetListInfo(select, out detail, out dt);
+                // A newer load has been started, so this result is no longer needed.
+                if (seq != System.Threading.Thread.VolatileRead(ref loadSeq)) return;
                 #endregion
 
                 #region 获取总数量
@@ -220,10 +224,15 @@ namespace GALBEZO.View
                 }
                 // Runs on success and failure alike, so the label always ends with labinfo,
                 // including the fallback text.
-                this.BeginInvoke(new EventHandler(delegate
-                 {
-                     this.labInfoNumber.Text = labinfo;
-                 }));
+                try
+                {
+                    this.BeginInvoke(new EventHandler(delegate
+                     {
+                         this.labInfoNumber.Text = labinfo;
+                     }));
+                }
+                catch (Exception)
+                { }
                 #endregion
               
                 #region 赋值DataGridView
@@ -231,7 +240,9 @@ namespace GALBEZO.View
                 {
                     this.dgvInfo.BeginInvoke(new EventHandler(delegate
                     {
+                        if (seq != loadSeq) return;
                         // DataGridViewColState adds three image columns on every load; clearing
+
                         // first stops them piling up across pages.
                         if (this.dgvInfo.Columns.Count > 0) this.dgvInfo.Columns.Clear();
                         this.dgvInfo.DataSource = dt;
