@@ -3,7 +3,6 @@
 //   'a' + x + 'b'           ->  'a' || x || 'b'   (+ next to a text literal joins text)
 //   Right(x, n)             ->  substr(x, -(n))
 //   CStr(x)                 ->  CAST(x AS TEXT)
-//   x IN (v, SELECT ...)    ->  x IN (SELECT v UNION SELECT ...)
 //   SELECT TOP n ...        ->  SELECT ... LIMIT n  (at the end of that SELECT, also in sub-queries)
 // [names], @names, iif(), Count(*) and the rest mean the same in both and stay as written.
 using System;
@@ -16,15 +15,12 @@ namespace GALBEZO
     internal static class JetSql
     {
         private static readonly Regex TopRule = new Regex(@"\bSELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
-        private static readonly Regex InRule = new Regex(@"\bIN\s*\(", RegexOptions.IgnoreCase);
-        private static readonly Regex SelectStart = new Regex(@"^\s*SELECT\b", RegexOptions.IgnoreCase);
 
         public static string Translate(string sql)
         {
             sql = Concatenation(sql);
             sql = Call(sql, "Right", a => "substr(" + a[0] + ",-(" + a[1] + "))");
             sql = Call(sql, "CStr", a => "CAST(" + a[0] + " AS TEXT)");
-            sql = InWithSelect(sql);
             return Top(sql);
         }
 
@@ -63,24 +59,6 @@ namespace GALBEZO
                 string replaced = rewrite(Split(sql.Substring(open + 1, close - open - 1)));
                 sql = sql.Substring(0, m.Index) + replaced + sql.Substring(close + 1);
                 start = m.Index + 1;
-            }
-            return sql;
-        }
-
-        private static string InWithSelect(string sql)
-        {
-            int start = 0;
-            Match m;
-            while ((m = Next(InRule, sql, start)) != null)
-            {
-                int open = m.Index + m.Length - 1;
-                int close = Close(sql, open);
-                List<string> items = Split(sql.Substring(open + 1, close - open - 1));
-                start = open + 1;
-                if (items.Count < 2 || !items.Exists(s => SelectStart.IsMatch(s)))
-                    continue;
-                List<string> selects = items.ConvertAll(s => SelectStart.IsMatch(s) ? s.Trim() : "SELECT " + s.Trim());
-                sql = sql.Substring(0, open + 1) + string.Join(" UNION ", selects) + sql.Substring(close);
             }
             return sql;
         }
