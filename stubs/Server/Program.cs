@@ -15,7 +15,7 @@ namespace GALBEZO.StandIn
     {
         /// <summary>
         /// Arguments: [--http PORT] [--socket PORT] [--primary PORT] [--version TEXT] [--update PORT]
-        /// [--wcf PORT] [--https PORT]; defaults 8730, 8733, 8734, the version of 001_GALBEZOView/verinfo.dll,
+        /// [--wcf PORT] [--https PORT]; defaults 8730, 8733, 8734, the version of GALBEZO.View/verinfo.dll,
         /// 7777, and 8731 for the WCF services. --https starts the HTTPS form relay of the middle-school
         /// session jump (the client posts to port 443) with the certificate of Data/relay-127.0.0.1.pfx.
         /// </summary>
