@@ -12,7 +12,7 @@ namespace GALBEZO.Window.Forms
 
         private void ReleaseUnmanaged()
         {
-            Module1.MH_Uninitialize();
+            MinHook.MH_Uninitialize();
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -5,7 +5,7 @@ namespace GALBEZO.Window.Forms
     /// <summary>
     /// Calls into the native hooking engine (MinHook).
     /// </summary>
-    internal static class Module1
+    internal static class MinHook
     {
         [DllImport("MinHook.x86.dll", CallingConvention = CallingConvention.Winapi)]
         public static extern int MH_Uninitialize();
