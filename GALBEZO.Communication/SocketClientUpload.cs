@@ -10,18 +10,18 @@ namespace GALBEZO.Communication
         public FileStream File { get; private set; }
          /// <summary>编码ID,用于找到相应指令组。 </summary>
         public string TaskID { get; private set; }
-        private Action<int, string, string> a_tp;
+        private Action<int, string, string> taskProgress;
 
         public SocketClientUpload(string id, Action<int, string, string> action, FileStream file)
         {
             TaskID = id;
-            a_tp = action;
+            taskProgress = action;
             File = file;
         }
 
         public void TaskProgress(int progress, string status)
         {
-            a_tp(progress, TaskID, status);
+            taskProgress(progress, TaskID, status);
         }
 
         /// <summary>

@@ -315,12 +315,12 @@ namespace GALBEZO.View
                 DataRow[] dr = pchapterAll.Select(string.Format(" ChapterID={0} ", item.ToString()));
                 if (dr.Length != 0)
                 {
-                    TreeNode nodeValley = new TreeNode();
-                    nodeValley.Text = dr[0]["ChapterName"].ToString();
-                    nodeValley.Tag = dr[0]["ChapterID"].ToString();
-                    nodeValley.Name = "Chapter";
-                    LoadPNode(nodeValley, int.Parse(dr[0]["ChapterID"].ToString()));
-                    node.Nodes.Add(nodeValley);
+                    TreeNode chapterNode = new TreeNode();
+                    chapterNode.Text = dr[0]["ChapterName"].ToString();
+                    chapterNode.Tag = dr[0]["ChapterID"].ToString();
+                    chapterNode.Name = "Chapter";
+                    LoadPNode(chapterNode, int.Parse(dr[0]["ChapterID"].ToString()));
+                    node.Nodes.Add(chapterNode);
                 }
             }
         }
