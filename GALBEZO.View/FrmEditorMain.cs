@@ -28,12 +28,12 @@ namespace GALBEZO.View
             };
             topContainerPanel1.MaxClick += (a, b) => {
                 if (WindowState == FormWindowState.Maximized)
-                    Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, 0xF120, 0);
+                    Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, (long)Win32API.SysCommands.SC_RESTORE, 0);
                 else
-                    Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, 0xF030, 0);
+                    Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, (long)Win32API.SysCommands.SC_MAXIMIZE, 0);
             };
             topContainerPanel1.MinClick += (a, b) => {
-                Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, 0xF020, 0);
+                Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, (long)Win32API.SysCommands.SC_MINIMIZE, 0);
             };
             addnumber = new AddNumber(ShowTipsNumberWithTabPage);
         }

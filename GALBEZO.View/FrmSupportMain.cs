@@ -38,16 +38,16 @@ namespace GALBEZO.View
             {
                 if (this.WindowState == FormWindowState.Maximized)
                 {
-                    Win32API.PostMessage(this.Handle, 0x112, 0xF120, 0);
+                    Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, (long)Win32API.SysCommands.SC_RESTORE, 0);
                 }
                 else
                 {
-                    Win32API.PostMessage(this.Handle, 0x112, 0xF030, 0);
+                    Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, (long)Win32API.SysCommands.SC_MAXIMIZE, 0);
                 }
             };
             topContainerPanel1.MinClick += (a, b) =>
             {
-                Win32API.PostMessage(this.Handle, 0x112, 0xF020, 0);
+                Win32API.PostMessage(this.Handle, Win32API.WM_SYSCOMMAND, (long)Win32API.SysCommands.SC_MINIMIZE, 0);
             };
 
             #endregion
