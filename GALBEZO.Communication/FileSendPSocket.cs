@@ -209,7 +209,6 @@ namespace GALBEZO.Communication
                 CopyrightType = int.TryParse(infos["Year"], out num) ? num : 0,
                 Money = decimal.TryParse(infos["Money"], out dec) ? dec : 0,
                 Point = decimal.TryParse(infos["Point"], out dec) ? dec : 0,
-
                 IsSupply = infos["IsSupply"] == "是" ? 1 : 0,//是否 Supply
                 IsSchool = infos["IsSchool"] == "是" ? 1 : 0,
                 IsAward = infos["IsBoutique"] == "是" ? 1 : 0,

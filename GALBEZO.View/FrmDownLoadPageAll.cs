@@ -199,7 +199,6 @@ namespace GALBEZO.View
                     }));
                 }
                 catch (Exception) { }
-
             })
             { IsBackground = true }.Start();
         }

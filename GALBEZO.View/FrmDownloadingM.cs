@@ -407,7 +407,6 @@ namespace GALBEZO.View
 
             if (mnodeAll == null) return;
             foreach (int id in nodeIDArray)
-
             {
                 DataRow[] rows = mnodeAll.Select(string.Format(" NodeID={0} ", id.ToString()));
                 if (rows.Length > 0)

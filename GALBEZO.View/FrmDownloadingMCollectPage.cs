@@ -293,7 +293,6 @@ namespace GALBEZO.View
                         // The form's handle is gone; there is nothing left to update.
                     }
                 }
-
             }));
 
             thread.Start();
@@ -475,7 +474,6 @@ namespace GALBEZO.View
             this.btnDelete.Text = "删除";
 
             if (this.dgvInfo.Columns.Count > 0 && this.dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
-
             {
                 List<DataGridViewRow> ls = new List<DataGridViewRow>();
 

@@ -98,7 +98,6 @@ namespace GALBEZO.View
 			if(dgvInfo.Columns.Count > 0) { dgvInfo.Columns.Clear(); }
 			dgvInfo.DataSource = result == null ? null : result.PageData;
 			if(result != null && result.PageData != null && result.PageData.Rows.Count > 0)
-
 			{
 				// Only SoftName stays visible. FileAddress, SoftID and format stay bound and are
 				// read by name elsewhere.
@@ -388,7 +387,6 @@ namespace GALBEZO.View
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
 			if(dgvInfo.Columns.Count > 0 && dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
-
 			{
                 var selectedRow = new List<DataGridViewRow>();
                 foreach (DataGridViewRow frow in dgvInfo.Rows)

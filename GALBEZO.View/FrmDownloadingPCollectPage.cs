@@ -441,7 +441,6 @@ namespace GALBEZO.View
             btnDelete.Text = "删除";
             //删除行
             if (dgvInfo.Columns.Count > 0 && dgvInfo.Columns[0].GetType() == typeof(DataGridViewCheckBoxColumn))
-
             {
                 List<DataGridViewRow> rows = new List<DataGridViewRow>();
                 foreach (DataGridViewRow row in dgvInfo.Rows)

@@ -93,7 +93,6 @@ namespace GALBEZO.View
             if (result == null || result.PageData == null)
             {
                 this.dgvInfo.DataSource = null;
-
                 return;
             }
             this.dgvInfo.DataSource = result.PageData;

@@ -51,7 +51,6 @@ namespace GALBEZO.View
                 uploadContent -= new UpdateRtbAndUploadContent(AddAndUploadInfo);
             };
             LoadColloct();
-
             // Set so the finished list is loaded on the first switch to its tab, not at startup.
             isRefresh = true;
 

@@ -435,7 +435,6 @@ namespace GALBEZO.View
                     if (box.IsDisposed) return;
                     box.Dispose();
                     // The title read from the file is appended to the title already taken from the
-
                     // file name, not substituted for it.
                     if (title != "")
 

@@ -961,7 +961,6 @@ namespace GALBEZO.View
                     if (box.IsDisposed) return;
                     box.Dispose();
                     if (title != "") comMTitle.Text += title;
-
                     rtbMContent.Text = content;
                     btnMAdd.Enabled = true;
                     btnUpload.Enabled = true;
@@ -972,7 +971,6 @@ namespace GALBEZO.View
             {
                 timer.Dispose();
             }
-
         }
 
         /// <summary>
@@ -1213,7 +1211,6 @@ namespace GALBEZO.View
                 txtMSchool.Tag = Convert.ToInt32(row.Cells["SchoolID"].Value.ToString());
             else
                 txtMSchool.Tag = null;
-
 
 
             if (row.Cells["Class"].Value.ToString().Length > 0)

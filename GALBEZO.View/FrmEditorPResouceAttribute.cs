@@ -64,7 +64,6 @@ namespace GALBEZO.View
                 uploadContent -= AddAndUploadInfo;
             };
 
-
             LoadPrimary();
             // This makes the first switch to the finished tab load its list.
             isRefresh = true;

@@ -231,7 +231,6 @@ namespace GALBEZO.View
                     {
                         if (seq != loadSeq) return;
                         // Remove the old columns before binding, because DataGridViewColState
-
                         // inserts its three image columns on every load and would add them again
                         // next to the leftover ones.
                         if (dgvInfo.Columns.Count > 0) dgvInfo.Columns.Clear();

@@ -960,7 +960,6 @@ namespace GALBEZO.View
                 if (box.IsDisposed) return;
                 box.Dispose();
                 
-
                 // A non-empty title read from the file is appended to the name taken from the file
                 // name, not put in its place.
                 if (title != "")  btnMTitle.Text += title;
@@ -1164,7 +1163,6 @@ namespace GALBEZO.View
                 txtMSchool.Tag = Convert.ToInt32(row.Cells["SchoolID"].Value.ToString());
             else
                 txtMSchool.Tag = null;
-
             if (row.Cells["Class"].Value.ToString().Length > 0)
             {
                 // Tree boxes find the node by its text with CheckTree and add the text as an item

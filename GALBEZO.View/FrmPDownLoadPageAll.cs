@@ -242,7 +242,6 @@ namespace GALBEZO.View
                     {
                         if (seq != loadSeq) return;
                         // DataGridViewColState adds three image columns on every load; clearing
-
                         // first stops them piling up across pages.
                         if (this.dgvInfo.Columns.Count > 0) this.dgvInfo.Columns.Clear();
                         this.dgvInfo.DataSource = dt;

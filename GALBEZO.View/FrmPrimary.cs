@@ -542,7 +542,6 @@ namespace GALBEZO.View
                     if (box.IsDisposed) return;
                     box.Dispose();
                     if (title != "") txtPTitle.Text += title;
-
                     btnPAdd.Enabled = true;
                     btnUpload.Enabled = true;
                     rtbPContent.Text = content;

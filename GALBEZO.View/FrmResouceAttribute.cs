@@ -65,7 +65,6 @@ namespace GALBEZO.View
                 FrmResouceAttribute.updateContent -= new UpdateRtbContent(AddInfo);
                 FrmResouceAttribute.uploadContent -= new UpdateRtbAndUploadContent(AddAndUploadInfo);
             };
-
         }
 
         private void Init()

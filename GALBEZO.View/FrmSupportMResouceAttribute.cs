@@ -77,7 +77,6 @@ namespace GALBEZO.View
                 uploadContent -= new UpdateRtbAndUploadContent(AddAndUploadInfo);
             };
             LoadMiddle();
-
             // The finished list is not loaded at startup. This flag makes the first switch to its
             // tab load it.
             this.isRefresh = true;

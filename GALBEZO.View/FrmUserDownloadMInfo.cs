@@ -266,7 +266,6 @@ namespace GALBEZO.View
                     {
                     }
                 }
-
                 
             }));
             thr.Start();
