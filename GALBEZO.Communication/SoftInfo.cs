@@ -27,7 +27,7 @@ namespace GALBEZO.Communication
             FileSoftApprovalInfo info = null;
             try
             {
-                HttpWebRequest wq = (HttpWebRequest)HttpWebRequest.Create("http://portal.example:1524/task/softID=" + Security.GetEncValue(softID) + "&key=" + Security.GetEncValue("<API_KEY>," + softID) + "&format=json");
+                HttpWebRequest wq = (HttpWebRequest)HttpWebRequest.Create("http://portal.example:1524/task/?softID=" + Security.GetEncValue(softID) + "&key=" + Security.GetEncValue("<API_KEY>," + softID) + "&format=json");
                 wq.Method = "GET"; wq.ContentType = "application/json"; wq.Timeout = 15000;
                 wq.ContentLength = 0;
                 HttpWebResponse myResponse = (HttpWebResponse)wq.GetResponse();

@@ -273,8 +273,7 @@ namespace GALBEZO.StandIn
         /// <summary>The review status of a resource (the task page; everything is in the path): an upload waits for review.</summary>
         private static Response Task(Request req)
         {
-            Match m = Regex.Match(req.Path, "softid=([0-9a-f]+)");
-            string id = m.Success ? Security(m.Groups[1].Value) : null;
+            string id = Security(req["softid"]);
             if (id == null)
                 return Text(404, "text/plain", "not found");
             Resource r = Store.Find(id);
