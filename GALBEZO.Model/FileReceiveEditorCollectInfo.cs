@@ -543,7 +543,7 @@ namespace GALBEZO.Model
         #region 新接口特有参数
         /// <summary>
         /// Ids for a second lookup scheme. They start at -1, but CreateEditorCollectSoftInfo sets
-        /// each to 0 when its value does not parse.
+        /// each to 0 when its value is missing or does not parse.
         /// </summary>
         private int _mdmGradeID = -1;//年级ID
         private int _mdmSubjectID = -1;//学科ID
@@ -578,14 +578,16 @@ namespace GALBEZO.Model
         public static FileReceiveEditorCollectInfo CreateEditorCollectSoftInfo(Dictionary<string, string> infos)
         {
             #region init
-            // id is reused as the out target of every TryParse below.
+            // id is reused as the out target of every TryParse below, value as that of the newer
+            // fields' lookups.
             int id = 0;
+            string value;
             FileReceiveEditorCollectInfo newInfo = new FileReceiveEditorCollectInfo();
             #endregion
 
-            // A missing key throws KeyNotFoundException here, the catch only logs it, and the
-            // partly filled object is still returned. Every field after the failing key keeps its
-            // initializer value, mostly -1.
+            // A missing key throws KeyNotFoundException here. The catch logs it and throws it on,
+            // so no partly filled object is sent. Only the newer fields below may be missing (the
+            // collection list holds none of them); they then give 0, as a value that does not parse.
             try
             {
                 // A value that does not parse gives 0 rather than an exception.
@@ -624,17 +626,17 @@ namespace GALBEZO.Model
                 newInfo.IsAnonymous = infos["IsAnonymous"] == "是" ? 1 : 0;
                 newInfo.IsNewExam = infos["IsNewExam"] == "是" ? 1 : 0;
                 #region 新接口 2016.12.8
-                newInfo.MdmGradeID = int.TryParse(infos["MdmGradeID"], out id) ? id : 0;
-                newInfo.MdmSubjectID = int.TryParse(infos["MdmSubjectID"], out id) ? id : 0;
-                newInfo.MdmStageID = int.TryParse(infos["MdmStageID"], out id) ? id : 0;
-                newInfo.MdmTextVersionID = int.TryParse(infos["MdmTextVersionID"], out id) ? id : 0;
-                newInfo.MdmTextBookID = int.TryParse(infos["MdmTextBookID"], out id) ? id : 0;
-                newInfo.MdmCatalogID = int.TryParse(infos["MdmCatalogID"], out id) ? id : 0;
-                newInfo.MdmAreaID = int.TryParse(infos["MdmAreaID"], out id) ? id : 0;
-                newInfo.MdmSchoolID = int.TryParse(infos["MdmSchoolID"], out id) ? id : 0;
-                newInfo.MdmKnowledgePointID = int.TryParse(infos["MdmKnowledgePointID"], out id) ? id : 0;
-                newInfo.MdmCourseID = int.TryParse(infos["MdmCourseID"], out id) ? id : 0;
-                newInfo.MivevoClassID = int.TryParse(infos["MivevoClassID"], out id) ? id : 0;
+                newInfo.MdmGradeID = infos.TryGetValue("MdmGradeID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmSubjectID = infos.TryGetValue("MdmSubjectID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmStageID = infos.TryGetValue("MdmStageID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmTextVersionID = infos.TryGetValue("MdmTextVersionID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmTextBookID = infos.TryGetValue("MdmTextBookID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmCatalogID = infos.TryGetValue("MdmCatalogID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmAreaID = infos.TryGetValue("MdmAreaID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmSchoolID = infos.TryGetValue("MdmSchoolID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmKnowledgePointID = infos.TryGetValue("MdmKnowledgePointID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MdmCourseID = infos.TryGetValue("MdmCourseID", out value) && int.TryParse(value, out id) ? id : 0;
+                newInfo.MivevoClassID = infos.TryGetValue("MivevoClassID", out value) && int.TryParse(value, out id) ? id : 0;
                 #endregion
 
 
@@ -655,6 +657,7 @@ namespace GALBEZO.Model
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
 
             return newInfo;
