@@ -26,6 +26,17 @@ namespace GALBEZO.DAL
         }
 
         /// <summary>
+        /// Empties the buffers of the last operation, so that one instance can run several.
+        /// </summary>
+        private void Clear()
+        {
+            columns.Clear();
+            condition.Clear();
+            valueTag.Clear();
+            values.Clear();
+        }
+
+        /// <summary>
         /// 检索基本模型信息。
         /// </summary>
         /// <typeparam name="T">所有模型</typeparam>
@@ -33,6 +44,7 @@ namespace GALBEZO.DAL
         /// <returns>返回检索后的数据模型</returns>
         public T SelectOne<T>(T obj)
         {
+            Clear();
             type = obj.GetType();
             tableName = GetTableName(type.GetCustomAttributes(false), type);
             T rtn = (T)Activator.CreateInstance(type);
@@ -77,6 +89,7 @@ namespace GALBEZO.DAL
 
         public List<T> SelectMulti<T>(T obj, params string[] additional)
         {
+            Clear();
             type = obj.GetType();
             operation = "Select {0} From {1}";
             tableName = GetTableName(type.GetCustomAttributes(false), type);
@@ -250,6 +263,7 @@ namespace GALBEZO.DAL
 
         public bool Insert(Object model)
         {
+            Clear();
             type = model.GetType();
             operation = "Insert into {0} ({1}) Values({2})";
             tableName = GetTableName(type.GetCustomAttributes(false), type);
@@ -271,6 +285,7 @@ namespace GALBEZO.DAL
 
         public int InsertWithID(Object model)
         {
+            Clear();
             type = model.GetType();
             operation = GALBEZO.Tool.ConstantData.INSERT_ID;
             tableName = GetTableName(type.GetCustomAttributes(false), type);
@@ -388,6 +403,7 @@ namespace GALBEZO.DAL
 
         public bool Update(object model)
         {
+            Clear();
             type = model.GetType();
             operation = "Update {0} Set {1} Where {2}";
             tableName = GetTableName(type.GetCustomAttributes(false), type);
@@ -488,6 +504,7 @@ namespace GALBEZO.DAL
 
         public bool Delete(Object model)
         {
+            Clear();
             type = model.GetType();
             operation = "Delete From {0} Where {1}";
             tableName = GetTableName(type.GetCustomAttributes(false), type);
