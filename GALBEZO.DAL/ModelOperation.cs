@@ -60,6 +60,7 @@ namespace GALBEZO.DAL
             catch (Exception e)
             {
                 ErrorLog.WriteError(e);
+                return rtn;
             }
 
             if (condition.Length > 0)
@@ -107,6 +108,7 @@ namespace GALBEZO.DAL
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                return rtn;
             }
             if (condition.Length > 0)
             {
@@ -277,7 +279,8 @@ namespace GALBEZO.DAL
             }
             catch (Exception e)
             {
-                ErrorLog.WriteError(e, string.Format(operation, tableName, columns.ToString().Remove(columns.Length - 1, 1), valueTag.ToString().Remove(valueTag.Length - 1, 1)));
+                ErrorLog.WriteError(e, string.Format(operation, tableName, columns, valueTag));
+                return false;
             }
 
             return dbu.ExecuteSql(string.Format(operation, tableName, columns.ToString().Remove(columns.Length - 1, 1), valueTag.ToString().Remove(valueTag.Length - 1, 1)), values);
@@ -299,7 +302,8 @@ namespace GALBEZO.DAL
             }
             catch (Exception e)
             {
-                ErrorLog.WriteError(e, string.Format(operation, tableName, columns.ToString().Remove(columns.Length - 1, 1), valueTag.ToString().Remove(valueTag.Length - 1, 1)));
+                ErrorLog.WriteError(e, string.Format(operation, tableName, columns, valueTag));
+                return 0;
             }
 
             object InsertID = dbu.ExecuteScalar(string.Format(operation, tableName, columns.ToString().Remove(columns.Length - 1, 1), valueTag.ToString().Remove(valueTag.Length - 1, 1)), values);
@@ -419,7 +423,8 @@ namespace GALBEZO.DAL
             }
             catch (Exception e)
             {
-                ErrorLog.WriteError(e, string.Format(operation, tableName, columns.ToString().Remove(columns.Length - 1, 1), valueTag.ToString().Remove(valueTag.Length - 1, 1)));
+                ErrorLog.WriteError(e, string.Format(operation, tableName, columns, condition));
+                return false;
             }
 
             values.Add(paraID);
@@ -518,7 +523,7 @@ namespace GALBEZO.DAL
             }
             catch (Exception e)
             {
-                ErrorLog.WriteError(e, string.Format(operation, tableName, columns.ToString().Remove(columns.Length - 1, 1), valueTag.ToString().Remove(valueTag.Length - 1, 1)));
+                ErrorLog.WriteError(e, string.Format(operation, tableName, condition));
             }
 
             return dbu.ExecuteSql(string.Format(operation, tableName, condition.ToString()), values);
