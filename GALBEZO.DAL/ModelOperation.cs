@@ -385,7 +385,7 @@ namespace GALBEZO.DAL
                         }
                         else if (obj != null)
                         {
-                            if (!(int.TryParse(value.ToString(), out eInt) && eInt == -1) && value.ToString().Length > 0)
+                            if (!(int.TryParse(obj.ToString(), out eInt) && eInt == -1) && obj.ToString().Length > 0)
                             {
                                 OleDbParameter parameter = new OleDbParameter("@" + info.Name, obj);
                                 values.Add(parameter);
