@@ -535,8 +535,8 @@ namespace GALBEZO.DAL
             {
                 foreach (System.Attribute attr in att)
                 {
-                    FieldAttribute fa = (FieldAttribute)attr;
-                    if (fa.FieldType == FieldType.PrimaryKey || fa.FieldType == FieldType.SubPrimaryKey)
+                    FieldAttribute fa = attr as FieldAttribute;
+                    if (fa != null && (fa.FieldType == FieldType.PrimaryKey || fa.FieldType == FieldType.SubPrimaryKey))
                     {
                         int eInt = -1;
                         string tagName = info.Name;
