@@ -563,7 +563,9 @@ namespace GALBEZO.DAL
             {
                 foreach (System.Attribute attr in att)
                 {
-                    TableAttribute ta = (TableAttribute)attr;
+                    TableAttribute ta = attr as TableAttribute;
+                    if (ta == null)
+                        continue;
                     if (ta.TableName != null && ta.TableName.Length > 0)
                     {
                         return ta.TableName;
