@@ -236,9 +236,9 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 info.PageData = ds.Tables[0];
-                // Unlike the user overload, RowCount here holds the rows on the current page,
-                // while PageCount is taken from the full count.
-                info.RowCount = ds.Tables[0].Rows.Count;
+                // As in the user overload, RowCount holds the full count that PageCount is taken
+                // from.
+                info.RowCount = count;
             }
             else
             {
@@ -268,7 +268,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 info.PageData = ds.Tables[0];
-                info.RowCount = ds.Tables[0].Rows.Count;
+                info.RowCount = count;
             }
             else
             {
@@ -298,7 +298,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 info.PageData = ds.Tables[0];
-                info.RowCount = ds.Tables[0].Rows.Count;
+                info.RowCount = count;
             }
             else
             {
@@ -327,7 +327,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 info.PageData = ds.Tables[0];
-                info.RowCount = ds.Tables[0].Rows.Count;
+                info.RowCount = count;
             }
             else
             {

@@ -156,8 +156,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];
-                // Here RowCount is the full total, while the With* methods below store only this
-                // page's row count.
+                // RowCount is the full total, as in the With* methods below.
                 page.RowCount = count;
             }
             else
@@ -218,8 +217,8 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count>0)
             {
                 page.PageData = ds.Tables[0];
-                // RowCount is the number of rows on this page; the total only feeds PageCount.
-                page.RowCount = ds.Tables[0].Rows.Count;
+                // RowCount is the total of the channel, as is the count PageCount comes from.
+                page.RowCount = count;
             }
             else 
             {
@@ -253,7 +252,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];
-                page.RowCount = ds.Tables[0].Rows.Count;
+                page.RowCount = count;
             }
             else
             {
@@ -283,7 +282,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];
-                page.RowCount = ds.Tables[0].Rows.Count;
+                page.RowCount = count;
             }
             else
             {
@@ -313,7 +312,7 @@ namespace GALBEZO.BLL
             if (ds.Tables.Count > 0)
             {
                 page.PageData = ds.Tables[0];
-                page.RowCount = ds.Tables[0].Rows.Count;
+                page.RowCount = count;
             }
             else
             {

@@ -38,13 +38,18 @@ namespace GALBEZO.Tests
         {
             var bll = new Pal_MListDownBLL();
             for (int i = 0; i < 20; i++)
+            {
                 bll.InsertListDown(new Pal_MListDown { SoftID = 7100 + i, SoftName = "课件" + i, User = user, State = 2, ChannelID = 7, ClassID = 202 });
+                new Pal_PListDownBLL().InsertListDown(new Pal_PListDown { SoftID = 7100 + i, SoftName = "课件" + i, User = user, State = 2, ChannelID = 7 });
+            }
             bll.InsertListDown(new Pal_MListDown { SoftID = 7200, SoftName = "未完成", User = user, State = 1, ChannelID = 7 });
             bll.InsertListDown(new Pal_MListDown { SoftID = 7201, SoftName = "别的学科", User = user, State = 2, ChannelID = 5 });
 
             // FrmDownloadingMCompleteInfoPage lists 18 a page.
             PageResult page = bll.WithChannel("7", user, 2, 18);
             Assert.Equal(2, page.PageCount);
+            // The page's 份 count is the channel's total, as on the primary page.
+            Assert.Equal(new[] { 20, 20 }, new[] { page.RowCount, new Pal_PListDownBLL().WithChannel("7", user, 2, 18).RowCount });
             Assert.Equal(new[] { "课件1", "课件0" }, page.PageData.Rows.Cast<System.Data.DataRow>().Select(r => r["SoftName"]));
             Assert.Equal(2, bll.WithClass("202,203", user, 1, 18).PageCount);
 
