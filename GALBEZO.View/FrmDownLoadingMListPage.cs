@@ -280,7 +280,8 @@ namespace GALBEZO.View
 
         private void Pause(string id)
         {
-            foreach (Communication.DownLoadService item in DownLoadProcess.downloads)
+            // The loop walks a copy, as the download threads remove their own services from the list.
+            foreach (Communication.DownLoadService item in DownLoadProcess.downloads.ToArray())
             {
                 // Every download service with a matching Id is disposed, not just the first.
                 if (item.Id.Equals(id))

@@ -308,9 +308,9 @@ namespace GALBEZO.View
         /// <param name="id"></param>
         private void Pause(string id)
         {
-            // The service for this id is removed from the shared list and disposed; the loop ends
-            // there, as the list it walks has changed.
-            foreach (DownLoadService service in DownLoadProcess.downloads)
+            // The service for this id is removed from the shared list and disposed. The loop walks a
+            // copy, as the download threads also remove their own services from the list.
+            foreach (DownLoadService service in DownLoadProcess.downloads.ToArray())
             {
                 if (service.Id.Equals(id))
                 {
