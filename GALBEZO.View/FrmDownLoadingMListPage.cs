@@ -206,8 +206,12 @@ namespace GALBEZO.View
                     {
                         // The state is saved under the SoftID held in the id cell.
                         bll.UpdateListDownState(id, state);
-                        modifiedRow.Cells["img"].Value = this.imageList1.Images[3];
-                        modifiedRow.Cells["img"].Tag = 3;
+                        this.dgvInfo.Invoke(new EventHandler(
+                        (a, b) =>
+                        {
+                            modifiedRow.Cells["img"].Value = this.imageList1.Images[3];
+                            modifiedRow.Cells["img"].Tag = 3;
+                        }));
                     }
                     catch (Exception ex)
                     {

@@ -215,14 +215,17 @@ namespace GALBEZO.View
                     }
                     if (isPause)
                     {
-                        // A pause shows the pause icon under the pointer and stores the state of
-                        // the SoftID. These lines run on the calling thread, not through Invoke.
-                        // A task deleted while running has lost its row, so that failure is
-                        // swallowed, as on the middle page.
+                        // A pause shows the pause icon under the pointer, through Invoke on the
+                        // grid's thread, and stores the state of the SoftID. A task deleted while
+                        // running has lost its row, so that failure is swallowed, as on the middle
+                        // page.
                         try
                         {
-                            modifiedRow.Cells["img"].Value = imageList1.Images[3];
-                            modifiedRow.Cells["img"].Tag = 3;
+                            this.dgvInfo.Invoke(new EventHandler(delegate
+                            {
+                                modifiedRow.Cells["img"].Value = imageList1.Images[3];
+                                modifiedRow.Cells["img"].Tag = 3;
+                            }));
                             bll.UpdateListDownState(id, state);
                         }
                         catch (Exception)
