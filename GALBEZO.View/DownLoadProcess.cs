@@ -74,7 +74,12 @@ namespace GALBEZO.View
       public void DownLoad(Form form, ConstantData.SchoolType st, string id)
       {
           SoftClient c = new SoftClient();
-          Cl_Soft sf = c.GetSoftInfo(id, "YOUR_API_KEY");
+          Cl_Soft sf = new Cl_Soft();
+          // Only the primary service knows a primary id; its record has the same name and file.
+          if (st == ConstantData.SchoolType.Primary)
+              Formatting.ExchangeValueObject(sf, GetXXSoftInfo(id));
+          else
+              sf = c.GetSoftInfo(id, "YOUR_API_KEY");
           try
           {
               #region 生成下载服务器路径
