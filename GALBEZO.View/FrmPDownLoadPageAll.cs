@@ -302,9 +302,9 @@ namespace GALBEZO.View
                 case 10:
                     DownloadPrimaryList.GetListChannelRecommend(channelValue, currNum, out detail, out dt);
                     break;
-                // Covers mode 1 and any other unknown mode.
+                // Covers mode 1 (subject and grade, any version) and any other unknown mode.
                 default:
-                    DownloadPrimaryList.GetList(currNum, classValue, gradeValue, gradeValue, out detail, out dt);
+                    DownloadPrimaryList.GetList(currNum, classValue, "", gradeValue, out detail, out dt);
                     break;
             }
         }
