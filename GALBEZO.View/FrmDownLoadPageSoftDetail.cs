@@ -289,13 +289,13 @@ namespace GALBEZO.View
                 }
                 this.btnDownload.TextTwo = feeText;
                 this.btnDownload.Invalidate();
-                // The extension is the second dot-separated part of "n", without the dot.
-                // "lesson.ppt" gives "ppt", and a name with no dot leaves extension empty.
+                // The extension is the last dot-separated part of "n", without the dot.
+                // "lesson.v2.ppt" gives "ppt", and a name with no dot leaves extension empty.
                 string[] array = this.detail["n"].Split(new char[]
                 {
                     '.'
                 });
-                this.extension = ((array.Length > 1) ? array[1] : "");
+                this.extension = ((array.Length > 1) ? array[array.Length - 1] : "");
                 return;
             }
             base.DialogResult = DialogResult.Cancel;
