@@ -1232,12 +1232,12 @@ namespace GALBEZO.View
                 return false;
             }
             #region 兼容旧品牌
-            else if (comMClassGrade.Enabled && string.IsNullOrEmpty(comMClassGrade.Text) || comMClassGrade.Text.Equals("请选择"))
+            else if (comMClassGrade.Enabled && (string.IsNullOrEmpty(comMClassGrade.Text) || comMClassGrade.Text.Equals("请选择")))
             {
                 ShowToolTip("错误", "请选择[教材]!", comMClassGrade);
                 return false;
             }
-            else if (comMChapter.Enabled && string.IsNullOrEmpty(comMChapter.Text) || comMChapter.Text.Equals("请选择"))
+            else if (comMChapter.Enabled && (string.IsNullOrEmpty(comMChapter.Text) || comMChapter.Text.Equals("请选择")))
             {
                 ShowToolTip("错误", "请选择[章]!", comMChapter);
                 return false;
