@@ -80,7 +80,7 @@ namespace GALBEZO.View
         {
             // One worker fetches the newest, popular and recommended lists in that order, off the
             // UI thread. channelID and ctValue are read when the thread runs, not when it is
-            // created.
+            // created, and a list whose channel or school type has changed since is dropped.
             Thread thread = new Thread(() =>
             {
                 if (ctValue == ConstantData.SchoolType.Middle)
@@ -108,12 +108,13 @@ namespace GALBEZO.View
         {
             List<string> txt = new List<string>();
             DataTable dt = new DataTable();
-            DownloadMiddleList.GetListChannelRecommend(channelID, out txt, out dt);
+            string id = channelID;
+            DownloadMiddleList.GetListChannelRecommend(id, out txt, out dt);
 
             // The grid belongs to the UI thread, so the update is posted with BeginInvoke and the
             // worker does not wait. Clearing the columns first drops the image columns from the
             // last load; otherwise a second 图片, 消费 and 下载 set would be added.
-            dgvInfoThree.BeginInvoke(new EventHandler(delegate { if (dgvInfoThree.Columns.Count > 0) { dgvInfoThree.Columns.Clear(); } dgvInfoThree.DataSource = dt; DataGridViewColStateThree(); }));
+            dgvInfoThree.BeginInvoke(new EventHandler(delegate { if (id != channelID || ctValue != ConstantData.SchoolType.Middle) return; if (dgvInfoThree.Columns.Count > 0) { dgvInfoThree.Columns.Clear(); } dgvInfoThree.DataSource = dt; DataGridViewColStateThree(); }));
         }
         /// <summary>
         /// 加载中学
@@ -123,10 +124,11 @@ namespace GALBEZO.View
             List<string> txt = new List<string>();
             DataTable dt = new DataTable();
 
-            DownloadMiddleList.GetListChannelHot(channelID, out txt, out dt);
+            string id = channelID;
+            DownloadMiddleList.GetListChannelHot(id, out txt, out dt);
 
             // The same UI-thread handoff and column reset as the recommended list.
-            dgvInfoTwo.BeginInvoke(new EventHandler(delegate { if (dgvInfoTwo.Columns.Count > 0) { dgvInfoTwo.Columns.Clear(); } dgvInfoTwo.DataSource = dt; DataGridViewColStateTwo(); }));
+            dgvInfoTwo.BeginInvoke(new EventHandler(delegate { if (id != channelID || ctValue != ConstantData.SchoolType.Middle) return; if (dgvInfoTwo.Columns.Count > 0) { dgvInfoTwo.Columns.Clear(); } dgvInfoTwo.DataSource = dt; DataGridViewColStateTwo(); }));
         }
         /// <summary>
         /// 加载中学
@@ -136,10 +138,11 @@ namespace GALBEZO.View
             List<string> txt = new List<string>();
             DataTable dt = new DataTable();
 
-            DownloadMiddleList.GetListChannelNew(channelID, out txt, out dt);
+            string id = channelID;
+            DownloadMiddleList.GetListChannelNew(id, out txt, out dt);
 
             // The same UI-thread handoff and column reset as the recommended list.
-            dgvInfoOne.BeginInvoke(new EventHandler(delegate { if (dgvInfoOne.Columns.Count > 0) { dgvInfoOne.Columns.Clear(); } dgvInfoOne.DataSource = dt; DataGridViewColStateOne(); }));
+            dgvInfoOne.BeginInvoke(new EventHandler(delegate { if (id != channelID || ctValue != ConstantData.SchoolType.Middle) return; if (dgvInfoOne.Columns.Count > 0) { dgvInfoOne.Columns.Clear(); } dgvInfoOne.DataSource = dt; DataGridViewColStateOne(); }));
         }
         /// <summary>
         /// 加载小学
@@ -148,10 +151,11 @@ namespace GALBEZO.View
         {
             List<string> txt = new List<string>();
             DataTable dt = new DataTable();
-            DownloadPrimaryList.GetListChannelRecommend(channelID, ref txt, ref dt);
+            string id = channelID;
+            DownloadPrimaryList.GetListChannelRecommend(id, ref txt, ref dt);
 
             // The same handoff as the middle-school loads, for the primary-school source.
-            dgvInfoThree.BeginInvoke(new EventHandler(delegate { if (dgvInfoThree.Columns.Count > 0) { dgvInfoThree.Columns.Clear(); } dgvInfoThree.DataSource = dt; DataGridViewColStateThree(); }));
+            dgvInfoThree.BeginInvoke(new EventHandler(delegate { if (id != channelID || ctValue != ConstantData.SchoolType.Primary) return; if (dgvInfoThree.Columns.Count > 0) { dgvInfoThree.Columns.Clear(); } dgvInfoThree.DataSource = dt; DataGridViewColStateThree(); }));
         }
         /// <summary>
         /// 加载小学
@@ -161,10 +165,11 @@ namespace GALBEZO.View
             List<string> txt = new List<string>();
             DataTable dt = new DataTable();
 
-            DownloadPrimaryList.GetListChannelHot(channelID, ref txt, ref dt);
+            string id = channelID;
+            DownloadPrimaryList.GetListChannelHot(id, ref txt, ref dt);
 
             // The same handoff as the middle-school loads, for the primary-school source.
-            dgvInfoTwo.BeginInvoke(new EventHandler(delegate { if (dgvInfoTwo.Columns.Count > 0) { dgvInfoTwo.Columns.Clear(); } dgvInfoTwo.DataSource = dt; DataGridViewColStateTwo(); }));
+            dgvInfoTwo.BeginInvoke(new EventHandler(delegate { if (id != channelID || ctValue != ConstantData.SchoolType.Primary) return; if (dgvInfoTwo.Columns.Count > 0) { dgvInfoTwo.Columns.Clear(); } dgvInfoTwo.DataSource = dt; DataGridViewColStateTwo(); }));
         }
         /// <summary>
         /// 加载小学
@@ -174,10 +179,11 @@ namespace GALBEZO.View
             List<string> txt = new List<string>();
             DataTable dt = new DataTable();
 
-            DownloadPrimaryList.GetListChannelNew(channelID, ref txt, ref dt);
+            string id = channelID;
+            DownloadPrimaryList.GetListChannelNew(id, ref txt, ref dt);
 
             // The same handoff as the middle-school loads, for the primary-school source.
-            dgvInfoOne.BeginInvoke(new EventHandler(delegate { if (dgvInfoOne.Columns.Count > 0) { dgvInfoOne.Columns.Clear(); } dgvInfoOne.DataSource = dt; DataGridViewColStateOne(); }));
+            dgvInfoOne.BeginInvoke(new EventHandler(delegate { if (id != channelID || ctValue != ConstantData.SchoolType.Primary) return; if (dgvInfoOne.Columns.Count > 0) { dgvInfoOne.Columns.Clear(); } dgvInfoOne.DataSource = dt; DataGridViewColStateOne(); }));
         }
         /// <summary>
         /// 列状态
