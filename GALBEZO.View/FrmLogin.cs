@@ -55,6 +55,8 @@ namespace GALBEZO.View {
                             ShellExecute(IntPtr.Zero, "open", "rundll32.exe", " InetCpl.cpl,ClearMyTracksByProcess 8", "", ShowCommands.SW_HIDE);
                             FrmDownVerification f = new FrmDownVerification(msg);
                             f.ShowDialog();
+                            // Each lookup is given the whole buffer, as a found cookie leaves its
+                            // own length in datasize.
                             int datasize = 1000;
                             StringBuilder sdata = new StringBuilder(1000);
                             if (InternetGetCookie("http://www.miviren.com", "xk.passport", sdata, ref datasize)) {
@@ -66,6 +68,7 @@ namespace GALBEZO.View {
                                 }
                                 sdata.Clear();
                             }
+                            datasize = 1000;
                             if (InternetGetCookie("http://www.miviren.com", "xk.passport.info", sdata, ref datasize)) {
                                 string[] s = sdata.ToString().Split('=');
                                 if (s.Length >= 2) {
@@ -76,6 +79,7 @@ namespace GALBEZO.View {
                                 sdata.Clear();
                             }
 
+                            datasize = 1000;
                             if (InternetGetCookie("http://www.miviren.com", "xk.passport.uid", sdata, ref datasize)) {
                                 string[] s = sdata.ToString().Split('=');
                                 if (s.Length >= 2) {
@@ -85,6 +89,7 @@ namespace GALBEZO.View {
                                 }
                                 sdata.Clear();
                             }
+                            datasize = 1000;
                             if (InternetGetCookie("http://www.miviren.com", "xk.passport.ticket", sdata, ref datasize)) {
                                 string[] s = sdata.ToString().Split('=');
                                 if (s.Length >= 2) {
@@ -94,6 +99,7 @@ namespace GALBEZO.View {
                                 }
                                 sdata.Clear();
                             }
+                            datasize = 1000;
                             if (InternetGetCookie("http://www.miviren.com", "UT1", sdata, ref datasize)) {
                                 string[] s = sdata.ToString().Split('=');
                                 if (s.Length >= 2) {
@@ -162,6 +168,7 @@ namespace GALBEZO.View {
                             sdata.Clear();
                         }
 
+                        datasize = 1000;
                         if (InternetGetCookie("http://www.telririo.com", "UT1", sdata, ref datasize)) {
                             string[] ut1 = sdata.ToString().Split('=');
                             Cookie newCookie = new Cookie(ut1[0], ut1[1], "/", "www.telririo.com");
