@@ -286,7 +286,7 @@ namespace GALBEZO.View
                   if (!Win32API.SetWindowPos(Win32API.FindWindow("TMainForm", "e网通 3.0"),
                       (int)Win32API.HWNDType.HWND_TOPMOST, 0, 0, 0, 0, (uint)Win32API.WindowStyle.SWP_NOACTIVATE | (uint)Win32API.WindowStyle.SWP_NOMOVE | (uint)Win32API.WindowStyle.SWP_NOSIZE))
                   {
-                      Win32API.ShellExecute(IntPtr.Zero, "Open", "eNet.exe", FrmLogin.username + " " + FrmLogin.password + " " + "1", AppDomain.CurrentDomain.BaseDirectory, 1);
+                      Win32API.ShellExecute(IntPtr.Zero, "Open", "eNet.exe", FrmResource.QuoteArgument(FrmLogin.username) + " " + FrmResource.QuoteArgument(FrmLogin.password) + " " + "1", AppDomain.CurrentDomain.BaseDirectory, 1);
                   }
               });
             t.Start();

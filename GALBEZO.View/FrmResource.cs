@@ -255,7 +255,7 @@ namespace GALBEZO.View {
         /// <summary>
         /// 按 Windows 命令行规则引用单个参数
         /// </summary>
-        private static string QuoteArgument(string arg) {
+        internal static string QuoteArgument(string arg) {
             // Windows command-line quoting: an empty argument becomes "" so it still takes its
             // position, and an argument with no space, tab, newline, vertical tab or quote is
             // passed unchanged.

@@ -178,7 +178,7 @@ namespace GALBEZO.View
             {
                 if (!Win32API.SetWindowPos(Win32API.FindWindow("TMainForm", "e网通 3.0"), 0, 0, 0, 0, 0, 0X0003 | 0x0040))
                 {
-                    Win32API.ShellExecute(IntPtr.Zero, "Open", "eNet.exe", FrmLogin.username + " " + FrmLogin.password + " 1", AppDomain.CurrentDomain.BaseDirectory, 1);
+                    Win32API.ShellExecute(IntPtr.Zero, "Open", "eNet.exe", FrmResource.QuoteArgument(FrmLogin.username) + " " + FrmResource.QuoteArgument(FrmLogin.password) + " 1", AppDomain.CurrentDomain.BaseDirectory, 1);
                 }
             });
             task.Start();
